@@ -1,0 +1,9 @@
+namespace ChordGame.Droid.ViewRenderers
+{
+    public class MainActivityRenderer
+    {
+        public MainActivityRenderer()
+        {
+        }
+    }
+}

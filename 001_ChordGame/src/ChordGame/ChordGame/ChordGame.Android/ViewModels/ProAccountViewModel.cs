@@ -1,0 +1,6 @@
+namespace ChordGame.ViewModels
+{
+    public class ProAccountViewModel : BaseViewModel
+    {
+    }
+}

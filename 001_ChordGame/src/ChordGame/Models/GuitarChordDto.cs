@@ -1,0 +1,11 @@
+using Zendelix.Services;
+using Zendelix.Services.GuitarChordsService;
+
+namespace ChordGame.Models
+{
+    public class GuitarChordDto
+    {
+        public GuitarChordDescriptor GuitarChordDescriptor { get; set; }
+        public ChordDto ChordDto { get; set; }
+    }
+}

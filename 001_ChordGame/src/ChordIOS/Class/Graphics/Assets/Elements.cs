@@ -1,0 +1,415 @@
+using Android.Graphics;
+using Android.Support.V4.Graphics.Drawable;
+
+namespace Zendelix.Graphics
+{
+    public partial class Elements
+    {
+        // Elements
+        public static void icon_paste(Android.Graphics.Canvas c, Android.Graphics.Paint paint)
+        {
+            Android.Graphics.Path path1 = new Android.Graphics.Path();
+
+            path1.MoveTo(600.000f, 2400.000f);
+            path1.LineTo(800.000f, 2400.000f);
+            path1.QuadTo(841.000f, 2400.000f, 870.500f, 2366.500f);
+            path1.QuadTo(900.000f, 2333.000f, 900.000f, 2291.000f);
+            path1.LineTo(900.000f, 2200.000f);
+            path1.LineTo(998.000f, 2200.000f);
+            path1.QuadTo(1039.000f, 2200.000f, 1069.500f, 2169.000f);
+            path1.QuadTo(1100.000f, 2138.000f, 1100.000f, 2097.000f);
+            path1.LineTo(1100.000f, 1999.000f);
+            path1.QuadTo(1100.000f, 1957.000f, 1070.000f, 1928.500f);
+            path1.QuadTo(1040.000f, 1900.000f, 998.000f, 1900.000f);
+            path1.LineTo(402.000f, 1900.000f);
+            path1.QuadTo(360.000f, 1900.000f, 330.000f, 1928.500f);
+            path1.QuadTo(300.000f, 1957.000f, 300.000f, 1999.000f);
+            path1.LineTo(300.000f, 2097.000f);
+            path1.QuadTo(300.000f, 2138.000f, 330.500f, 2169.000f);
+            path1.QuadTo(361.000f, 2200.000f, 402.000f, 2200.000f);
+            path1.LineTo(500.000f, 2200.000f);
+            path1.LineTo(500.000f, 2291.000f);
+            path1.QuadTo(500.000f, 2333.000f, 529.500f, 2366.500f);
+            path1.QuadTo(559.000f, 2400.000f, 600.000f, 2400.000f);
+            path1.Close();
+            path1.MoveTo(600.000f, 2400.000f);
+            path1.MoveTo(1200.000f, 2100.000f);
+            path1.LineTo(1350.000f, 2100.000f);
+            path1.QuadTo(1371.000f, 2100.000f, 1385.500f, 2085.000f);
+            path1.QuadTo(1400.000f, 2070.000f, 1400.000f, 2049.000f);
+            path1.LineTo(1400.000f, 1600.000f);
+            path1.LineTo(1200.000f, 1600.000f);
+            path1.QuadTo(1159.000f, 1600.000f, 1129.500f, 1570.500f);
+            path1.QuadTo(1100.000f, 1541.000f, 1100.000f, 1500.000f);
+            path1.LineTo(1100.000f, 1279.000f);
+            path1.LineTo(780.000f, 1599.000f);
+            path1.LineTo(780.000f, 1220.000f);
+            path1.LineTo(480.000f, 1220.000f);
+            path1.LineTo(480.000f, 780.000f);
+            path1.LineTo(780.000f, 780.000f);
+            path1.LineTo(780.000f, 500.000f);
+            path1.LineTo(50.000f, 500.000f);
+            path1.QuadTo(28.000f, 500.000f, 14.000f, 511.500f);
+            path1.QuadTo(0.000f, 523.000f, 0.000f, 543.000f);
+            path1.LineTo(0.000f, 2049.000f);
+            path1.QuadTo(0.000f, 2070.000f, 14.500f, 2085.000f);
+            path1.QuadTo(29.000f, 2100.000f, 50.000f, 2100.000f);
+            path1.LineTo(200.000f, 2100.000f);
+            path1.LineTo(200.000f, 1898.000f);
+            path1.QuadTo(200.000f, 1857.000f, 229.500f, 1828.500f);
+            path1.QuadTo(259.000f, 1800.000f, 300.000f, 1800.000f);
+            path1.LineTo(1100.000f, 1800.000f);
+            path1.QuadTo(1141.000f, 1800.000f, 1170.500f, 1828.500f);
+            path1.QuadTo(1200.000f, 1857.000f, 1200.000f, 1898.000f);
+            path1.LineTo(1200.000f, 2100.000f);
+            path1.Close();
+            path1.MoveTo(1200.000f, 2100.000f);
+            path1.MoveTo(1900.000f, 1500.000f);
+            path1.LineTo(1900.000f, 1050.000f);
+            path1.QuadTo(1900.000f, 1029.000f, 1914.500f, 1014.500f);
+            path1.QuadTo(1929.000f, 1000.000f, 1950.000f, 1000.000f);
+            path1.LineTo(2400.000f, 1000.000f);
+            path1.LineTo(2400.000f, 50.000f);
+            path1.QuadTo(2400.000f, 29.000f, 2385.500f, 14.500f);
+            path1.QuadTo(2371.000f, 0.000f, 2350.000f, 0.000f);
+            path1.LineTo(1250.000f, 0.000f);
+            path1.QuadTo(1229.000f, 0.000f, 1214.500f, 14.500f);
+            path1.QuadTo(1200.000f, 29.000f, 1200.000f, 50.000f);
+            path1.LineTo(1200.000f, 821.000f);
+            path1.LineTo(1379.000f, 1000.000f);
+            path1.LineTo(1200.000f, 1179.000f);
+            path1.LineTo(1200.000f, 1450.000f);
+            path1.QuadTo(1200.000f, 1471.000f, 1214.500f, 1485.500f);
+            path1.QuadTo(1229.000f, 1500.000f, 1250.000f, 1500.000f);
+            path1.LineTo(1900.000f, 1500.000f);
+            path1.Close();
+            path1.MoveTo(1900.000f, 1500.000f);
+            path1.MoveTo(2400.000f, 1100.000f);
+            path1.LineTo(2050.000f, 1100.000f);
+            path1.QuadTo(2029.000f, 1100.000f, 2014.500f, 1114.500f);
+            path1.QuadTo(2000.000f, 1129.000f, 2000.000f, 1150.000f);
+            path1.LineTo(2000.000f, 1500.000f);
+            path1.Close();
+            path1.MoveTo(2400.000f, 1100.000f);
+            path1.MoveTo(1400.000f, 1300.000f);
+            path1.LineTo(1400.000f, 1200.000f);
+            path1.LineTo(1800.000f, 1200.000f);
+            path1.LineTo(1800.000f, 1300.000f);
+            path1.LineTo(1400.000f, 1300.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 1300.000f);
+            path1.MoveTo(1161.000f, 1000.000f);
+            path1.LineTo(900.000f, 739.000f);
+            path1.LineTo(900.000f, 900.000f);
+            path1.LineTo(600.000f, 900.000f);
+            path1.LineTo(600.000f, 1100.000f);
+            path1.LineTo(900.000f, 1100.000f);
+            path1.LineTo(900.000f, 1261.000f);
+            path1.Close();
+            path1.MoveTo(1161.000f, 1000.000f);
+            path1.MoveTo(1400.000f, 1100.000f);
+            path1.LineTo(1400.000f, 1000.000f);
+            path1.LineTo(1800.000f, 1000.000f);
+            path1.LineTo(1800.000f, 1100.000f);
+            path1.LineTo(1400.000f, 1100.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 1100.000f);
+            path1.MoveTo(1400.000f, 900.000f);
+            path1.LineTo(1400.000f, 800.000f);
+            path1.LineTo(2200.000f, 800.000f);
+            path1.LineTo(2200.000f, 900.000f);
+            path1.LineTo(1400.000f, 900.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 900.000f);
+            path1.MoveTo(1100.000f, 500.000f);
+            path1.LineTo(879.000f, 500.000f);
+            path1.LineTo(1100.000f, 721.000f);
+            path1.LineTo(1100.000f, 500.000f);
+            path1.Close();
+            path1.MoveTo(1100.000f, 500.000f);
+            path1.MoveTo(1400.000f, 700.000f);
+            path1.LineTo(1400.000f, 600.000f);
+            path1.LineTo(2200.000f, 600.000f);
+            path1.LineTo(2200.000f, 700.000f);
+            path1.LineTo(1400.000f, 700.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 700.000f);
+            path1.MoveTo(1400.000f, 500.000f);
+            path1.LineTo(1400.000f, 400.000f);
+            path1.LineTo(2200.000f, 400.000f);
+            path1.LineTo(2200.000f, 500.000f);
+            path1.LineTo(1400.000f, 500.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 500.000f);
+            path1.MoveTo(1400.000f, 300.000f);
+            path1.LineTo(1400.000f, 200.000f);
+            path1.LineTo(2200.000f, 200.000f);
+            path1.LineTo(2200.000f, 300.000f);
+            path1.LineTo(1400.000f, 300.000f);
+            path1.Close();
+            path1.MoveTo(1400.000f, 300.000f);
+            path1.SetFillType(Android.Graphics.Path.FillType.Winding);
+
+            c.DrawPath(path1, paint);
+            path1.Dispose();
+        }
+
+        public static void icon_option_vertical(Android.Graphics.Canvas c, Android.Graphics.Paint paint)
+        {
+            Android.Graphics.Path path1 = new Android.Graphics.Path();
+
+            path1.MoveTo(1200.000f, 1623.000f);
+            path1.QuadTo(1085.000f, 1623.000f, 1004.000f, 1704.000f);
+            path1.QuadTo(923.000f, 1785.000f, 923.000f, 1900.000f);
+            path1.QuadTo(923.000f, 2015.000f, 1004.000f, 2096.000f);
+            path1.QuadTo(1085.000f, 2177.000f, 1200.000f, 2177.000f);
+            path1.QuadTo(1315.000f, 2177.000f, 1396.000f, 2096.000f);
+            path1.QuadTo(1477.000f, 2015.000f, 1477.000f, 1900.000f);
+            path1.QuadTo(1477.000f, 1785.000f, 1396.000f, 1704.000f);
+            path1.QuadTo(1315.000f, 1623.000f, 1200.000f, 1623.000f);
+            path1.Close();
+            path1.MoveTo(1200.000f, 1623.000f);
+            path1.MoveTo(1200.000f, 923.000f);
+            path1.QuadTo(1085.000f, 923.000f, 1004.000f, 1004.000f);
+            path1.QuadTo(923.000f, 1085.000f, 923.000f, 1200.000f);
+            path1.QuadTo(923.000f, 1315.000f, 1004.000f, 1396.000f);
+            path1.QuadTo(1085.000f, 1477.000f, 1200.000f, 1477.000f);
+            path1.QuadTo(1315.000f, 1477.000f, 1396.000f, 1396.000f);
+            path1.QuadTo(1477.000f, 1315.000f, 1477.000f, 1200.000f);
+            path1.QuadTo(1477.000f, 1085.000f, 1396.000f, 1004.000f);
+            path1.QuadTo(1315.000f, 923.000f, 1200.000f, 923.000f);
+            path1.Close();
+            path1.MoveTo(1200.000f, 923.000f);
+            path1.MoveTo(1200.000f, 223.000f);
+            path1.QuadTo(1085.000f, 223.000f, 1004.000f, 304.000f);
+            path1.QuadTo(923.000f, 385.000f, 923.000f, 500.000f);
+            path1.QuadTo(923.000f, 615.000f, 1004.000f, 696.000f);
+            path1.QuadTo(1085.000f, 777.000f, 1200.000f, 777.000f);
+            path1.QuadTo(1315.000f, 777.000f, 1396.000f, 696.000f);
+            path1.QuadTo(1477.000f, 615.000f, 1477.000f, 500.000f);
+            path1.QuadTo(1477.000f, 385.000f, 1396.000f, 304.000f);
+            path1.QuadTo(1315.000f, 223.000f, 1200.000f, 223.000f);
+            path1.Close();
+            path1.MoveTo(1200.000f, 223.000f);
+            path1.SetFillType(Android.Graphics.Path.FillType.Winding);
+
+            c.DrawPath(path1, paint);
+            path1.Dispose();
+
+
+        }
+        public static void icon_list_alt(Android.Graphics.Canvas c, Android.Graphics.Paint paint)
+        {
+            Android.Graphics.Path path1 = new Android.Graphics.Path();
+
+            path1.MoveTo(200.000f, 2400.000f);
+            path1.LineTo(2200.000f, 2400.000f);
+            path1.QuadTo(2241.000f, 2400.000f, 2270.500f, 2370.500f);
+            path1.QuadTo(2300.000f, 2341.000f, 2300.000f, 2300.000f);
+            path1.LineTo(2300.000f, 100.000f);
+            path1.QuadTo(2300.000f, 59.000f, 2270.500f, 29.500f);
+            path1.QuadTo(2241.000f, 0.000f, 2200.000f, 0.000f);
+            path1.LineTo(200.000f, 0.000f);
+            path1.QuadTo(159.000f, 0.000f, 129.500f, 29.500f);
+            path1.QuadTo(100.000f, 59.000f, 100.000f, 100.000f);
+            path1.LineTo(100.000f, 2300.000f);
+            path1.QuadTo(100.000f, 2341.000f, 129.500f, 2370.500f);
+            path1.QuadTo(159.000f, 2400.000f, 200.000f, 2400.000f);
+            path1.Close();
+            path1.MoveTo(200.000f, 2400.000f);
+            path1.MoveTo(300.000f, 2000.000f);
+            path1.LineTo(300.000f, 200.000f);
+            path1.LineTo(2100.000f, 200.000f);
+            path1.LineTo(2100.000f, 2000.000f);
+            path1.LineTo(300.000f, 2000.000f);
+            path1.Close();
+            path1.MoveTo(300.000f, 2000.000f);
+            path1.MoveTo(700.000f, 1600.000f);
+            path1.LineTo(500.000f, 1600.000f);
+            path1.LineTo(500.000f, 1800.000f);
+            path1.LineTo(700.000f, 1800.000f);
+            path1.LineTo(700.000f, 1600.000f);
+            path1.Close();
+            path1.MoveTo(700.000f, 1600.000f);
+            path1.MoveTo(1900.000f, 1600.000f);
+            path1.LineTo(900.000f, 1600.000f);
+            path1.LineTo(900.000f, 1800.000f);
+            path1.LineTo(1900.000f, 1800.000f);
+            path1.LineTo(1900.000f, 1600.000f);
+            path1.Close();
+            path1.MoveTo(1900.000f, 1600.000f);
+            path1.MoveTo(700.000f, 1200.000f);
+            path1.LineTo(500.000f, 1200.000f);
+            path1.LineTo(500.000f, 1400.000f);
+            path1.LineTo(700.000f, 1400.000f);
+            path1.LineTo(700.000f, 1200.000f);
+            path1.Close();
+            path1.MoveTo(700.000f, 1200.000f);
+            path1.MoveTo(1900.000f, 1200.000f);
+            path1.LineTo(900.000f, 1200.000f);
+            path1.LineTo(900.000f, 1400.000f);
+            path1.LineTo(1900.000f, 1400.000f);
+            path1.LineTo(1900.000f, 1200.000f);
+            path1.Close();
+            path1.MoveTo(1900.000f, 1200.000f);
+            path1.MoveTo(700.000f, 800.000f);
+            path1.LineTo(500.000f, 800.000f);
+            path1.LineTo(500.000f, 1000.000f);
+            path1.LineTo(700.000f, 1000.000f);
+            path1.LineTo(700.000f, 800.000f);
+            path1.Close();
+            path1.MoveTo(700.000f, 800.000f);
+            path1.MoveTo(1900.000f, 800.000f);
+            path1.LineTo(900.000f, 800.000f);
+            path1.LineTo(900.000f, 1000.000f);
+            path1.LineTo(1900.000f, 1000.000f);
+            path1.LineTo(1900.000f, 800.000f);
+            path1.Close();
+            path1.MoveTo(1900.000f, 800.000f);
+            path1.MoveTo(700.000f, 400.000f);
+            path1.LineTo(500.000f, 400.000f);
+            path1.LineTo(500.000f, 600.000f);
+            path1.LineTo(700.000f, 600.000f);
+            path1.LineTo(700.000f, 400.000f);
+            path1.Close();
+            path1.MoveTo(700.000f, 400.000f);
+            path1.MoveTo(1900.000f, 400.000f);
+            path1.LineTo(900.000f, 400.000f);
+            path1.LineTo(900.000f, 600.000f);
+            path1.LineTo(1900.000f, 600.000f);
+            path1.LineTo(1900.000f, 400.000f);
+            path1.Close();
+            path1.MoveTo(1900.000f, 400.000f);
+            path1.SetFillType(Android.Graphics.Path.FillType.Winding);
+
+            c.DrawPath(path1, paint);
+            path1.Dispose();
+
+
+        }
+
+        public static void icon_bass(Android.Graphics.Canvas c, Android.Graphics.Paint paint)
+        {
+            Android.Graphics.Path path1 = new Android.Graphics.Path();
+
+            path1.MoveTo(213.984f, 113.504f);
+            path1.CubicTo(266.368f, 151.584f, 328.256f, 168.256f, 385.408f, 137.312f);
+            path1.CubicTo(411.584f, 123.040f, 416.352f, 106.368f, 449.696f, 130.176f);
+            path1.CubicTo(456.832f, 134.944f, 463.968f, 139.712f, 471.136f, 146.848f);
+            path1.CubicTo(478.272f, 151.616f, 487.808f, 158.752f, 494.944f, 165.888f);
+            path1.CubicTo(499.712f, 168.256f, 502.080f, 170.656f, 506.848f, 175.424f);
+            path1.CubicTo(509.216f, 177.792f, 509.216f, 177.792f, 511.616f, 180.192f);
+            path1.LineTo(528.288f, 196.864f);
+            path1.CubicTo(535.424f, 204.000f, 542.560f, 211.136f, 549.728f, 218.304f);
+            path1.LineTo(571.168f, 239.744f);
+            path1.CubicTo(571.168f, 242.112f, 573.536f, 242.112f, 575.936f, 244.512f);
+            path1.LineTo(599.744f, 273.088f);
+            path1.CubicTo(611.648f, 289.760f, 644.992f, 327.840f, 654.496f, 346.880f);
+            path1.CubicTo(661.632f, 356.416f, 666.400f, 363.552f, 673.536f, 373.056f);
+            path1.CubicTo(692.576f, 396.864f, 733.056f, 437.344f, 785.440f, 427.808f);
+            path1.CubicTo(811.616f, 423.040f, 821.152f, 413.536f, 859.232f, 415.904f);
+            path1.CubicTo(904.480f, 420.672f, 937.792f, 449.248f, 959.232f, 487.328f);
+            path1.CubicTo(971.136f, 506.368f, 980.672f, 523.040f, 980.672f, 551.616f);
+            path1.CubicTo(983.040f, 577.7921f, 975.904f, 599.2321f, 966.400f, 620.672f);
+            path1.CubicTo(959.264f, 637.344f, 949.728f, 651.616f, 935.4561f, 663.520f);
+            path1.CubicTo(906.8801f, 692.096f, 873.5681f, 701.600f, 830.688f, 696.864f);
+            path1.CubicTo(816.4161f, 696.864f, 806.8801f, 694.496f, 792.608f, 692.096f);
+            path1.CubicTo(790.2401f, 696.864f, 790.2401f, 701.632f, 787.840f, 706.368f);
+            path1.CubicTo(785.472f, 718.272f, 787.840f, 730.176f, 794.976f, 739.712f);
+            path1.CubicTo(797.344f, 744.480f, 799.744f, 746.848f, 804.512f, 749.248f);
+            path1.CubicTo(837.856f, 784.960f, 825.952f, 830.208f, 771.168f, 837.344f);
+            path1.CubicTo(766.400f, 837.344f, 756.8961f, 834.976f, 754.496f, 837.344f);
+            path1.CubicTo(730.688f, 856.384f, 683.072f, 837.344f, 680.704f, 806.400f);
+            path1.CubicTo(680.704f, 804.032f, 678.3361f, 804.032f, 675.936f, 801.632f);
+            path1.CubicTo(661.6641f, 784.960f, 649.760f, 758.784f, 664.032f, 737.344f);
+            path1.CubicTo(675.936f, 723.072f, 694.9761f, 715.904f, 721.184f, 715.904f);
+            path1.CubicTo(730.720f, 715.904f, 728.320f, 715.904f, 737.856f, 713.536f);
+            path1.CubicTo(740.224f, 711.168f, 744.992f, 706.400f, 747.392f, 704.000f);
+            path1.CubicTo(754.528f, 696.864f, 756.928f, 689.728f, 761.664f, 680.192f);
+            path1.LineTo(611.680f, 615.904f);
+            path1.CubicTo(604.544f, 632.576f, 604.544f, 649.248f, 611.680f, 663.520f);
+            path1.CubicTo(614.048f, 668.288f, 625.952f, 677.792f, 630.720f, 684.960f);
+            path1.CubicTo(654.528f, 720.672f, 633.088f, 756.384f, 587.8719f, 758.752f);
+            path1.CubicTo(583.1039f, 761.120f, 573.600f, 758.752f, 571.200f, 761.120f);
+            path1.CubicTo(566.4319f, 763.488f, 564.064f, 765.888f, 556.928f, 768.256f);
+            path1.CubicTo(533.120f, 773.024f, 502.176f, 756.352f, 497.408f, 730.176f);
+            path1.CubicTo(497.408f, 727.808f, 495.040f, 725.408f, 495.040f, 725.408f);
+            path1.CubicTo(492.672f, 723.040f, 490.272f, 720.640f, 490.272f, 718.272f);
+            path1.CubicTo(456.928f, 677.792f, 483.136f, 637.312f, 537.888f, 639.712f);
+            path1.CubicTo(547.424f, 639.712f, 554.560f, 642.080f, 566.464f, 627.808f);
+            path1.CubicTo(571.232f, 623.040f, 576.000f, 611.136f, 580.736f, 604.000f);
+            path1.CubicTo(575.968f, 601.632f, 442.6559f, 546.848f, 425.9839f, 539.712f);
+            path1.CubicTo(418.848f, 551.616f, 418.848f, 575.424f, 428.352f, 587.328f);
+            path1.CubicTo(430.720f, 592.096f, 435.4879f, 594.464f, 437.888f, 596.864f);
+            path1.CubicTo(471.232f, 632.576f, 461.696f, 677.824f, 406.944f, 682.560f);
+            path1.CubicTo(402.176f, 682.560f, 390.272f, 682.560f, 387.904f, 684.928f);
+            path1.CubicTo(373.632f, 694.464f, 356.960f, 694.464f, 342.6559f, 687.296f);
+            path1.CubicTo(328.3519f, 680.1279f, 316.4799f, 670.624f, 314.080f, 653.952f);
+            path1.CubicTo(314.080f, 649.184f, 314.080f, 651.584f, 311.7119f, 649.184f);
+            path1.CubicTo(297.4399f, 632.512f, 283.136f, 608.704f, 297.4399f, 587.296f);
+            path1.CubicTo(306.976f, 570.624f, 328.3839f, 563.488f, 352.192f, 563.488f);
+            path1.CubicTo(359.3279f, 563.488f, 366.464f, 563.488f, 371.232f, 561.120f);
+            path1.CubicTo(383.136f, 553.984f, 390.272f, 544.448f, 395.040f, 527.776f);
+            path1.LineTo(242.656f, 465.888f);
+            path1.CubicTo(235.520f, 475.424f, 237.888f, 501.600f, 245.024f, 511.136f);
+            path1.CubicTo(249.792f, 515.904f, 252.160f, 518.272f, 256.928f, 520.672f);
+            path1.CubicTo(261.696f, 527.808f, 266.464f, 534.944f, 271.200f, 544.480f);
+            path1.CubicTo(275.936f, 554.016f, 275.968f, 568.288f, 271.200f, 577.824f);
+            path1.CubicTo(264.064f, 594.496f, 245.024f, 604.000f, 223.584f, 606.400f);
+            path1.CubicTo(218.816f, 606.400f, 209.312f, 606.400f, 204.544f, 608.7679f);
+            path1.CubicTo(202.176f, 611.1359f, 197.408f, 613.5359f, 192.640f, 613.5359f);
+            path1.CubicTo(168.832f, 618.304f, 133.120f, 603.9999f, 133.120f, 577.824f);
+            path1.CubicTo(130.752f, 573.056f, 130.752f, 575.456f, 128.352f, 570.688f);
+            path1.CubicTo(92.63995f, 532.608f, 109.312f, 487.360f, 168.832f, 484.992f);
+            path1.CubicTo(173.600f, 484.992f, 183.104f, 487.360f, 187.8719f, 484.992f);
+            path1.CubicTo(197.4079f, 477.856f, 209.312f, 463.552f, 211.6799f, 451.648f);
+            path1.CubicTo(206.9119f, 449.280f, 149.7919f, 425.472f, 145.024f, 425.472f);
+            path1.CubicTo(125.984f, 415.936f, 109.312f, 396.896f, 104.544f, 370.720f);
+            path1.CubicTo(99.77596f, 339.776f, 116.448f, 320.736f, 121.216f, 292.160f);
+            path1.CubicTo(121.216f, 277.888f, 118.848f, 263.584f, 111.680f, 254.080f);
+            path1.CubicTo(106.912f, 244.544f, 40.25595f, 204.096f, 25.98396f, 192.192f);
+            path1.CubicTo(52.15996f, 144.576f, 95.03996f, 87.42403f, 135.4879f, 49.34402f);
+            path1.LineTo(214.0479f, 113.632f);
+            path1.Close();
+            path1.MoveTo(213.984f, 113.504f);
+            path1.MoveTo(397.312f, 442.048f);
+            path1.CubicTo(418.752f, 444.416f, 435.392f, 430.144f, 440.160f, 413.472f);
+            path1.CubicTo(444.928f, 392.032f, 428.256f, 375.392f, 411.584f, 370.624f);
+            path1.CubicTo(390.144f, 365.856f, 373.504f, 380.160f, 368.736f, 399.200f);
+            path1.CubicTo(366.368f, 415.872f, 375.872f, 437.280f, 397.312f, 442.048f);
+            path1.Close();
+            path1.MoveTo(397.312f, 442.048f);
+            path1.MoveTo(580.640f, 515.840f);
+            path1.CubicTo(602.080f, 518.208f, 618.720f, 503.936f, 621.120f, 484.896f);
+            path1.CubicTo(625.888f, 463.456f, 609.216f, 446.816f, 592.544f, 444.416f);
+            path1.CubicTo(571.104f, 442.048f, 554.464f, 456.320f, 549.696f, 475.360f);
+            path1.CubicTo(547.328f, 496.800f, 561.600f, 513.440f, 580.640f, 515.840f);
+            path1.Close();
+            path1.MoveTo(580.640f, 515.840f);
+            path1.MoveTo(766.336f, 592.032f);
+            path1.CubicTo(787.776f, 596.800f, 804.416f, 580.128f, 806.816f, 563.456f);
+            path1.CubicTo(811.584f, 542.016f, 797.280f, 525.376f, 778.240f, 520.608f);
+            path1.CubicTo(756.800f, 518.240f, 740.160f, 532.512f, 737.760f, 551.552f);
+            path1.CubicTo(732.992f, 572.992f, 749.664f, 589.632f, 766.336f, 592.032f);
+            path1.Close();
+            path1.MoveTo(766.336f, 592.032f);
+            path1.MoveTo(216.384f, 365.856f);
+            path1.CubicTo(237.824f, 368.224f, 254.464f, 353.952f, 256.864f, 334.912f);
+            path1.CubicTo(259.232f, 313.472f, 244.960f, 296.832f, 225.920f, 294.432f);
+            path1.CubicTo(204.480f, 292.064f, 187.840f, 306.336f, 185.440f, 325.376f);
+            path1.CubicTo(183.072f, 346.816f, 197.344f, 363.456f, 216.384f, 365.856f);
+            path1.Close();
+            path1.MoveTo(216.384f, 365.856f);
+            path1.SetFillType(Android.Graphics.Path.FillType.Winding);
+
+            c.DrawPath(path1, paint);
+            path1.Dispose();
+
+
+        }
+
+
+
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace ChordGame {
+    public interface IHasAds
+    {
+        void TryShowAd();
+    }
+}

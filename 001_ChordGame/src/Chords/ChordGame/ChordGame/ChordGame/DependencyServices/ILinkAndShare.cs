@@ -1,0 +1,11 @@
+namespace ChordGame 
+{
+    public interface ILinkAndShare
+    {
+        void GoToZendelix();
+        void GoToPianoCompanion();
+        void Share();
+        void SuggestGame(object context);
+        void ShareTopScreen(object context, int? bestScore, int? bestPosition, string gameType, string instrument);
+    }
+}

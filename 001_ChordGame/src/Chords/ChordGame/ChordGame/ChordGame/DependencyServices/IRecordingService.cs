@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace ChordGame.DependencyServices
+{
+    public interface IRecordingService
+    {
+        Task MakeTestRecording();
+    }
+}

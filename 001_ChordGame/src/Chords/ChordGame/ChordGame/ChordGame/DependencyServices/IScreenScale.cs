@@ -1,0 +1,7 @@
+namespace ChordGame
+{
+    public interface IScreenScale
+    {
+        float GetScreenScale();
+    }
+}

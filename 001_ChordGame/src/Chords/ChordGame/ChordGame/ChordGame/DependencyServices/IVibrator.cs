@@ -1,0 +1,7 @@
+namespace ChordGame
+{
+    public interface IVibrator
+    {
+        void Vibrate(long duration);
+    }
+}

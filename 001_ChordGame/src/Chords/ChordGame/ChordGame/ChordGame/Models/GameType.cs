@@ -1,0 +1,38 @@
+namespace ChordGame
+{
+    public enum GameType
+    {
+        GuessNoteTreble,
+        GuessNoteBass,
+        GuessNoteTrebleAndBass,
+        GuessNotePractice,
+        GuessNoteSurvival,
+        KeySignatureTrebleMajor,
+        KeySignatureTrebleMinor,
+        KeySignatureBassMajor,
+        KeySignatureBassMinor,
+        IntervalsStaff,
+        ChordsStaff,
+        CustomScaleStaff,
+        MajorOrMinorStaff,
+        NoteValues,
+        Rests,
+        MarathonStaff,
+        TwoChords,
+        MinorOrMajor,
+        Major,
+        Minor,
+        CustomChord,
+        PlayChord,
+        InversionsPractice,
+        CustomScale,
+        PlayScale,
+        EarGuessNoteTreble,
+        EarGuessNoteBass,
+        EarGuessNotePractice,
+        IntervalsEar,
+        ChordsEarPractice,
+        SingOrPlayTrebleAndBass,
+        SingOrPlayPractice
+    }
+}

@@ -1,0 +1,8 @@
+namespace ChordGame.Models
+{
+    public enum SymbolType
+    {
+        Note,
+        Rest
+    }
+}

@@ -1,0 +1,11 @@
+namespace XLabs.Enums
+{
+    public enum ImageOrientation
+    {
+        ImageToLeft,
+        ImageOnTop,
+        ImageToRight,
+        ImageOnBottom,
+        ImageCentered
+    }
+}

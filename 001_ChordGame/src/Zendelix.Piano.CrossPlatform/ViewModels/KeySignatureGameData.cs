@@ -1,0 +1,10 @@
+using Zendelix.Services.Scales;
+
+namespace ChordGame.ViewModels
+{
+    public class KeySignature
+    {
+        public Scale Scale { get; set; }
+        public bool IsMajor { get; set; }
+    }
+}

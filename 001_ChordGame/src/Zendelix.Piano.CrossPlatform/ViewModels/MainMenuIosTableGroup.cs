@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace ChordGame.ViewModels
+{
+    public class GameGroup : ObservableCollection<GameItem>
+    {
+        public GameGroup(string name, IEnumerable<GameItem> items)
+        {
+            this.Name = name;
+
+            foreach (var item in items)
+            {
+                this.Add(item);
+            }
+        }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace ChordGame.Controls
+{
+	public class NativeListView : ListView
+	{
+		public NativeListView()
+		{
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Java.Interop;
+using JP.Valtelio.Driver.Midi.Device;
+
+
+namespace JP.Valtelio.Driver.Midi.Listener
+{
+	public class MidiSingleByteEventArgs : EventArgs
+	{
+		private MidiInputDevice p0;
+		private int p1;
+		private int p2;
+
+		public MidiSingleByteEventArgs(MidiInputDevice p0, int p1, int p2)
+		{
+			this.p0 = p0;
+			this.p1 = p1;
+			this.p2 = p2;
+		}
+
+		public MidiInputDevice P0
+		{
+			get { return p0; }
+		}
+
+		public int P1
+		{
+			get { return p1; }
+		}
+
+		public int P2
+		{
+			get { return p2; }
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace Zendelix.Enums
+{
+	public enum ChordsContextMode
+	{
+		CopyDelete = 0,
+		Paste = 1
+	}
+}

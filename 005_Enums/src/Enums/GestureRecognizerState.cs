@@ -1,0 +1,14 @@
+namespace Zendelix.Enums
+{
+	public enum GestureRecognizerState
+	{
+		Began,
+		Cancelled,
+		Changed,
+		Ended,
+		Failed,
+		Possible,
+		Recognized,
+		Unknown
+	}
+}

@@ -1,0 +1,8 @@
+namespace Zendelix.Enums
+{
+	public enum ItemEditMode
+	{
+		Start = 0,
+		Duration = 1
+	}
+}

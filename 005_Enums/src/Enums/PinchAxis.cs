@@ -1,0 +1,9 @@
+namespace Zendelix.Enums
+{
+	public enum PinchAxis
+	{
+		None = 0,
+		Horizontal,
+		Vertical
+	}
+}

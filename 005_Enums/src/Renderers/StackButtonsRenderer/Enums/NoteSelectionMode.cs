@@ -1,0 +1,8 @@
+namespace Zendelix.Views
+{
+	public enum NoteSelectionMode
+	{
+		String,
+		Fret
+	}
+}
