@@ -417,74 +417,74 @@ namespace Brireria.Controls.SMuFL.LazyLoadingWithStaticProxy
 				return Load("AccidentalCommaSlashUp") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinition
+		public GlyphDefinition AccidentalDoubleFlat
 		{
 			get
 			{
-				return Load("GlyphDefinition") as GlyphDefinition;
+				return Load("AccidentalDoubleFlat") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionEqualTempered
+		public GlyphDefinition AccidentalDoubleFlatEqualTempered
 		{
 			get
 			{
-				return Load("GlyphDefinitionEqualTempered") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatEqualTempered") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionOneArrowDown
+		public GlyphDefinition AccidentalDoubleFlatOneArrowDown
 		{
 			get
 			{
-				return Load("GlyphDefinitionOneArrowDown") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatOneArrowDown") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionOneArrowUp
+		public GlyphDefinition AccidentalDoubleFlatOneArrowUp
 		{
 			get
 			{
-				return Load("GlyphDefinitionOneArrowUp") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatOneArrowUp") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionReversed
+		public GlyphDefinition AccidentalDoubleFlatReversed
 		{
 			get
 			{
-				return Load("GlyphDefinitionReversed") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatReversed") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionThreeArrowsDown
+		public GlyphDefinition AccidentalDoubleFlatThreeArrowsDown
 		{
 			get
 			{
-				return Load("GlyphDefinitionThreeArrowsDown") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatThreeArrowsDown") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionThreeArrowsUp
+		public GlyphDefinition AccidentalDoubleFlatThreeArrowsUp
 		{
 			get
 			{
-				return Load("GlyphDefinitionThreeArrowsUp") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatThreeArrowsUp") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionTurned
+		public GlyphDefinition AccidentalDoubleFlatTurned
 		{
 			get
 			{
-				return Load("GlyphDefinitionTurned") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatTurned") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionTwoArrowsDown
+		public GlyphDefinition AccidentalDoubleFlatTwoArrowsDown
 		{
 			get
 			{
-				return Load("GlyphDefinitionTwoArrowsDown") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatTwoArrowsDown") as GlyphDefinition;
 			}
 		}
-		public GlyphDefinition GlyphDefinitionTwoArrowsUp
+		public GlyphDefinition AccidentalDoubleFlatTwoArrowsUp
 		{
 			get
 			{
-				return Load("GlyphDefinitionTwoArrowsUp") as GlyphDefinition;
+				return Load("AccidentalDoubleFlatTwoArrowsUp") as GlyphDefinition;
 			}
 		}
 		public GlyphDefinition AccidentalDoubleSharp

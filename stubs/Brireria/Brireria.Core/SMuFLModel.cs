@@ -1,0 +1,34 @@
+// Stand-in for Brireria.Controls.Model.SMuFL: the glyph data read from the SMuFL font metadata.
+namespace Brireria.Controls.Model.SMuFL
+{
+    // A glyph's box in staff spaces: north-east and south-west corners, [x, y].
+    public class BoundingBox
+    {
+        public double[] BBoxNE { get; set; }
+
+        public double[] BBoxSW { get; set; }
+    }
+
+    public class GlyphDefinition
+    {
+        // "U+E050"
+        public string Codepoint { get; set; }
+    }
+
+    // Implemented by the generated proxies of part 003, one property per glyph.
+    public interface IGlyphBBoxes
+    {
+    }
+
+    public interface ISMuFLGlyphs
+    {
+    }
+}
+
+// Named in usings of part 003 and 001; nothing of it is used.
+namespace Brireria.Controls.Parser
+{
+    internal static class NamespacePlaceholder
+    {
+    }
+}
