@@ -4,6 +4,7 @@ namespace Zendelix.Helper
 	{
 		Normal,
 		Closed,
-		Root
+		Root,
+		Strike
 	}
 }

@@ -435,7 +435,7 @@ namespace Zendelix
 
         private void SetKeyDrawable(ImageView iv, bool isPressed)
         {
-            var isTablet = Resources.GetBoolean(Resource.Boolean.is600dp) && ScreenHelper.GetDeviceDefaultOrientation() == Orientation.Landscape;
+            var isTablet = Resources.GetBoolean(Resource.Boolean.is600dp) && ScreenHelper.GetDeviceDefaultOrientation() == Android.Content.Res.Orientation.Landscape;
 
             int id;
             if (blackKeys.IndexOf(iv.Id) > -1)
@@ -659,7 +659,7 @@ namespace Zendelix
             var iv = view ?? GetKeyForIndex(index / 12, index);
             if (isLargeMode)
             {
-                var isTablet = Resources.GetBoolean(Resource.Boolean.is600dp) && ScreenHelper.GetDeviceDefaultOrientation() == Orientation.Landscape;
+                var isTablet = Resources.GetBoolean(Resource.Boolean.is600dp) && ScreenHelper.GetDeviceDefaultOrientation() == Android.Content.Res.Orientation.Landscape;
 
                 if (iv.Drawable == base.Context.Resources.GetDrawable(isTablet ? Resource.Drawable.white_key_x2_large_pressed : Resource.Drawable.white_key_large_pressed) ||
                    iv.Drawable == base.Context.Resources.GetDrawable(isTablet ? Resource.Drawable.black_key_x2_large_pressed : Resource.Drawable.black_key_large_pressed))

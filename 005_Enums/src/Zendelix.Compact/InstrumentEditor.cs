@@ -5,7 +5,7 @@ using Zendelix.Extensions;
 using Zendelix.Helper;
 using Zendelix.Helpers;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Zendelix.UI;
 using System;
 using System.Collections.Generic;
@@ -310,7 +310,7 @@ namespace Zendelix.Views
 						if (!OnlyOneNote)
 							button.Pressed += RootNotePressed;
 						_rootNotes.Add(button);
-						AddSubview(button);
+						this.AddSubview(button);
 					}
 				}
 				else if (delta > 0)
@@ -448,7 +448,7 @@ namespace Zendelix.Views
 						Text = _instrument.Tuning[i].GetNoteString(),
 					};
 					_tuningLabels.Add(elem);
-					AddSubview(elem);
+					this.AddSubview(elem);
 				}
 			}
 

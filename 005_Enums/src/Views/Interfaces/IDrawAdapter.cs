@@ -4,6 +4,7 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Zendelix.Enums;
 using Zendelix.UI;
+using PointF = System.Drawing.PointF;
 
 namespace Zendelix
 {

@@ -1,0 +1,15 @@
+namespace Zendelix.Engine
+{
+    public enum TrackPreviewMode
+    {
+        Local,
+        Remote
+    }
+
+    public enum AuthenticationType
+    {
+        Local,
+        Google,
+        Facebook
+    }
+}

@@ -1,0 +1,7 @@
+namespace Zendelix.Guitar.DataTypes
+{
+    // Named by an alias (GuitarPlay) in MinorOrMajorGameViewModel; no member is used.
+    public class PlaySettings
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Net.NetworkInformation;
+
+namespace Zendelix.Services
+{
+    public class NetworkService : INetworkService
+    {
+        public bool IsNetworkConnected => NetworkInterface.GetIsNetworkAvailable();
+    }
+}

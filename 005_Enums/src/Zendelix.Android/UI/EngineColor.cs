@@ -1,0 +1,36 @@
+namespace Zendelix.UI
+{
+    public enum ColorMode
+    {
+        RGB,
+        RGBA
+    }
+
+    // A colour of the drawing engine, components 0..255.
+    public class EngineColor
+    {
+        public EngineColor(int r, int g, int b) : this(r, g, b, 255)
+        {
+        }
+
+        public EngineColor(int r, int g, int b, int a, ColorMode mode = ColorMode.RGBA)
+        {
+            R = (byte)r;
+            G = (byte)g;
+            B = (byte)b;
+            A = mode == ColorMode.RGBA ? (byte)a : (byte)255;
+        }
+
+        public static EngineColor White => new EngineColor(255, 255, 255);
+
+        public byte R { get; }
+        public byte G { get; }
+        public byte B { get; }
+        public byte A { get; }
+
+        public global::Android.Graphics.Color ToAndroidColor()
+        {
+            return new global::Android.Graphics.Color(R, G, B, A);
+        }
+    }
+}

@@ -1,0 +1,97 @@
+// Stand-in for Plugin.Permissions: every check and request answers as PermissionsImplementation.AnswerStatus says.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Plugin.Permissions.Abstractions;
+
+namespace Plugin.Permissions.Abstractions
+{
+    public enum Permission
+    {
+        Unknown,
+        Calendar,
+        Camera,
+        Contacts,
+        Location,
+        Microphone,
+        Phone,
+        Photos,
+        Reminders,
+        Sensors,
+        Sms,
+        Storage,
+        Speech
+    }
+
+    public enum PermissionStatus
+    {
+        Denied,
+        Disabled,
+        Granted,
+        Restricted,
+        Unknown
+    }
+
+    public interface IPermissions
+    {
+        Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission);
+        Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission);
+        Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions);
+        bool OpenAppSettings();
+    }
+}
+
+namespace Plugin.Permissions
+{
+    public static class CrossPermissions
+    {
+        public static IPermissions Current
+        {
+            get { return PermissionsImplementation.Current; }
+        }
+    }
+
+    public class PermissionsImplementation : IPermissions
+    {
+        private static readonly PermissionsImplementation _current = new PermissionsImplementation();
+
+        // Setting: the answer to every check and request (default Granted).
+        public static PermissionStatus AnswerStatus { get; set; } = PermissionStatus.Granted;
+
+        // What the app asked for, in order.
+        public static readonly List<Permission> Requested = new List<Permission>();
+
+        public static PermissionsImplementation Current
+        {
+            get { return _current; }
+        }
+
+        public Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission)
+        {
+            return Task.FromResult(false);
+        }
+
+        public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission)
+        {
+            return Task.FromResult(AnswerStatus);
+        }
+
+        public Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions)
+        {
+            lock (Requested)
+            {
+                Requested.AddRange(permissions);
+            }
+            return Task.FromResult(permissions.Distinct().ToDictionary(p => p, p => AnswerStatus));
+        }
+
+        public bool OpenAppSettings()
+        {
+            return false;
+        }
+
+        public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        {
+        }
+    }
+}
