@@ -138,6 +138,7 @@ namespace ChordGame
         case GameType.EarGuessNotePractice:
         case GameType.EarGuessNoteGame:
         case GameType.EarGuessNoteSpeedPractice:
+        case GameType.GuessNoteTreble: case GameType.GuessNoteBass: case GameType.GuessNoteTrebleAndBass: case GameType.EarGuessNoteTreble: case GameType.EarGuessNoteBass: case GameType.SingOrPlayTrebleAndBass:
         case GameType.SingOrPlayPractice:
         case GameType.SingOrPlayGame:
         case GameType.SingOrPlaySpeedGame:
@@ -200,6 +201,7 @@ namespace ChordGame
           break;
 
         case GameType.SingOrPlayPractice:
+        case GameType.SingOrPlayTrebleAndBass:
         case GameType.SingOrPlayGame:
         case GameType.SingOrPlaySpeedGame:
           _tunerControl = new TunerControl();

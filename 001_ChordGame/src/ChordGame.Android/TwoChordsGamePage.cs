@@ -38,7 +38,7 @@ namespace ChordGame
 
     private void SetupInstrument()
     {
-      if ( App.CurrentInstrument == InstrumentEnum.Piano ) {
+      if ( App.CurrentInstrument == Instrument.Piano ) {
         instrumentEditorWrapper = null;
         pianoViewWrapper = new PianoViewWrapper( )
         {

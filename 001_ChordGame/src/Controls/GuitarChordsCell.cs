@@ -6,7 +6,7 @@ using Zendelix.Graphics;
 using Zendelix.Helpers;
 using ChordGame.ViewModels;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using SkiaSharp;
 using Xamarin.Forms;
 

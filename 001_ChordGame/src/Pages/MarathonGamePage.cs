@@ -13,6 +13,7 @@ namespace ChordGame.Pages
 
         private NoteDisplayControl _noteDisplayControl;
         private RelativeLayout _noteDisplayWrapperLayout;
+        private NoteSelector noteSelector;
 
         public MarathonGamePage(GameType gameType)
         {

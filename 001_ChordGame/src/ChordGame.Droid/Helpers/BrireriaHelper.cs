@@ -1,6 +1,6 @@
 using ChordGame.Models;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Brireria.Controls.Extensions;
 using Brireria.Controls.Model;
 using Brireria.Controls.Primitives;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 
 namespace ChordGame.Helpers
 {

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Timers;
 using Plugin.DeviceOrientation.Abstractions;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using GalaSoft.MvvmLight.Views;
 using Zendelix.Sequencer;
 using Xamarin.Forms;

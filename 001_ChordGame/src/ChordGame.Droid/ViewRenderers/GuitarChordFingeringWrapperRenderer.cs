@@ -1,5 +1,5 @@
 using Android.Widget;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Xamarin.Forms.Platform.Android.AppCompat;
 using Xamarin.Forms.Platform.Android;
 using ChordGame.Controls;

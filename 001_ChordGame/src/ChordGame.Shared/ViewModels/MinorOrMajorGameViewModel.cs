@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using System.Collections.Generic;
 using GalaSoft.MvvmLight.Views;
 using Zendelix.Sequencer;

@@ -1,5 +1,5 @@
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 
 namespace ChordGame.Models
 {

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 
-namespace ChordGame.ViewModels
+namespace ChordGame
 {
     public class GameItem
     {

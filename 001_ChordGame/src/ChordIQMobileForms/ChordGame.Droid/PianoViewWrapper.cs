@@ -2,7 +2,7 @@ using System;
 using Xamarin.Forms;
 using Zendelix.Sequencer.Music;
 using Zendelix.Sequencer;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Zendelix.MidiDriver;
 using Zendelix.MidiDriver.Storage;
 using ServiceStack.Text;

@@ -17,7 +17,7 @@ namespace ChordGame
 	    public GameType LeaderBoardGameType { get; set; }
 
 	    public Instrument? LeaderBoardInstrument { get; set; }
-        public LeaderBoardIdInfo(GameType gameType, Instrument? instrument)
+        public LeaderBoardIdInfo(GameType gameType, Instrument? instrument = null)
 	    {
 	        LeaderBoardGameType = gameType;
 	        LeaderBoardInstrument = instrument;

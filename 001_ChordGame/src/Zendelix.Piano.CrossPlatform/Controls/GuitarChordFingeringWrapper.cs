@@ -1,6 +1,6 @@
 using System;
 using Zendelix.Sequencer;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Xamarin.Forms;
 
 namespace ChordGame.Controls

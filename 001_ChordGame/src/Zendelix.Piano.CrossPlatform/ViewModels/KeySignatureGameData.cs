@@ -1,6 +1,6 @@
 using Zendelix.Services.Scales;
 
-namespace ChordGame.ViewModels
+namespace ChordGame
 {
     public class KeySignature
     {

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace ChordGame.ViewModels
+namespace ChordGame
 {
     public class GameGroup : ObservableCollection<GameItem>
     {
-        public GameGroup(string name, IEnumerable<GameItem> items)
+        public GameGroup(string name, params IEnumerable<GameItem> items)
         {
             this.Name = name;
 

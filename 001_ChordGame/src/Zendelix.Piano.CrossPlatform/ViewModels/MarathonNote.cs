@@ -1,6 +1,6 @@
 using Zendelix.Services;
 
-namespace ChordGame.ViewModels
+namespace ChordGame
 {
     public class MarathonNote
     {

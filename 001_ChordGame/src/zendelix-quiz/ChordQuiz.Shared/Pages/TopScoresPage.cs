@@ -150,7 +150,7 @@ namespace ChordGame
             headerStackLayout.Children.Add(resultTitle);
 
             var resultDesc = new Label {
-                Text  = $"{(App.CurrentInstrument == CurrentInstrumentType.Piano ? AppResources.PianoLabel : AppResources.GuitarLabel)} {AppResources.WorldTopLabel}",
+                Text  = $"{(App.CurrentInstrument == Instrument.Piano ? AppResources.PianoLabel : AppResources.GuitarLabel)} {AppResources.WorldTopLabel}",
                 TextColor = Color.White,
                 FontSize  = FontService.Instance.GetFontSize(1.3f),
                 HorizontalTextAlignment = TextAlignment.Center,

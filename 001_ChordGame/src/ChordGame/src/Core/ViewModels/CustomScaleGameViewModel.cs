@@ -4,7 +4,7 @@ using System.Linq;
 using ChordGame.Models;
 using GalaSoft.MvvmLight.Views;
 using Xamarin.Forms;
-using Zendelix.Services.ScaleService;
+using static Zendelix.Services.ScaleService;
 using Zendelix.Services;
 using ChordGame.ViewModels;
 using Zendelix.Services.Scales;

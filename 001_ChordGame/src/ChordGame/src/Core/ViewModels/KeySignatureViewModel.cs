@@ -4,7 +4,7 @@ using Zendelix.Services;
 using ChordGame.Models;
 using GalaSoft.MvvmLight.Views;
 using Xamarin.Forms;
-using Zendelix.Services.ScaleService;
+using static Zendelix.Services.ScaleService;
 
 namespace ChordGame
 {

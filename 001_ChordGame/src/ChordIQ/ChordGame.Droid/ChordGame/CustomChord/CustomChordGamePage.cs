@@ -1,7 +1,7 @@
 using System.Linq;
 using Android.Graphics;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Zendelix.Services.Intervals;
 using Zendelix.Services.Scales;
 using Zendelix.Sequencer;

@@ -4,7 +4,7 @@ using System.Linq;
 using GalaSoft.MvvmLight.Views;
 using Plugin.InAppBilling;
 using Zendelix.Services;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Zendelix.Sequencer;
 using Xamarin.Forms;
 

@@ -1,7 +1,7 @@
 using System.Linq;
 using Zendelix.Services;
 using Zendelix.Services.Scales;
-using Zendelix.Services.GuitarChordsService;
+using static Zendelix.Services.GuitarChordsService;
 using Zendelix.Sequencer;
 using Xamarin.Forms;
 

@@ -9,7 +9,10 @@ namespace ChordGame
     public enum NoteSelectorMode
     {        
         Instrument,
-        NoteGrid
+        NoteGrid,
+        Keyboard = Instrument,
+        Buttons = Instrument,
+        SingleOctave = Instrument
     }
 
     public enum SelectPageType
@@ -36,6 +39,7 @@ namespace ChordGame
     public enum PracticeType
     {
         Default,
-        Ear
+        Ear,
+        Intervals = Default
     }
 }

@@ -33,6 +33,18 @@ namespace ChordGame
         IntervalsEar,
         ChordsEarPractice,
         SingOrPlayTrebleAndBass,
-        SingOrPlayPractice
+        SingOrPlayPractice,
+        GuessNoteGame,
+        GuessNoteSpeedPractice,
+        EarGuessNoteGame,
+        EarGuessNoteSpeedPractice,
+        GuessAudioNameGame,
+        GuessAudioNameSurvival,
+        SingOrPlayGame,
+        SingOrPlaySpeedGame,
+        Intervals = IntervalsStaff,
+        EarIntervals = IntervalsEar,
+        GuessMajorChord = Major,
+        GuessMinorChord = Minor
     }
 }
