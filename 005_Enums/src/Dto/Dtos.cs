@@ -6,8 +6,14 @@ namespace Zendelix.Dto
     {
         public int Position { get; set; }
         public int Score { get; set; }
-        public string User { get; set; }
+        public UserDto User { get; set; }
         public string Source { get; set; }
+    }
+
+    public class UserDto
+    {
+        public string Username { get; set; }
+        public string Picture { get; set; }
     }
 
     public class UserScoresDto

@@ -61,10 +61,11 @@ namespace Zendelix.Services
             Output.SetProgram(0, track.Instrument);
         }
 
-        public override void NoteOnOff(int channel, int note, int velocity, int delay, int duration)
+        protected override long Clock => Output.Now;
+
+        protected override void Schedule(int channel, int note, int velocity, long on, long duration)
         {
             StartPlayer(false);
-            var on = Output.Now + delay;
             Output.Send(channel, note, velocity, true, on);
             _midi.NoteOn(channel, note, on + duration);
             Output.Send(channel, note, 0, false, on + duration);

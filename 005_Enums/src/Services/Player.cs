@@ -45,10 +45,11 @@ namespace Zendelix.Services
             return chord.Formula.Select(semitone => OctaveBase(octaveOffset) + semitone).ToArray();
         }
 
-        // The notes of a guitar chord: already MIDI notes (fret + string tuning) for octave 4, moved by the offset.
+        // The notes of a guitar chord: fret + string tuning, numbered 12 * octave + semitone (low E = 28), so one
+        // octave under MIDI; octave offset 4 plays them where they are.
         public static int[] ChordNotes(GuitarChordDescriptor chord, int octaveOffset)
         {
-            return chord.Notes.Where(n => n >= 0).Select(n => n + 12 * (octaveOffset - 4)).ToArray();
+            return chord.Notes.Where(n => n >= 0).Select(n => n + 12 + 12 * (octaveOffset - 4)).ToArray();
         }
 
         // Pitch in Hz to the nearest MIDI note and the cents off it (A4 = 440 Hz = 69); -1 when nothing is heard.
@@ -73,8 +74,17 @@ namespace Zendelix.Services
 
         public abstract void Preload(Track track);
 
+        // The player's clock, in ms.
+        protected abstract long Clock { get; }
+
+        // One note, on at the given time of the clock, off duration ms later.
+        protected abstract void Schedule(int channel, int note, int velocity, long on, long duration);
+
         // One note: on after delay ms, off after duration ms more.
-        public abstract void NoteOnOff(int channel, int note, int velocity, int delay, int duration);
+        public void NoteOnOff(int channel, int note, int velocity, int delay, int duration)
+        {
+            Schedule(channel, note, velocity, Clock + delay, duration);
+        }
 
         public abstract void NoteOff(int channel, int note);
 
@@ -93,9 +103,10 @@ namespace Zendelix.Services
         protected virtual void PlayNotes(int[] notes, int offset, int tempo, int duration)
         {
             var scale = 120.0 / (tempo > 0 ? tempo : 120);
+            var start = Clock;
             for (var i = 0; i < notes.Length; i++)
             {
-                NoteOnOff(0, notes[i], DefaultVelocity, (int)(i * offset * scale), (int)(duration * scale));
+                Schedule(0, notes[i], DefaultVelocity, start + (long)(i * offset * scale), (long)(duration * scale));
             }
         }
 

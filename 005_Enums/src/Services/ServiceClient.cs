@@ -59,7 +59,7 @@ namespace Zendelix.Services
         public async Task<bool> PostUserScore(string leaderBoardId, int score, bool marathon)
         {
             var answer = await Send<StatusAnswer>(HttpMethod.Post,
-                $"scores/{Uri.EscapeDataString(leaderBoardId)}?marathon={(marathon ? "true" : "false")}", new { Score = score });
+                $"scores/{Uri.EscapeDataString(leaderBoardId)}?marathon={(marathon ? "true" : "false")}", new { Score = score, Source = "android" });
             return answer != null;
         }
 

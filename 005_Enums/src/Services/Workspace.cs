@@ -70,7 +70,7 @@ namespace Zendelix.Services
             }
             if (requireAccount)
             {
-                ShowAlert(string.Empty, "login_required");
+                ShowAlert(string.Empty, "sign_in");
                 return false;
             }
             var settings = Container.Instance.Resolve<ISettingsManager>();

@@ -1,12 +1,19 @@
+using System;
 using Android.OS;
 
-namespace Zendelix
+namespace Zendelix.Engine.AndroidEx
 {
-    // Which Android API level the device has.
+    // Which Android API level and which store the device has.
     public static class Compatibility
     {
         public static bool IsHoneycombAndGreater => (int)Build.VERSION.SdkInt >= 11;
 
         public static bool IsJellyBeanMr1AndGreater => (int)Build.VERSION.SdkInt >= 17;
+
+        // Amazon's devices (Kindle, Fire) get their apps from Amazon's store, not Google Play.
+        public static bool IsForAmazon()
+        {
+            return string.Equals(Build.Manufacturer, "Amazon", StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

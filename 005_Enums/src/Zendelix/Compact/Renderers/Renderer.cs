@@ -15,6 +15,7 @@ using Zendelix.Enums;
 using Zendelix.Helpers;
 using Zendelix.Views;
 using Zendelix.Engine.AndroidEx;
+using NineOldAndroids.View.Animation;
 using Bitmap = Android.Graphics.Bitmap;
 using Color = Android.Graphics.Color;
 using PointF = System.Drawing.PointF;
