@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Xamarin.Forms;
-using Zendelix.Music.Enums;
 
 namespace ChordGame
 {

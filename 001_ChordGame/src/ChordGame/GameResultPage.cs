@@ -86,7 +86,7 @@ namespace ChordGame
                 ColoredText = _gameViewModel.ResultScreenTitle,
                 TextColors = _gameViewModel.ResultScreenTitleColors,
                 LineBreakMode = LineBreakMode.WordWrap,
-                FontSize = FontService.Instance.GetFontSize(medium: 2),
+                FontSize = FontService.Instance.GetFontSize(2f),
                 HorizontalTextAlignment = TextAlignment.Center,
                 VerticalTextAlignment = TextAlignment.Start,
                 HorizontalOptions = LayoutOptions.FillAndExpand,

@@ -7,7 +7,7 @@ using Xamarin.Forms.Platform.Android;
 
 using DG = Android.Graphics;
 
-[assembly: ExportRenderer(typeof(ColoredLabel), typeof(ChordGame.Droid.ColoredLabelRenderer))]
+[assembly: ExportRenderer(typeof(ChordGame.ColoredLabel), typeof(ChordGame.Droid.ColoredLabelRenderer))]
 
 namespace ChordGame.Droid
 {

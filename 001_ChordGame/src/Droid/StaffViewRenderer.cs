@@ -13,7 +13,7 @@ using ChordGame.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-[assembly: ExportRenderer(typeof(StaffViewWrapper), typeof(ChordGame.Droid.StaffViewRenderer))]
+[assembly: ExportRenderer(typeof(ChordGame.StaffViewWrapper), typeof(ChordGame.Droid.StaffViewRenderer))]
 namespace ChordGame.Droid
 {
     public class StaffViewRenderer : Xamarin.Forms.Platform.Android.AppCompat.ViewRenderer<StaffViewWrapper, FrameLayout>

@@ -2,7 +2,6 @@ using ChordGame.Controls;
 using ChordGame.Enums;
 using ChordGame.iOS.Pages;
 using ChordGame.ViewModels;
-using Zendelix.EventArgs;
 using Xamarin.Forms;
 
 namespace ChordGame.Pages

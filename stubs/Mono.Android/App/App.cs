@@ -142,7 +142,13 @@ namespace Android.App
         public virtual void Finish() => IsFinishing = true;
         public void FinishAffinity() => Finish();
         public void RunOnUiThread(Action action) => action();
-        public virtual void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
+        // No other activity runs here: the one started answers at once that the user cancelled.
+        public virtual void StartActivityForResult(Intent intent, int requestCode)
+        {
+            StartActivity(intent);
+            OnActivityResult(requestCode, Result.Canceled, null);
+        }
+
         public virtual void StartActivityForResult(Type activityType, int requestCode) => StartActivity(new Intent(this, activityType));
         public void SetResult(Result resultCode) => ResultCode = resultCode;
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }

@@ -70,7 +70,7 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    public class FormsAppCompatActivity : Activity
+    public class FormsAppCompatActivity : global::Android.Support.V7.App.AppCompatActivity
     {
         private Xamarin.Forms.Application _application;
         private bool _stopped;

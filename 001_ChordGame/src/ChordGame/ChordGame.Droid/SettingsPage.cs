@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using ChordGame.Pages;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Zendelix.Extensions;

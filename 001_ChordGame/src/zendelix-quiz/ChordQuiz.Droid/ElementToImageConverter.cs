@@ -1,5 +1,5 @@
 using Zendelix.Graphics;
-using Zendelix.Graphics.Elements;
+using static Zendelix.Graphics.Elements;
 using Zendelix.Helpers;
 using System;
 using System.Globalization;

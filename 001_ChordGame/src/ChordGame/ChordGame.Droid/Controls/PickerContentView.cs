@@ -4,6 +4,7 @@ using System.Linq;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
 using Zendelix.Services;
+using ChordGame.Pages;
 using Xamarin.Forms;
 
 namespace ChordGame.iOS.Controls

@@ -8,28 +8,28 @@ namespace ChordGame
 {
 	public class StaffViewWrapper : View
 	{
-        public static readonly BindableProperty SemitoneOctavesProperty = BindableProperty.Create(p => p.SemitoneOctaves, default(SemitoneOctave[]), BindingMode.TwoWay);
+        public static readonly BindableProperty SemitoneOctavesProperty = BindableProperty.Create<StaffViewWrapper, SemitoneOctave[]>(p => p.SemitoneOctaves, default(SemitoneOctave[]), BindingMode.TwoWay);
 
 		public SemitoneOctave[] SemitoneOctaves {
 			get { return (SemitoneOctave[])GetValue(SemitoneOctavesProperty); } 
 			set { SetValue(SemitoneOctavesProperty, value); }
 		}
 
-		public static readonly BindableProperty ChordDescriptorProperty = BindableProperty.Create(p => p.ChordDescriptor, default(ChordDescriptor), BindingMode.TwoWay);
+		public static readonly BindableProperty ChordDescriptorProperty = BindableProperty.Create<StaffViewWrapper, ChordDescriptor>(p => p.ChordDescriptor, default(ChordDescriptor), BindingMode.TwoWay);
 
 		public ChordDescriptor ChordDescriptor {
 			get { return (ChordDescriptor)GetValue(ChordDescriptorProperty); } 
 			set { SetValue(ChordDescriptorProperty, value); }
 		}
 
-		public static readonly BindableProperty ChordProperty = BindableProperty.Create(p => p.Chord, default(Chord), BindingMode.TwoWay);
+		public static readonly BindableProperty ChordProperty = BindableProperty.Create<StaffViewWrapper, Chord>(p => p.Chord, default(Chord), BindingMode.TwoWay);
 
 		public Chord Chord {
 			get { return (Chord)GetValue(ChordProperty); } 
 			set { SetValue(ChordProperty, value); }
 		}
 
-        public static readonly BindableProperty ScaleProperty = BindableProperty.Create(p => p.Scale, default(Scale), BindingMode.TwoWay);
+        public static readonly BindableProperty ScaleProperty = BindableProperty.Create<StaffViewWrapper, Scale>(p => p.Scale, default(Scale), BindingMode.TwoWay);
 
         public Scale Scale
         {
@@ -37,7 +37,7 @@ namespace ChordGame
             set { SetValue(ScaleProperty, value); }
         }
 
-        public static readonly BindableProperty StaveModeProperty = BindableProperty.Create(p => p.StaveMode, 0, BindingMode.TwoWay);
+        public static readonly BindableProperty StaveModeProperty = BindableProperty.Create<StaffViewWrapper, int>(p => p.StaveMode, 0, BindingMode.TwoWay);
 
 		public int StaveMode
 		{
@@ -45,7 +45,7 @@ namespace ChordGame
             set { SetValue(StaveModeProperty, value); }
         }
 
-        public static readonly BindableProperty KeySignatureProperty = BindableProperty.Create(p => p.KeySignature, default(KeySignature), BindingMode.TwoWay);
+        public static readonly BindableProperty KeySignatureProperty = BindableProperty.Create<StaffViewWrapper, KeySignature>(p => p.KeySignature, default(KeySignature), BindingMode.TwoWay);
 
         public KeySignature KeySignature
         {
@@ -53,7 +53,7 @@ namespace ChordGame
             set { SetValue(KeySignatureProperty, value); }
         }
 
-        public static readonly BindableProperty SymbolProperty = BindableProperty.Create(p => p.Symbol, default(SymbolInfo), BindingMode.TwoWay);
+        public static readonly BindableProperty SymbolProperty = BindableProperty.Create<StaffViewWrapper, SymbolInfo>(p => p.Symbol, default(SymbolInfo), BindingMode.TwoWay);
 
         public SymbolInfo Symbol
         {
@@ -62,7 +62,7 @@ namespace ChordGame
 
         }
 
-        public static readonly BindableProperty MarathonNotesProperty = BindableProperty.Create(p => p.MarathonNotes, default(MarathonNote[]), BindingMode.TwoWay);
+        public static readonly BindableProperty MarathonNotesProperty = BindableProperty.Create<StaffViewWrapper, MarathonNote[]>(p => p.MarathonNotes, default(MarathonNote[]), BindingMode.TwoWay);
 
         public MarathonNote[] MarathonNotes
         {

@@ -163,7 +163,7 @@ namespace ChordGame.Pages
 
                 case ReviewInstrumentType.CurrentInstrument:
 
-                    if (App.CurrentInstrument == SettingsViewModel.TypeOfInstrument.Piano)
+                    if (App.CurrentInstrument == Instrument.Piano)
                     {
                         _instrumentEditorWrapper = null;
 

@@ -103,7 +103,7 @@ namespace ChordGame.Pages
         protected override void SetupBindings()
         {
             base.SetupBindings();
-			_showChordNameSwitch.SetBinding(Switch.IsToggledProperty, vm => vm.ShowChordName, BindingMode.TwoWay);
+			_showChordNameSwitch.SetBinding<InversionsSettingsViewModel>(Switch.IsToggledProperty, vm => vm.ShowChordName, BindingMode.TwoWay);
         }
         #endregion
 

@@ -84,7 +84,7 @@ namespace ChordGame.ViewModels
             UpdateReviewItems(isCorrect,
                 new GuessNoteCorrectAnswer
                 {
-                    StaveMode = StaveMode.Treble, SemitoneOctave = semitoneOctave
+                    StaveMode = (int)ClefType.Treble, SemitoneOctave = semitoneOctave
                 }, semitone);
             if (!canPressAnswer || !TryUpdateScore(isCorrect))
             {

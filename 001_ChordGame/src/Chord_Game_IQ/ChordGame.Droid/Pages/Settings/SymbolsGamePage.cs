@@ -35,7 +35,7 @@ namespace ChordGame.Pages
 
             _staffViewWrapper = new StaffViewWrapper
             {
-                StaveMode = StaffViewWrapper.Mode.Portrait
+                StaveMode = (int)ClefType.Treble
             };
 
             FirstContentLayout.Children.Add(_staffViewWrapperLayout, 
@@ -92,8 +92,8 @@ namespace ChordGame.Pages
         {
             base.SetupBindings();
 
-            _staffViewWrapper?.SetBinding(StaffViewWrapper.SymbolProperty, vm => vm.CurrentSymbol);
-            _symbolSelector?.SetBinding(ItemSelector<SymbolInfo, SymbolItemCell>.ItemsProperty,
+            _staffViewWrapper?.SetBinding<SymbolsGameViewModel>(StaffViewWrapper.SymbolProperty, vm => vm.CurrentSymbol);
+            _symbolSelector?.SetBinding<SymbolsGameViewModel>(ItemSelector<SymbolInfo, SymbolItemCell>.ItemsProperty,
                                                                                 vm => vm.AllSymbols);
         }
 

@@ -22,7 +22,7 @@ using Zendelix.Services;
 using Xamarin.Forms;
 
 using Color = Xamarin.Forms.Color;
-using Instrument = Zendelix.Engine.Instrument;
+using Instrument = ChordGame.Instrument;
 
 namespace ChordGame.iOS.ViewModels
 {
