@@ -7,10 +7,10 @@ namespace Zendelix.Graphics
     public static class GraphicsExtensions
     {
         // The drawn icon as a PNG stream, for ImageSource.FromStream.
-        public static Stream ToStream(this BitmapDrawable drawable)
+        public static Stream ToStream(this Drawable drawable)
         {
             var stream = new MemoryStream();
-            drawable.Bitmap.Compress(Bitmap.CompressFormat.Png, 100, stream);
+            ((BitmapDrawable)drawable).Bitmap.Compress(Bitmap.CompressFormat.Png, 100, stream);
             stream.Position = 0;
             return stream;
         }

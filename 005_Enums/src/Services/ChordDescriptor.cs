@@ -41,15 +41,15 @@ namespace Zendelix.Services
             return Formula.Select(n => root.Value + n).ToArray();
         }
 
-        public EventChord ToEventChord(Semitone root, int? octave = null, int inversion = 0)
+        public EventChord ToEventChord(Semitone root, int? octave = null, int? inversion = 0)
         {
             var formula = ToFormula(root).Select(n => n + 12 * (octave ?? 0)).ToList();
-            for (var i = 0; i < inversion; i++)
+            for (var i = 0; i < (inversion ?? 0); i++)
             {
                 formula.Add(formula[0] + 12);
                 formula.RemoveAt(0);
             }
-            return new EventChord { Id = Id, Root = root, Formula = formula.ToArray(), Inversion = inversion };
+            return new EventChord { Id = Id, Root = root, Formula = formula.ToArray(), Inversion = inversion ?? 0 };
         }
 
         internal ChordDescriptor WithRoot(Semitone root)

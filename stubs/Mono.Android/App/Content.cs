@@ -662,7 +662,7 @@ namespace Android.Database
 
 namespace Android.Net
 {
-    public class Uri : Java.Lang.Object
+    public class Uri : Java.Lang.Object, Android.OS.IParcelable
     {
         readonly string _text;
 

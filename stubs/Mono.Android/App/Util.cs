@@ -247,3 +247,11 @@ namespace Android.Text.Style
         public float SizeChange { get; }
     }
 }
+
+namespace Android.Webkit
+{
+    // MainActivity imports this namespace and uses none of its types.
+    internal static class Placeholder
+    {
+    }
+}

@@ -30,8 +30,8 @@ namespace Android.Graphics
         public byte B => (byte)_argb;
 
         public int ToArgb() => (int)_argb;
-        public static int Rgb(int r, int g, int b) => new Color(r, g, b).ToArgb();
-        public static int Argb(int a, int r, int g, int b) => new Color(r, g, b, a).ToArgb();
+        public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
+        public static Color Argb(int a, int r, int g, int b) => new Color(r, g, b, a);
         public static Color ParseColor(string text) => new Color((int)(uint)SKColor.Parse(text));
 
         public static Color Transparent => new Color(0, 0, 0, 0);

@@ -236,7 +236,7 @@ namespace Xamarin.Forms
                 SetYConstraint(view, yConstraint);
                 SetWidthConstraint(view, widthConstraint);
                 SetHeightConstraint(view, heightConstraint);
-                Add(view);
+                base.Add(view);
             }
         }
 

@@ -17,6 +17,31 @@ namespace Xamarin.Forms.Internals
         public bool AllMembers;
         public bool Conditional;
     }
+
+    public static class EnumerableExtensions
+    {
+        public static void ForEach<T>(this IEnumerable<T> enumeration, Action<T> action)
+        {
+            foreach (var item in enumeration)
+            {
+                action(item);
+            }
+        }
+
+        public static int IndexOf<T>(this IEnumerable<T> enumerable, T item)
+        {
+            var i = 0;
+            foreach (var element in enumerable)
+            {
+                if (Equals(element, item))
+                {
+                    return i;
+                }
+                i++;
+            }
+            return -1;
+        }
+    }
 }
 
 namespace Xamarin.Forms.Xaml
