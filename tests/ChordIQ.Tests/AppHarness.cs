@@ -1,0 +1,158 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using ChordGame.Droid;
+using Xamarin.Forms;
+using Xunit;
+
+// The app keeps its state in statics, as on a device: tests that start it run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ChordIQ.Tests
+{
+    // Starts ChordIQ the way host/ChordIQ.Host does: a data folder, the stand-in server, then MainActivity's
+    // lifecycle. Each Start is a fresh process as far as the app can tell: its statics are cleared first.
+    public sealed class AppHarness : IDisposable
+    {
+        public MainActivity Activity { get; private set; }
+
+        public ChordIQServer.Server Server { get; }
+
+        public string DataDirectory { get; }
+
+        private AppHarness(string dataDirectory)
+        {
+            DataDirectory = dataDirectory;
+            Server = new ChordIQServer.Server();
+            Server.Start();
+            Zendelix.Services.ServiceClient.BaseUrl = Server.BaseUrl;
+        }
+
+        // onboarded: the first run is already over, so the main tabs show.
+        public static AppHarness Start(bool onboarded = true, Action beforeStart = null)
+        {
+            var dataDirectory = Path.Combine(Path.GetTempPath(), "chordiq-tests", Guid.NewGuid().ToString("N"));
+            var harness = new AppHarness(dataDirectory);
+            if (onboarded)
+            {
+                harness.Launch();
+                harness.Stop();
+            }
+            beforeStart?.Invoke();
+            harness.Launch();
+            return harness;
+        }
+
+        // Stops the activity and starts a new one on the same data, as a second run of the app.
+        public void Restart()
+        {
+            Stop();
+            Launch();
+        }
+
+        public Application App => Application.Current;
+
+        // The page on screen: the top popup, modal page, or the current page inside navigation and tabs.
+        public Page Shown
+        {
+            get
+            {
+                var popup = Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack.LastOrDefault();
+                if (popup != null)
+                {
+                    return popup;
+                }
+                var page = App.VisiblePage;
+                while (true)
+                {
+                    if (page is NavigationPage navigation && navigation.CurrentPage != null)
+                    {
+                        page = navigation.CurrentPage;
+                    }
+                    else if (page is TabbedPage tabs && tabs.CurrentPage != null)
+                    {
+                        page = tabs.CurrentPage;
+                    }
+                    else
+                    {
+                        return page;
+                    }
+                }
+            }
+        }
+
+        public T ShownAs<T>() where T : Page
+        {
+            Assert.IsAssignableFrom<T>(Shown);
+            return (T)Shown;
+        }
+
+        // Waits for a condition that a timer or an awaited task brings about.
+        public static void WaitFor(Func<bool> condition, int milliseconds = 5000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < end, "timed out");
+                Thread.Sleep(20);
+            }
+        }
+
+        private void Launch()
+        {
+            ResetStatics();
+            Android.App.Application.DataDirectory = DataDirectory;
+            Android.App.Application.Context = new Android.App.Application();
+            var files = Path.Combine(DataDirectory, "files");
+            Directory.CreateDirectory(files);
+            Environment.SetEnvironmentVariable("HOME", files);
+            Activity = new MainActivity();
+            Activity.PerformCreate(null);
+            Activity.PerformStart();
+            Activity.PerformResume();
+        }
+
+        private void Stop()
+        {
+            Activity.PerformPause();
+            Activity.PerformStop();
+            Activity.PerformDestroy();
+        }
+
+        public void Dispose()
+        {
+            Stop();
+            Server.Stop();
+        }
+
+        // What a new process would start without: the app's static state, the IoC container, subscriptions, popups.
+        private static void ResetStatics()
+        {
+            GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Reset();
+            Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
+            Clear(typeof(MessagingCenter), "_subscriptions");
+            foreach (var type in new[] { typeof(ChordGame.App), typeof(ChordGame.Services.Preferences), typeof(ChordGame.JsonFileService) })
+            {
+                foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (field.IsInitOnly || field.IsLiteral)
+                    {
+                        (field.GetValue(null) as IDictionary)?.Clear();
+                    }
+                    else if (!field.FieldType.IsValueType || Nullable.GetUnderlyingType(field.FieldType) != null)
+                    {
+                        field.SetValue(null, null);
+                    }
+                }
+            }
+        }
+
+        private static void Clear(Type type, string field)
+        {
+            ((IDictionary)type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+        }
+    }
+}
