@@ -106,9 +106,9 @@ namespace ChordIQ.Tests
             ResetStatics();
             Android.App.Application.DataDirectory = DataDirectory;
             Android.App.Application.Context = new Android.App.Application();
-            var files = Path.Combine(DataDirectory, "files");
-            Directory.CreateDirectory(files);
-            Environment.SetEnvironmentVariable("HOME", files);
+            // As the host does: Android's Personal folder (JsonFileService's) is found by .NET at $HOME/Documents.
+            Directory.CreateDirectory(Path.Combine(DataDirectory, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", DataDirectory);
             Activity = new MainActivity();
             Activity.PerformCreate(null);
             Activity.PerformStart();
@@ -134,6 +134,8 @@ namespace ChordIQ.Tests
             GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Reset();
             Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
             Clear(typeof(MessagingCenter), "_subscriptions");
+            Clear(typeof(Zendelix.Services.Container), "_instances", Zendelix.Services.Container.Instance);
+            Clear(typeof(Zendelix.Services.Container), "_factories", Zendelix.Services.Container.Instance);
             foreach (var type in new[] { typeof(ChordGame.App), typeof(ChordGame.Services.Preferences), typeof(ChordGame.JsonFileService) })
             {
                 foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -150,9 +152,10 @@ namespace ChordIQ.Tests
             }
         }
 
-        private static void Clear(Type type, string field)
+        private static void Clear(Type type, string field, object instance = null)
         {
-            ((IDictionary)type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            var flags = BindingFlags.NonPublic | (instance == null ? BindingFlags.Static : BindingFlags.Instance);
+            ((IDictionary)type.GetField(field, flags).GetValue(instance)).Clear();
         }
     }
 }

@@ -153,7 +153,7 @@ namespace ChordIQ.Tests
             Assert.Equal("E2 A2 D3 G3 B3 E4", NoteService.ToNotesAndOctavesString(standard));
             Assert.Equal(standard, GuitarChordsService.ParseTuningFromString("E2 A2 D3 G3 B3 E4", 6));
             Assert.Equal(new List<int> { 26, 33, 38, 42 }, GuitarChordsService.ParseTuningFromString("D2, A2 D3 Gb3", 4));
-            Assert.Equal(new List<int> { 28, 33, 38, 43, 47, 52, 57 }, GuitarChordsService.ParseTuningFromString("E2 A2 D3 G3 B3 E4", 7));
+            Assert.Equal(new List<int> { 28, 33, 38, 43, 47, 52, -1 }, GuitarChordsService.ParseTuningFromString("E2 A2 D3 G3 B3 E4", 7));
             Assert.Equal(new List<int> { 28, 33, 38, 43 }, GuitarChordsService.CutFormulaToSize(standard, 4));
         }
 

@@ -27,7 +27,7 @@ namespace ChordGame.ViewModels
 
         public Command AddCommand => _addCommand ?? (_addCommand = new Command(NavigateToAddPage));
 
-        public Command DeleteItemCommand => _deleteItemCommand ?? (_deleteItemCommand = new Command(item => DeleteItem((UserLibrariesListItemDto)item)));
+        public Command DeleteLibraryItemCommand => _deleteItemCommand ?? (_deleteItemCommand = new Command(item => DeleteItem((UserLibrariesListItemDto)item)));
 
         public Command DoneCommand => _doneCommand ?? (_doneCommand = new Command(() => NavigationService.GoBack()));
 

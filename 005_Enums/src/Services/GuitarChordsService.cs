@@ -131,7 +131,8 @@ namespace Zendelix.Services
             return descriptor;
         }
 
-        // Tuning written as note names with octaves ("E2 A2 D3 G3 B3 E4"), fitted to the number of strings.
+        // Tuning written as note names with octaves ("E2 A2 D3 G3 B3 E4"), one per string; a string with no
+        // readable note is -1 (the tuning editor then answers "not enough notes").
         public static List<int> ParseTuningFromString(string text, int count)
         {
             var notes = new List<int>();
@@ -142,13 +143,9 @@ namespace Zendelix.Services
                         .Select(n => new { Semitone = s, Name = n }))
                     .Where(m => token.StartsWith(m.Name, StringComparison.Ordinal) && int.TryParse(token.Substring(m.Name.Length), out _))
                     .OrderByDescending(m => m.Name.Length).FirstOrDefault();
-                if (match != null)
-                {
-                    var octave = int.Parse(token.Substring(match.Name.Length));
-                    notes.Add(octave * 12 + match.Semitone.Note + NoteService.AccidentalToOffset(match.Semitone.Accidental));
-                }
+                notes.Add(match == null ? -1 : int.Parse(token.Substring(match.Name.Length)) * 12 + match.Semitone.Note + NoteService.AccidentalToOffset(match.Semitone.Accidental));
             }
-            return CutFormulaToSize(notes, count);
+            return notes.Take(count).Concat(Enumerable.Repeat(-1, Math.Max(0, count - notes.Count))).ToList();
         }
 
         // The first size strings; missing strings are added a fourth above the last (E2 when there is none).

@@ -5,6 +5,12 @@ namespace Zendelix.Services
 {
     public class ServiceStackSerializer : ISerializer
     {
+        // Stored data names the app's own subclasses (a ChordDtoEx kept in a List<ChordDto>): they may be read back.
+        static ServiceStackSerializer()
+        {
+            JsConfig.AllowRuntimeType = type => type.Namespace != null && (type.Namespace.StartsWith("ChordGame") || type.Namespace.StartsWith("Zendelix"));
+        }
+
         public T FromString<T>(string text)
         {
             return string.IsNullOrEmpty(text) ? default(T) : JsonSerializer.DeserializeFromString<T>(text);

@@ -6,13 +6,16 @@ namespace Zendelix
     // ISettingsManager over Android's SharedPreferences: every object is kept as its JSON text.
     public class SettingsManager : ISettingsManager
     {
-        private readonly ISharedPreferences _preferences;
+        private readonly Context _context;
         private ISerializer _serializer;
 
         public SettingsManager(Context context)
         {
-            _preferences = context.GetSharedPreferences("zendelix_settings", FileCreationMode.Private);
+            _context = context;
         }
+
+        // Looked up on each use, so the store always follows the app's current data folder.
+        private ISharedPreferences Preferences => _context.GetSharedPreferences("zendelix_settings", FileCreationMode.Private);
 
         private ISerializer Serializer => _serializer ?? (_serializer = Container.Instance.HasService<ISerializer>()
             ? Container.Instance.Resolve<ISerializer>()
@@ -20,13 +23,13 @@ namespace Zendelix
 
         public T GetObject<T>(string key)
         {
-            var json = _preferences.GetString(key, null);
+            var json = Preferences.GetString(key, null);
             return json == null ? default(T) : Serializer.FromString<T>(json);
         }
 
         public void SetObject(string key, object value)
         {
-            var editor = _preferences.Edit();
+            var editor = Preferences.Edit();
             if (value == null)
             {
                 editor.Remove(key);

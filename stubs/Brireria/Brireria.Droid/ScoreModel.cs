@@ -42,9 +42,11 @@ namespace Brireria.Music.Model
 
         public int MidiPitch => (Octave + 1) * 12 + LetterSemitones[Position] + Alter;
 
+        // Steps past B (7 and up) fall in the octaves above.
         public static Pitch FromPosition(int position, int alter, int octave)
         {
-            return new Pitch(position, alter, octave);
+            var octaves = position >= 0 ? position / 7 : (position - 6) / 7;
+            return new Pitch(position - 7 * octaves, alter, octave + octaves);
         }
 
         public static explicit operator Step(Pitch pitch)

@@ -377,7 +377,7 @@ namespace Android.Widget
                 AddChildren(context, element, owner, root);
                 return root;
             }
-            var view = Create(context, element, owner);
+            var view = Create(context, element, owner, root);
             if (root != null && attachToRoot)
             {
                 root.AddView(view);
@@ -406,7 +406,7 @@ namespace Android.Widget
                 }
                 else if (parent != null)
                 {
-                    parent.AddView(Create(context, child, owner));
+                    parent.AddView(Create(context, child, owner, parent));
                 }
             }
         }
@@ -437,7 +437,7 @@ namespace Android.Widget
             return (int)Math.Round(text.EndsWith("px") ? value : value * context.Resources.DisplayMetrics.Density);
         }
 
-        static View Create(Context context, XElement element, Assembly owner)
+        static View Create(Context context, XElement element, Assembly owner, ViewGroup parent)
         {
             var attributes = new AttributeSet(element.Attributes().Where(a => !a.IsNamespaceDeclaration).Select(a => new KeyValuePair<string, string>(a.Name.LocalName, a.Value)));
             var type = FindType(element.Name.LocalName);
@@ -459,7 +459,12 @@ namespace Android.Widget
             {
                 view.Tag = new Java.Lang.String(tag);
             }
-            view.LayoutParameters = new ViewGroup.MarginLayoutParams(Size((string)element.Attribute(Android + "layout_width"), context), Size((string)element.Attribute(Android + "layout_height"), context));
+            int width = Size((string)element.Attribute(Android + "layout_width"), context), height = Size((string)element.Attribute(Android + "layout_height"), context);
+            // The parent's own kind of layout params, as its generateLayoutParams gives.
+            view.LayoutParameters = parent is RelativeLayout ? new RelativeLayout.LayoutParams(width, height)
+                : parent is LinearLayout ? new LinearLayout.LayoutParams(width, height)
+                : parent is FrameLayout ? new FrameLayout.LayoutParams(width, height)
+                : new ViewGroup.MarginLayoutParams(width, height);
             var visibility = (string)element.Attribute(Android + "visibility");
             view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             if (view is ViewGroup group)

@@ -362,7 +362,7 @@ namespace Xamarin.Forms.Xaml
             {
                 return MarkupExtension(t.Substring(1, t.Length - 2), type, context);
             }
-            if ((type == typeof(double) || type == typeof(float)) && Enum.TryParse(t, out NamedSize size))
+            if ((type == typeof(double) || type == typeof(float)) && Enum.TryParse(t, out NamedSize size) && Enum.IsDefined(size))
             {
                 double[] sizes = { 14, 10, 12, 14, 18, 14, 22, 20, 18, 12 };
                 return sizes[(int)size];

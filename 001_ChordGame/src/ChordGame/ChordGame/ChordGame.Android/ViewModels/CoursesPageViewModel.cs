@@ -83,7 +83,8 @@ namespace ChordGame.ViewModels
                     break;
                 if (product.BannerSource != null)
                     continue;
-                var data = await _webClient.DownloadDataTaskAsync(product.BannerSourceUrl);
+                byte[] data;
+                try { data = await _webClient.DownloadDataTaskAsync(product.BannerSourceUrl); } catch (WebException) { continue; } // offline: no banner
                 product.BannerSource = ImageSource.FromStream(() => new MemoryStream(data));
                 product.ProgressVisible = false;
             }

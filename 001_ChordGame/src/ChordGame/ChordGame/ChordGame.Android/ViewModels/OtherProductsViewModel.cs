@@ -61,7 +61,8 @@ namespace ChordGame.ViewModels
         {
             foreach (var product in Products)
             {
-                var data = await _webClient.DownloadDataTaskAsync(product.BannerSourceUrl);
+                byte[] data;
+                try { data = await _webClient.DownloadDataTaskAsync(product.BannerSourceUrl); } catch (WebException) { continue; } // offline: no banner
                 product.BannerSource = ImageSource.FromStream(() => new MemoryStream(data));
                 product.ProgressVisible = false;
             }

@@ -1,0 +1,260 @@
+using System.Collections.Generic;
+using System.Linq;
+using ChordGame;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using Zendelix.Services;
+
+namespace ChordIQ.Tests
+{
+    public class ChordGamesTests
+    {
+        private static ChordService Chords => Container.Instance.Resolve<ChordService>();
+
+        [Fact]
+        public void MajorOrMinorByEarScoresTheRightButtonAndOnTheStaffShowsTheChord()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var mark = Audio.AudioOutput.Default.Events.Count;
+                Tap(app, "chords", "majorOrMinorGameButton");
+                var page = app.ShownAs<MajorOrMinorGamePage>();
+                var vm = (MinorOrMajorGameViewModel)page.BindingContext;
+                var chord = vm.CurrentPianoChord;
+                AppHarness.WaitFor(() => NotesOn(mark).Length == 3);
+                Assert.Equal(PitchClasses(chord.Formula), PitchClasses(NotesOn(mark)));
+
+                Press(page, chord.Id == Chords.Major.Id ? AppResources.MajorLabel : AppResources.MinorLabel);
+                AppHarness.WaitFor(() => vm.CurrentPianoChord != chord);
+                Assert.Equal(1, vm.Score);
+
+                app.Restart();
+                Tap(app, "staff", "majorOrMinorGameButton");
+                page = app.ShownAs<MajorOrMinorGamePage>();
+                vm = (MinorOrMajorGameViewModel)page.BindingContext;
+                Assert.Equal(GameType.MajorOrMinorStaff, vm.CurrentGameType);
+                Assert.Equal(PitchClasses(vm.CurrentChord.Formula), PitchClasses(StaffNotes(page)));
+            }
+        }
+
+        [Fact]
+        public void TwoChordsScoresTheChordPlayedKeepsTheMistakeAndEndsOnTheResultPage()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Tap(app, "chords", "twoChordsGameButton");
+                var page = app.ShownAs<TwoChordsGamePage>();
+                var vm = (TwoChordsGameViewModel)page.BindingContext;
+                var chord = vm.CurrentPianoChord;
+                var played = chord.Root + " " + Chords.FindById(chord.Id).LongNames[0];
+                Assert.Contains(played, new[] { vm.LeftButton, vm.RightButton });
+
+                Press(page, played);
+                AppHarness.WaitFor(() => vm.CurrentPianoChord != chord);
+                Assert.Equal(1, vm.Score);
+
+                chord = vm.CurrentPianoChord;
+                played = chord.Root + " " + Chords.FindById(chord.Id).LongNames[0];
+                if (vm.LeftButton != vm.RightButton)
+                {
+                    Press(page, vm.LeftButton == played ? vm.RightButton : vm.LeftButton);
+                    AppHarness.WaitFor(() => vm.CurrentPianoChord != chord);
+                    Assert.Single(App.GetGameReviewItems<CustomChordGameCorrectAnswer, ChordGame.Models.ChordDto>(GameType.TwoChords));
+                }
+
+                vm.TimeToEnd = 0.1f;
+                AppHarness.WaitFor(() => app.Shown is GameResultPage);
+            }
+        }
+
+        [Fact]
+        public void MajorChordNamesArePlayedOnThePianoAndAWrongChordIsTriedAgain()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var mark = Audio.AudioOutput.Default.Events.Count;
+                Tap(app, "chords", "majorChordsGameButton");
+                var page = app.ShownAs<SelectChordGamePage>();
+                var vm = (SelectChordGameViewModel)page.BindingContext;
+                var name = vm.CurrentChordName;
+                var root = Chords.FindChordsByName(name.Replace(" Major", "")).First(c => c.Id == Chords.Major.Id).Root;
+                Assert.Equal(root + " Major", name);
+                AppHarness.WaitFor(() => NotesOn(mark).Length == 3);
+                Assert.Equal(PitchClasses(Chords.Major.ToFormula(root)), PitchClasses(NotesOn(mark)));
+
+                var piano = Piano(page);
+                KeyPress(piano, root.Value, root.Value + 3, root.Value + 7);
+                AppHarness.WaitFor(() => !Find<ResultPopup>(page).Single().IsVisible);
+                Assert.Equal(name, vm.CurrentChordName);
+                Assert.Equal(0, vm.Score);
+
+                KeyPress(piano, root.Value + 3, root.Value + 4);
+                AppHarness.WaitFor(() => vm.Score == 1 && vm.CurrentChordName != name);
+            }
+        }
+
+        [Fact]
+        public void CustomChordsFromTheLibraryAreGuessedByNameAndPlayedOnThePiano()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Tap(app, "chords", "custom_chord_game");
+                var settings = app.ShownAs<ChordGame.Pages.CustomChordSettingsPage>();
+                Find<Switch>(settings).Single().IsToggled = false;
+                Practice(settings);
+                var page = app.ShownAs<CustomChordGamePage>();
+                var vm = (CustomChordGameViewModel)page.BindingContext;
+                var shown = vm.CurrentPianoChord;
+                var cells = Find<ChordCell>(page).ToList();
+                Assert.Equal(new[] { "Am", "Bdim", "C" }, cells.Select(c => c.Text).OrderBy(t => t));
+                TapCell(cells.Single(c => c.Text == ChordService.GetShortName(Chords.FindById(shown.Id), shown.Root)));
+                AppHarness.WaitFor(() => vm.Score == 1);
+
+                app.Restart();
+                Tap(app, "chords", "play_chord_game");
+                Practice(app.Shown);
+                var play = app.ShownAs<PlayChordGamePage>();
+                var playVm = (PlayCustomChordGameViewModel)play.BindingContext;
+                var chord = Chords.FindChordsByName(playVm.CurrentChordName).First();
+                KeyPress(Piano(play), chord.ToFormula(chord.Root));
+                AppHarness.WaitFor(() => playVm.Score == 1);
+            }
+        }
+
+        [Fact]
+        public void ChordsOnTheStaffAndByEarAreNamedFromTheGrid()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Tap(app, "staff", "practiceGameButton");
+                Practice(app.ShownAs<CustomChordsStaffAndEarPageSettings>());
+                var page = app.ShownAs<ChordGame.Pages.CustomChordsStaffAndEarGamePage>();
+                var vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
+                var chord = vm.CurrentChord;
+                Assert.Equal(PitchClasses(chord.Formula), PitchClasses(StaffNotes(page)));
+                TapCell(Find<ChordCell>(page).Single(c => c.Text == chord.Descriptor.LongNames[0]));
+                AppHarness.WaitFor(() => vm.Score == 1);
+
+                app.Restart();
+                var mark = Audio.AudioOutput.Default.Events.Count;
+                Tap(app, "ear_training", "earChordsGameButton");
+                Practice(app.Shown);
+                page = app.ShownAs<ChordGame.Pages.CustomChordsStaffAndEarGamePage>();
+                vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
+                chord = vm.CurrentChord;
+                AppHarness.WaitFor(() => NotesOn(mark).Length == 3);
+                Assert.Equal(PitchClasses(chord.Formula), PitchClasses(NotesOn(mark)));
+                TapCell(Find<ChordCell>(page).First(c => c.Text != chord.Descriptor.LongNames[0]));
+                AppHarness.WaitFor(() => vm.CurrentChord != chord);
+                Assert.Equal(0, vm.Score);
+            }
+        }
+
+        [Fact]
+        public void InversionsNeedProThenThePianoChordsInversionScores()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Tap(app, "chords", "InversionsPracticeGame");
+                var settings = app.ShownAs<ChordGame.Pages.InversionsSettingsPage>();
+                Practice(settings);
+                var pro = app.ShownAs<ChordGame.Pages.ProAccountPage>();
+
+                Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.lifetime");
+                var proVm = (ChordGame.ViewModels.ProAccountViewModel)pro.BindingContext;
+                proVm.RestoreCommand.Execute(null);
+                AppHarness.WaitFor(() => proVm.IsPro);
+                pro.Navigation.PopAsync().Wait();
+                Practice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
+
+                var page = app.ShownAs<ChordGame.Pages.InversionsGamePage>();
+                var vm = (ChordGame.ViewModels.InversionsGameViewModel)page.BindingContext;
+                var chord = vm.CurrentPianoChord;
+                Assert.Equal(Enumerable.Range(0, chord.Formula.Length), vm.AnswersInversions);
+                TapCell(Find<InversionCell>(page).Single(c => c.Item == chord.Inversion));
+                AppHarness.WaitFor(() => vm.Score == 1);
+            }
+        }
+
+        private static void Tap(AppHarness app, string tab, string button)
+        {
+            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
+            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
+            tabs.CurrentPage = page;
+            // Two groups of the staff tab share "practiceGameButton": the chords one comes last.
+            var view = Find<MainMenuButton>(page).Last(b => b.AutomationId == button);
+            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+        }
+
+        // The settings page's practice button, touched and let go.
+        private static void Practice(Page settings)
+        {
+            Find<GameButton>(settings).Single(b => b.Text == AppResources.PracticeLabel).OnTouchEnded();
+        }
+
+        private static void TapCell(View cell)
+        {
+            cell.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cell);
+        }
+
+        // A touch on one of the game's answer buttons, as the button's renderer reports it.
+        private static void Press(Page page, string text)
+        {
+            Find<GameButton>(page).Single(b => b.Text == text).OnTouchBegan(0, 0);
+        }
+
+        private static Zendelix.PianoView Piano(Page page)
+        {
+            var wrapper = Find<PianoViewWrapper>(page).Single();
+            return ((ViewRenderer<PianoViewWrapper, Zendelix.PianoView>)Platform.GetRenderer(wrapper)).Control;
+        }
+
+        // Taps piano keys (notes counted in semitones from the piano's first C), as the keys' click listener does.
+        private static void KeyPress(Zendelix.PianoView piano, params int[] notes)
+        {
+            foreach (var note in notes)
+            {
+                piano.OnKeyPressed(note / 12, note % 12);
+            }
+        }
+
+        private static int[] NotesOn(int mark)
+        {
+            lock (Audio.AudioOutput.Default.Events)
+            {
+                return Audio.AudioOutput.Default.Events.Skip(mark).Where(e => e.On).Select(e => e.Note).ToArray();
+            }
+        }
+
+        private static int[] PitchClasses(IEnumerable<int> notes)
+        {
+            return notes.Select(n => (n % 12 + 12) % 12).Distinct().OrderBy(n => n).ToArray();
+        }
+
+        // The MIDI pitches of the notes that the staff renderer was given.
+        private static int[] StaffNotes(Page page)
+        {
+            var wrapper = Find<StaffViewWrapper>(page).Single();
+            var renderer = (ViewRenderer<StaffViewWrapper, Android.Widget.FrameLayout>)Platform.GetRenderer(wrapper);
+            var staff = (Brireria.Droid.StaffView)renderer.Control.GetChildAt(0);
+            return staff.Score.Staves.SelectMany(s => s.Elements).OfType<Brireria.Music.Model.Note>().Select(n => n.MidiPitch).ToArray();
+        }
+
+        private static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            if (root is T hit)
+            {
+                yield return hit;
+            }
+            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
+            foreach (var child in children)
+            {
+                foreach (var found in Find<T>(child))
+                {
+                    yield return found;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,342 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using ChordGame;
+using ChordGame.Controls;
+using ChordGame.Models;
+using ChordGame.Pages;
+using ChordGame.ViewModels;
+using Xamarin.Forms;
+using Xunit;
+using Zendelix.Services;
+
+namespace ChordIQ.Tests
+{
+    public class LibrariesAndSettingsTests
+    {
+        // J17: a chord library is added, filled through the select page, selected, and is there after a restart.
+        [Fact]
+        public void ChordLibraryIsAddedFilledSelectedAndKept()
+        {
+            using (var app = Start())
+            {
+                var libraries = OpenChordLibraries(app);
+                libraries.NewLibraryName = "Mine";
+                libraries.AddLibraryCommand.Execute(null);
+                libraries.EditCommand.Execute(null);
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Mine"));
+                var items = (BaseUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
+                items.AddCommand.Execute(null);
+                TapRow(app.ShownAs<UserLibraryChordsSelectPage>(), "C", Chords.Major);
+                TapRow(app.Shown, "A", Chords.Minor);
+                ToolbarOk(app);
+                Assert.Equal(2, items.Items.Count(i => i.IsGroup));
+                items.DoneCommand.Execute(null);
+                libraries.EditCommand.Execute(null);
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Mine"));
+                Assert.True(libraries.Items.First(i => i.Name == "Mine").IsSelected);
+
+                app.Restart();
+                var kept = App.ChordsUserLibraries;
+                Assert.Equal("Mine", kept.SelectedLibrary.Name);
+                Assert.Equal(2, kept.SelectedLibrary.Chords.Count);
+            }
+        }
+
+        // J18: each setting is stored, applied, and there after a restart; changing instrument clears the review statistics.
+        [Fact]
+        public void SettingsAreStoredAppliedAndKept()
+        {
+            using (var app = Start())
+            {
+                App.SetGameReviewItems(GameType.TwoChords, new List<GameReviewItem<string, string>> { new GameReviewItem<string, string> { CorrectAnswer = "C" } });
+                OpenMenu(app, AppResources.SettingsLabel);
+                var settings = app.ShownAs<SettingsPage>();
+                Picker("Instrument").SelectedIndex = 1;
+                Picker("Notation").SelectedIndex = 2;
+                Picker("Transposition").SelectedIndex = 3;
+                Picker("Note Selector Mode").SelectedIndex = 4;
+                Assert.Equal(Notation.German, NoteService.Notation);
+                Assert.Empty(App.GetGameReviewItems<string, string>(GameType.TwoChords));
+                Assert.True(Find<MultiPickerEntry>(settings).Single().IsVisible);
+
+                app.Restart();
+                Assert.Equal(Instrument.Guitar, App.CurrentInstrument);
+                Assert.Equal(Notation.German, NoteService.Notation);
+                Assert.Equal(-9, App.Transposition);
+                Assert.Equal(NoteSelectorMode.NoteGrid, App.NoteSelectorMode);
+                Assert.Empty(App.GetGameReviewItems<string, string>(GameType.TwoChords));
+                OpenMenu(app, AppResources.SettingsLabel);
+                Assert.Equal(new[] { 1, 0, 2, 4, 3 }, Find<Picker>(app.Shown).Select(p => p.SelectedIndex));
+                Assert.Equal("Guitar: Standard", Find<Label>(Find<MultiPickerEntry>(app.Shown).Single()).Single().Text);
+
+                Picker Picker(string title) => Find<Picker>(settings).First(p => p.Title == title);
+            }
+        }
+
+        // J19: the instrument chosen in the onboarding and then in the Menu is the one the chord games answer on.
+        [Fact]
+        public void ChosenInstrumentIsTheOneTheGamesAnswerOn()
+        {
+            using (var app = Start(onboarded: false))
+            {
+                var onboarding = app.ShownAs<OnBoardingView>();
+                var vm = (ChordGame.iOS.ViewModels.OnBoardingViewModel)onboarding.BindingContext;
+                TapInstrument(vm.IntroductionItems[1].CustomView, "guitar_button");
+                vm.GetStartedCommand.Execute(null);
+                Assert.Equal(Instrument.Guitar, App.CurrentInstrument);
+                Assert.NotNull(OpenTwoChords(app).CurrentGuitarChord);
+
+                app.Restart();
+                OpenMenu(app, AppResources.ChooseInstrumentLabel);
+                TapInstrument(app.ShownAs<ChooseInstrumentPage>(), "piano_button");
+                var game = OpenTwoChords(app);
+                Assert.NotNull(game.CurrentPianoChord);
+                Assert.Null(game.CurrentGuitarChord);
+            }
+        }
+
+        // J26: each supported language switches the menu's and the settings' text, and stays after a restart.
+        [Fact]
+        public void LanguageSwitchesTheAppText()
+        {
+            using (var app = Start())
+            {
+                OpenMenu(app, AppResources.SettingsLabel);
+                var languages = Find<Picker>(app.Shown).First(p => p.Title == "Language");
+                var menu = Find<DrawerPage>(app.App.MainPage).Single();
+                var seen = new Dictionary<string, string>();
+                foreach (var language in new[] { "ru", "de", "es", "ja", "zh", "en" })
+                {
+                    languages.SelectedIndex = new[] { "en", "de", "es", "ru", "zh", "ja" }.ToList().IndexOf(language);
+                    var settingsText = ((DrawerViewModel)menu.BindingContext).MenuItems[0].Text;
+                    Assert.Equal(AppResources.ResourceManager.GetString("SettingsLabel", new CultureInfo(language)), settingsText);
+                    seen[language] = settingsText;
+                }
+                Assert.Equal(6, seen.Values.Distinct().Count());
+                languages.SelectedIndex = 3;
+                app.Restart();
+                Assert.Equal(seen["ru"], AppResources.SettingsLabel);
+            }
+        }
+
+        // Guitar tunings: the edit page's checks answer as written; the saved tuning is applied to the fingerings.
+        [Fact]
+        public void TuningIsCheckedSavedAndAppliedToGuitarFingerings()
+        {
+            using (var app = Start())
+            {
+                OpenMenu(app, AppResources.SettingsLabel);
+                Find<Picker>(app.Shown).First(p => p.Title == "Instrument").SelectedIndex = 1;
+                TapView(Find<MultiPickerEntry>(app.Shown).Single());
+                var tunings = (GuitarTuningsViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
+                tunings.NewLibraryName = "Drop D";
+                tunings.AddLibraryCommand.Execute(null);
+                tunings.EditCommand.Execute(null);
+                tunings.ItemTappedCommand.Execute(tunings.Items.First(i => i.Name == "Drop D"));
+                var edit = (GuitarTuningEditPageViewModel)app.ShownAs<GuitarTuningEditPage>().BindingContext;
+                var toasts = Android.Widget.Toast.Shown;
+                edit.TuningName = "";
+                edit.DoneCommand.Execute(null);
+                Assert.Equal("The name is too short", toasts.Last());
+                edit.TuningName = "Bass: Standard";
+                edit.DoneCommand.Execute(null);
+                Assert.Equal("This tuning already exists", toasts.Last());
+                edit.TuningName = "Drop D";
+                edit.GuitarTuningString = "D2 A2 D3";
+                edit.DoneCommand.Execute(null);
+                Assert.Equal("Not enough notes", toasts.Last());
+                edit.GuitarTuningString = "D2 A2 D3 G3 B3 E4";
+                edit.DoneCommand.Execute(null);
+                Assert.Same(tunings, app.Shown.BindingContext);
+                tunings.EditCommand.Execute(null);
+                tunings.ItemTappedCommand.Execute(tunings.Items.First(i => i.Name == "Drop D"));
+                var dropD = new[] { 26, 33, 38, 43, 47, 52 };
+                Assert.Equal(dropD, Resolve<GuitarChordsService>().Tuning);
+
+                // A guitar chord library on this tuning: its fingerings of D major are played on the dropped string.
+                var libraries = OpenChordLibraries(app);
+                libraries.NewLibraryName = "Drop D chords";
+                libraries.AddLibraryCommand.Execute(null);
+                libraries.EditCommand.Execute(null);
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Drop D chords"));
+                var library = (GuitarChordsPageViewModel)app.ShownAs<GuitarChordsPage>().BindingContext;
+                library.AddCommand.Execute(null);
+                TapRow(app.ShownAs<UserLibraryChordsSelectPage>(), "D", Chords.Major);
+                var fingerings = Find<GuitarChordFingeringWrapper>(app.ShownAs<GuitarChordsPage>()).ToList();
+                Assert.NotEmpty(fingerings);
+                foreach (var fingering in fingerings)
+                {
+                    Assert.Equal(dropD, fingering.Tuning);
+                    var pitches = fingering.GuitarChordDescriptor.Notes.Select((fret, s) => fret < 0 ? -1 : dropD[s] + fret).Where(p => p >= 0).ToList();
+                    Assert.Equal(2, pitches.Min() % 12);
+                    Assert.All(pitches, p => Assert.Contains(p % 12, new[] { 2, 6, 9 }));
+                }
+                Assert.Contains(fingerings, f => f.GuitarChordDescriptor.Notes[0] == 0);
+                fingerings[0].Tapped(fingerings[0].GuitarChordDescriptor);
+                fingerings[0].Tapped(fingerings[0].GuitarChordDescriptor);
+                Assert.Equal("This item is already in the library", toasts.Last());
+                app.App.MainPage.Navigation.PopAsync().Wait();
+                app.App.MainPage.Navigation.PopAsync().Wait();
+                Assert.Single(library.Items);
+                app.App.MainPage.Navigation.PopAsync().Wait();
+
+                app.Restart();
+                Assert.Equal(dropD, App.GuitarTuningLibrary.SelectedLibrary.TuningNotes);
+                Assert.Single(App.ChordsUserLibraries.Libraries.First(l => l.Name == "Drop D chords").GuitarChords);
+                Resolve<GuitarChordsService>().Tuning = GuitarTuningLibraryDto.StandardGuitarTuning.ToArray();
+            }
+        }
+
+        // Library checks: a library too small can't be selected, an item already in it isn't added twice, scales likewise.
+        [Fact]
+        public void LibraryChecksAnswerAsWrittenAndEditsAreKept()
+        {
+            using (var app = Start())
+            {
+                var toasts = Android.Widget.Toast.Shown;
+                var libraries = OpenChordLibraries(app);
+                libraries.NewLibraryName = "Small";
+                libraries.AddLibraryCommand.Execute(null);
+                libraries.NewLibraryName = "Small";
+                libraries.AddLibraryCommand.Execute(null);
+                Assert.Single(libraries.Items, i => i.Name == "Small");
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+                Assert.Equal("The library is too small", toasts.Last());
+                libraries.EditCommand.Execute(null);
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Default"));
+                var items = (ChordsUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
+                items.ItemTappedCommand.Execute(items.Items.First(i => i.IsGroup));
+                Assert.Equal(5, items.Items.Count);
+                items.AddCommand.Execute(null);
+                TapRow(app.Shown, "C", Chords.Major);
+                Assert.Contains("already", toasts.Last());
+                ToolbarOk(app);
+                items.DeleteLibraryItemCommand.Execute(items.Items.First(i => !i.IsGroup && !i.IsAddCell));
+                items.DoneCommand.Execute(null);
+                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+                Assert.True(((ChordsUserLibraryItemsViewModel)app.Shown.BindingContext).Items.Single().IsAddCell);
+                app.App.MainPage.Navigation.PopAsync().Wait();
+                libraries.DeleteLibraryCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+
+                // Scales: a new library gets one scale (twice tapped: added once) and is too small to select.
+                TapGame(app, "scales", "custom_scale_game");
+                TapView(Find<MultiPickerEntry>(app.Shown).Single());
+                var scaleLibraries = (ScaleUserLibrariesViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
+                scaleLibraries.NewLibraryName = "Modes";
+                scaleLibraries.AddLibraryCommand.Execute(null);
+                scaleLibraries.EditCommand.Execute(null);
+                scaleLibraries.ItemTappedCommand.Execute(scaleLibraries.Items.First(i => i.Name == "Modes"));
+                var scaleItems = (BaseUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
+                scaleItems.AddCommand.Execute(null);
+                var select = app.ShownAs<UserLibraryScaleSelectPage>();
+                Find<Entry>(select).Single().Text = "Dorian";
+                Find<ListView>(select).Single().NotifyRowTapped(2);
+                Find<ListView>(select).Single().NotifyRowTapped(2);
+                Assert.Contains("already", toasts.Last());
+                ToolbarOk(app);
+                scaleItems.DoneCommand.Execute(null);
+                scaleLibraries.EditCommand.Execute(null);
+                scaleLibraries.ItemTappedCommand.Execute(scaleLibraries.Items.First(i => i.Name == "Modes"));
+                Assert.Equal("The library is too small", toasts.Last());
+
+                app.Restart();
+                Assert.Equal(new[] { "Default" }, App.ChordsUserLibraries.Libraries.Select(l => l.Name));
+                Assert.Equal(2, App.ChordsUserLibraries.Libraries[0].Chords.Count);
+                Assert.Equal("D Dorian", ((ScaleDtoEx)App.ScaleUserLibraries.Libraries.Last().Scales.Single()).Name);
+            }
+        }
+
+        // The harness sets HOME but leaves out $HOME/Documents, where .NET finds Android's Personal folder (the host
+        // makes it): without it JsonFileService's libraries would land in the working folder, shared by all tests.
+        private static AppHarness Start(bool onboarded = true)
+        {
+            var app = AppHarness.Start(onboarded, () => Directory.CreateDirectory(Path.Combine(Android.App.Application.DataDirectory, "files", "Documents")));
+            Directory.CreateDirectory(Path.Combine(app.DataDirectory, "files", "Documents"));
+            return app;
+        }
+
+        private static ChordsUserLibrariesViewModel OpenChordLibraries(AppHarness app)
+        {
+            TapGame(app, "chords", "custom_chord_game");
+            TapView(Find<MultiPickerEntry>(app.Shown).Single());
+            return (ChordsUserLibrariesViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
+        }
+
+        private static TwoChordsGameViewModel OpenTwoChords(AppHarness app)
+        {
+            TapGame(app, "chords", "twoChordsGameButton");
+            return (TwoChordsGameViewModel)app.Shown.BindingContext;
+        }
+
+        private static void TapGame(AppHarness app, string tab, string button)
+        {
+            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
+            var bottom = Find<BottomTabsPage>(app.App.MainPage).First();
+            bottom.CurrentPage = bottom.Children[0];
+            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
+            tabs.CurrentPage = page;
+            TapView(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
+        }
+
+        private static void OpenMenu(AppHarness app, string text)
+        {
+            var tabs = Find<BottomTabsPage>(app.App.MainPage).First();
+            var drawer = tabs.Children.OfType<DrawerPage>().First();
+            tabs.CurrentPage = drawer;
+            var list = Find<ListView>(drawer).First();
+            list.NotifyRowTapped(list.TemplatedItems.ToList().FindIndex(c => ((ChordGame.MenuItem)c.BindingContext).Text == text));
+        }
+
+        private static void TapInstrument(Element root, string automationId)
+        {
+            TapView(Find<InstrumentButton>(root).First(b => b.AutomationId == automationId));
+        }
+
+        private static void TapView(View view)
+        {
+            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+        }
+
+        private static ChordService Chords => Resolve<ChordService>();
+
+        // Searches the chord select page and taps the chord (not its group) of that kind.
+        private static void TapRow(Page page, string search, ChordDescriptor kind)
+        {
+            Find<Entry>(page).Single().Text = search;
+            var list = Find<ListView>(page).Single();
+            list.NotifyRowTapped(list.TemplatedItems.ToList().FindIndex(c =>
+            {
+                var chord = ((WrappedSelection<ChordDtoEx>)c.BindingContext).Item;
+                return chord.RootSemitone != null && chord.DescriptorId == kind.Id;
+            }));
+        }
+
+        private static void ToolbarOk(AppHarness app)
+        {
+            app.Shown.ToolbarItems.Last().Activate();
+        }
+
+        private static T Resolve<T>()
+        {
+            return Container.Instance.Resolve<T>();
+        }
+
+        private static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            if (root is T hit)
+            {
+                yield return hit;
+            }
+            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
+            foreach (var child in children)
+            {
+                foreach (var found in Find<T>(child))
+                {
+                    yield return found;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.Linq;
+using ChordGame;
+using ChordGame.Controls;
+using ChordGame.Droid;
+using ChordGame.Pages;
+using ChordGame.ViewModels;
+using Plugin.InAppBilling;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
+using Xamarin.Forms;
+using Xunit;
+using Zendelix.Services;
+
+namespace ChordIQ.Tests
+{
+    public class ScaleAndSingGamesTests
+    {
+        [Fact]
+        public void ScalesAreGuessedAndPlayedFromTheSelectedLibrary()
+        {
+            using (var app = AppHarness.Start())
+            {
+                // Scales tab: the piano shows a scale of the library; its name is picked.
+                OpenGame(app, 2, "custom_scale_game");
+                ((CustomScaleSettingsViewModel)app.ShownAs<CustomScaleSettingsPage>().BindingContext).PracticeButtonTouchCommand.Execute(null);
+                var guess = (CustomScaleGameViewModel)app.ShownAs<CustomScaleGamePage>().BindingContext;
+                Assert.Equal(new[] { "Major", "Natural Minor" }, guess.Scales.Values.Select(s => s.Name));
+                var shown = guess.CurrentPianoScale;
+                guess.ScaleButtonTouchCommand.Execute(guess.Scales.First(s => s.Value.ScaleId == shown.Id).Key);
+                Assert.True(guess.Score > 0);
+                Back(app, 2);
+
+                // Staff tab, scales named with their root: the scale drawn on the staff; a wrong name is kept for review.
+                OpenGame(app, 0, "customChordStaffGameButton");
+                var settingsPage = app.ShownAs<CustomScaleSettingsPage>();
+                settingsPage.Descendants().OfType<Switch>().Single().IsToggled = false;
+                ((CustomScaleSettingsViewModel)settingsPage.BindingContext).PracticeButtonTouchCommand.Execute(null);
+                var staff = app.ShownAs<CustomScaleGamePage>();
+                var onStaff = (CustomScaleGameViewModel)staff.BindingContext;
+                Assert.Equal(new[] { "C Major", "C Natural Minor" }, onStaff.Scales.Values.Select(s => s.Name));
+                Assert.Equal(onStaff.CurrentPianoScale, staff.Descendants().OfType<StaffViewWrapper>().Single().Scale);
+                onStaff.ScaleButtonTouchCommand.Execute(onStaff.Scales.First(s => s.Value.ScaleId != onStaff.CurrentPianoScale.Id).Key);
+                Assert.True(onStaff.HasReview);
+                onStaff.TimeToEndInt = 1;                                   // the game's time runs out
+                AppHarness.WaitFor(() => app.Shown is GameResultPage);
+                Back(app, 3);
+
+                // Play the named scale: its keys are tapped on the piano, from the root up.
+                OpenGame(app, 2, "play_scale_game");
+                ((CustomScaleSettingsViewModel)app.ShownAs<CustomScaleSettingsPage>().BindingContext).PracticeButtonTouchCommand.Execute(null);
+                var page = app.ShownAs<PlayScaleGamePage>();
+                var play = (PlayCustomScaleGameViewModel)page.BindingContext;
+                var named = play.CurrentScaleName;
+                var piano = (Zendelix.PianoView)((PianoViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(page.Descendants().OfType<PianoViewWrapper>().Single())).Control;
+                foreach (var note in play.CurrentPianoScale.FormulaAsInts)
+                {
+                    TapKey(piano, note + 12);
+                }
+                Assert.StartsWith("C ", named);
+                Assert.True(play.Score > 0);
+            }
+        }
+
+        [Fact]
+        public void ANoteSungIntoTheMicrophoneAnswersTheNoteShown()
+        {
+            using (var app = AppHarness.Start())
+            {
+                try
+                {
+                    // Refused microphone: a toast, and the game does not start.
+                    PermissionsImplementation.AnswerStatus = PermissionStatus.Denied;
+                    var toasts = Android.Widget.Toast.Shown.Count;
+                    OpenGame(app, 4, "guessNoteTrebleAndBassGameButton");
+                    AppHarness.WaitFor(() => Android.Widget.Toast.Shown.Count > toasts);
+                    Assert.IsType<GameSelectPage>(app.Shown);
+
+                    // Granted: the pitch heard goes through the tuner and answers the note on the staff.
+                    PermissionsImplementation.AnswerStatus = PermissionStatus.Granted;
+                    OpenGame(app, 4, "guessNoteTrebleAndBassGameButton");
+                    AppHarness.WaitFor(() => app.Shown is GuessNoteGamePage);
+                    var game = (GuessNoteGameViewModel)app.Shown.BindingContext;
+                    var tuner = app.Shown.Descendants().OfType<TunerControl>().Single();
+                    var asked = game.CurrentNotes.Single();
+                    var midi = (asked.Octave + 1) * 12 + asked.Semitone.Value;
+                    for (int i = 0; i < 20; i++)
+                    {
+                        Audio.Microphone.Default.Feed((float)(440 * Math.Pow(2, (midi - 69) / 12.0)));
+                    }
+                    AppHarness.WaitFor(() => game.Score > 0);
+                    Assert.True(asked.NoteAndOctaveEquals(tuner.PrevItems.Single().UserAnswer));
+                    Back(app, 1);
+
+                    // Practice is Pro: an unpaid user is sent to the Pro page first.
+                    OpenGame(app, 4, "guessNotePracticeGameButton");
+                    AppHarness.WaitFor(() => app.Shown is GuessNoteSettingsPage);
+                    var settings = (GuessNoteSettingsViewModel)app.Shown.BindingContext;
+                    settings.PracticeButtonTouchCommand.Execute(null);
+                    var pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
+                    InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.1yr2", Plugin.InAppBilling.Abstractions.ItemType.Subscription);
+                    pro.RestoreCommand.Execute(null);
+                    AppHarness.WaitFor(() => pro.IsPro);
+                    Back(app, 1);
+                    settings.PracticeButtonTouchCommand.Execute(null);
+                    Assert.Equal(GameType.SingOrPlayPractice, ((GuessNoteGameViewModel)app.ShownAs<GuessNoteGamePage>().BindingContext).CurrentGameType);
+                }
+                finally
+                {
+                    PermissionsImplementation.AnswerStatus = PermissionStatus.Granted;
+                    InAppBillingImplementation.ClearForTest();
+                }
+            }
+        }
+
+        [Fact]
+        public void ScalesArePlayedFromTheRootUpAndAHeldPitchBecomesOneNote()
+        {
+            // A scale's notes run from its root upwards; played on the keys they must keep that order, in any octave.
+            var aMinor = new ScaleService().FormatScaleById(new ScaleService().NaturalMinor.Id, Semitone.A).FormulaAsInts;
+            Assert.Equal(new[] { 9, 11, 12, 14, 16, 17, 19 }, aMinor);
+            Assert.Empty(NoteService.MatchFormulas(aMinor, aMinor.Select(n => n + 24).ToArray(), null, false));
+            Assert.Equal(new[] { "C", "D", "E", "F", "G" }, NoteService.MatchFormulas(aMinor, new[] { 0, 2, 4, 5, 7, 9, 11 }, null, false).Select(n => n.Name));
+            Assert.Equal(new[] { "F♯" }, NoteService.MatchFormulas(aMinor, new[] { 9, 11, 12, 14, 16, 18, 19 }, null, false).Select(n => n.Name));
+
+            // The tuner names a note once most of the last pitches agree, then waits for silence before the next.
+            var tuner = new TunerControl { AnswerThreshold = 6, DisplayThreshold = 100, NoteTransposition = 2 };
+            var heard = new System.Collections.Generic.List<SemitoneOctave>();
+            tuner.NoteRecognized += (s, note) => heard.Add(note);
+            var notes = new[] { 62, 61, 62, 62, 62, 62, 62, 62, 64, 64, 64, 64, 64, 64, -1, -1, -1, 64, 64, 64, 64, 64, 64 };
+            for (int i = 0; i < notes.Length; i++)
+            {
+                tuner.PitchDetected(i + 1, notes[i], 0);
+                AppHarness.WaitFor(() => tuner.Pitch == i + 1);
+            }
+            Assert.Equal(new[] { "C4", "D4" }, heard.Select(n => n.Semitone.Name + n.Octave));
+        }
+
+        // Picks a game tab of TopTabsPage and taps the game's button there.
+        private static void OpenGame(AppHarness app, int tab, string automationId)
+        {
+            var tabs = (TopTabsPage)((TabbedPage)((NavigationPage)app.App.MainPage).CurrentPage).CurrentPage;
+            tabs.CurrentPage = tabs.Children[tab];
+            var vm = (GameSelectBaseViewModel)tabs.CurrentPage.BindingContext;
+            vm.Items.SelectMany(g => g).First(i => i.AutomationId == automationId).Command.Execute(null);
+        }
+
+        private static void Back(AppHarness app, int pages)
+        {
+            for (int i = 0; i < pages; i++)
+            {
+                ((NavigationPage)app.App.MainPage).PopAsync().Wait();
+            }
+        }
+
+        // Taps a piano key (note 0 = the lowest C) as a finger would.
+        private static void TapKey(Zendelix.PianoView piano, int note)
+        {
+            var octaves = new[] { Zendelix.Resource.Id.octave0, Zendelix.Resource.Id.octave1, Zendelix.Resource.Id.octave2, Zendelix.Resource.Id.octave3 };
+            var keys = new[] { Zendelix.Resource.Id.keyC, Zendelix.Resource.Id.keyCSharp, Zendelix.Resource.Id.keyD, Zendelix.Resource.Id.keyDSharp, Zendelix.Resource.Id.keyE, Zendelix.Resource.Id.keyF,
+                Zendelix.Resource.Id.keyFSharp, Zendelix.Resource.Id.keyG, Zendelix.Resource.Id.keyGSharp, Zendelix.Resource.Id.keyA, Zendelix.Resource.Id.keyASharp, Zendelix.Resource.Id.keyB };
+            piano.FindViewById(Zendelix.Resource.Id.octaveContainer).FindViewById(octaves[note / 12]).FindViewById(keys[note % 12]).PerformClick();
+        }
+    }
+}

@@ -1,0 +1,330 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using ChordGame;
+using ChordGame.Models;
+using ChordGame.Pages;
+using ChordGame.ViewModels;
+using Xamarin.Forms;
+using Xunit;
+using Zendelix.Games;
+using Zendelix.Services;
+
+namespace ChordIQ.Tests
+{
+    // J2-J6: the staff games, reached through the game tabs; then the rules they rest on.
+    public class StaffGamesTests : System.IDisposable
+    {
+        public void Dispose()
+        {
+            Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
+        }
+
+        [Fact]
+        public void GuessNoteOnTheStaffScoresKeyboardAnswersPausesKeepsMistakesAndTheEarGamePlaysTheNote()
+        {
+            using (var app = Start())
+            {
+                var page = Open<GuessNoteGamePage>(app, "staff", "guessNoteTrebleGameButton");
+                var vm = (GuessNoteGameViewModel)page.BindingContext;
+                var note = vm.CurrentNotes.Single();
+                Assert.Equal(1, vm.StaveMode);
+                Find<PianoViewWrapper>(page).Single().OnPianoKeyPressed(0, 60 + note.Semitone.Value);
+                AppHarness.WaitFor(() => Ready(vm));
+                Assert.Equal(1, vm.Score);
+
+                Find<PauseButton>(page).First().OnTapped(null, null);
+                Assert.True(vm.IsPaused);
+                Find<MainMenuButton>(page).First(b => b.AutomationId == "resume").OnTap(0, 0);
+                Assert.False(vm.IsPaused);
+
+                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                page = Open<GuessNoteGamePage>(app, "staff", "guessNoteTrebleAndBassGameButton");
+                vm = (GuessNoteGameViewModel)page.BindingContext;
+                note = vm.CurrentNotes.Single();
+                Find<PianoViewWrapper>(page).Single().OnPianoKeyPressed(0, 61 + note.Semitone.Value);
+                AppHarness.WaitFor(() => Ready(vm));
+                Assert.Equal(0, vm.Score);
+                var review = App.GetGameReviewItems<GuessNoteCorrectAnswer, Semitone>(GameType.GuessNoteTrebleAndBass).Single();
+                Assert.Equal(note, review.CorrectAnswer.SemitoneOctave);
+
+                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Audio.AudioOutput.Default.Events.Clear();
+                var ear = (GuessNoteGameViewModel)Open<GuessNoteGamePage>(app, "ear_training", "earGuessNoteBassGameButton").BindingContext;
+                Assert.Equal(2, ear.StaveMode);
+                AppHarness.WaitFor(() => Audio.AudioOutput.Default.Events.Any(e => e.On && e.Note % 12 == NoteService.Mod(ear.CurrentNotes.Single().Semitone.Value, 12)));
+            }
+        }
+
+        [Fact]
+        public void StaffMarathonAdvancesOnEachRightNoteAndEndsOnTheResultPage()
+        {
+            using (var app = Start())
+            {
+                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                var page = Open<MarathonGamePage>(app, "staff", "staffMarathonGameButton");
+                var vm = (MarathonGameViewModel)page.BindingContext;
+                Assert.Equal(16, vm.CurrentNotes.Length);
+                for (var i = 0; i < 16; i++)
+                {
+                    var note = vm.CurrentNotes[i].SemitoneOctave.Semitone;
+                    AppHarness.WaitFor(() => Ready(vm));
+                    Cell(page, note).OnTap(0, 0);
+                    AppHarness.WaitFor(() => vm.CurrentNotes[i].Correct);
+                }
+                AppHarness.WaitFor(() => app.Shown is GameResultPage);
+                Assert.Equal(vm.TimeToEndInt, vm.Score);
+            }
+        }
+
+        [Fact]
+        public void NoteValuesAndRestsScoreTheRightDuration()
+        {
+            using (var app = Start())
+            {
+                var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
+                var vm = (SymbolsGameViewModel)page.BindingContext;
+                Assert.Equal(SymbolType.Note, vm.CurrentSymbol.Type);
+                Find<BaseItemCell<SymbolInfo>>(page).First(c => c.Item.Equals(vm.CurrentSymbol)).OnTap(0, 0);
+                AppHarness.WaitFor(() => Ready(vm));
+                Assert.Equal(1, vm.Score);
+
+                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                var rests = (SymbolsGameViewModel)Open<SymbolsGamePage>(app, "staff", "restsGameButton").BindingContext;
+                Assert.Equal(SymbolType.Rest, rests.CurrentSymbol.Type);
+            }
+        }
+
+        [Fact]
+        public void KeySignatureIsAnsweredByItsKeyOnTheNoteGrid()
+        {
+            using (var app = Start())
+            {
+                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                var page = Open<KeySignatureGamePage>(app, "staff", "keySignatureBassMinor");
+                var vm = (KeySignatureViewModel)page.BindingContext;
+                Assert.Equal(2, vm.StaveMode);
+                Assert.False(vm.CurrentSignature.IsMajor);
+                Cell(page, Service(vm).CurrentSignature).OnTap(0, 0);
+                AppHarness.WaitFor(() => Ready(vm));
+                Assert.Equal(1, vm.Score);
+            }
+        }
+
+        [Fact]
+        public void IntervalsOnTheStaffAreBehindProKeepToTheChosenNotesIntervalsAndClefAndPlayByEar()
+        {
+            using (var app = Start())
+            {
+                var settings = Open<IntervalsSettingsPage>(app, "staff", "practiceGameButton");
+                var svm = (IntervalsSettingsViewModel)settings.BindingContext;
+                PressPractice(settings);
+                Assert.IsType<ProAccountPage>(app.Shown);
+                app.Shown.Navigation.PopAsync().Wait();
+
+                svm.ChooseNotesCommand.Execute(null);
+                var notesPage = app.ShownAs<SelectNotesPage>();
+                Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
+                Cell(notesPage, Semitone.D).OnTap(0, 0);
+                Cell(notesPage, Semitone.G).OnTap(0, 0);
+                notesPage.ToolbarItems.Single().Activate();
+
+                svm.ChooseIntervalsCommand.Execute(null);
+                var intervalsPage = app.ShownAs<SelectIntervalsPage>();
+                Find<GameButton>(intervalsPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
+                var fifth = NoteService.ListIntervals()[6];
+                Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(fifth)).SendClicked();
+                intervalsPage.ToolbarItems.Single().Activate();
+                Assert.IsType<IntervalsSettingsPage>(app.Shown);
+
+                Find<Picker>(settings).First().SelectedIndex = 1;
+                Assert.Equal(ClefType.Bass, svm.CurrentClef);
+                PressPractice(settings);
+                BecomePro(app);
+                PressPractice(settings);
+                var game = app.ShownAs<IntervalsGamePage>();
+                var vm = (IntervalsGameViewModel)game.BindingContext;
+                var chosen = new[] { fifth, NoteService.ListIntervals()[0] };
+                Assert.Equal(chosen, vm.Intervals);
+                var renderer = Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(game).Single());
+                var staff = (Brireria.Droid.StaffView)renderer.GetType().GetField("staffView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(renderer);
+                Assert.NotNull(staff.Score);
+                for (var i = 0; i < 3; i++)
+                {
+                    var service = Service(vm);
+                    Assert.Contains(service.Interval, chosen);
+                    Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.D, Semitone.G });
+                    Assert.Equal(2, vm.StaveMode);
+                    Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)).OnTap(0, 0);
+                    AppHarness.WaitFor(() => Ready(vm));
+                }
+                Assert.Equal(6, vm.Score);
+
+                Find<MainMenuButton>(game).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Audio.AudioOutput.Default.Events.Clear();
+                PressPractice(Open<IntervalsSettingsPage>(app, "ear_training", "earIntervalsGameButton"));
+                var ear = (IntervalsGameViewModel)app.ShownAs<IntervalsGamePage>().BindingContext;
+                Assert.Equal(GameType.EarIntervals, ear.CurrentGameType);
+                var played = new[] { Service(ear).CurrentNote, Service(ear).CurrentNote2 }.Select(n => NoteService.Mod(n.Semitone.Value, 12)).ToList();
+                AppHarness.WaitFor(() => played.All(p => Audio.AudioOutput.Default.Events.Any(e => e.On && e.Note % 12 == p)));
+            }
+        }
+
+        // Rules: scoring and multiplier, review items.
+        [Fact]
+        public void RightAnswersRaiseTheMultiplierAndAWrongOneCostsHalfAndIsKeptForReview()
+        {
+            using (var app = Start())
+            {
+                var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
+                var vm = (SymbolsGameViewModel)page.BindingContext;
+                var cells = Find<BaseItemCell<SymbolInfo>>(page).ToList();
+                for (var i = 0; i < 6; i++)
+                {
+                    cells.First(c => c.Item.Equals(vm.CurrentSymbol)).OnTap(0, 0);
+                    AppHarness.WaitFor(() => Ready(vm));
+                }
+                Assert.Equal(1 + 2 + 3 + 4 + 2 * 5 + 2 * 6, vm.Score);
+                var wrong = cells.First(c => !c.Item.Equals(vm.CurrentSymbol));
+                var right = vm.CurrentSymbol;
+                wrong.OnTap(0, 0);
+                AppHarness.WaitFor(() => Ready(vm));
+                Assert.Equal(32 - 6, vm.Score);
+                var review = App.GetGameReviewItems<SymbolInfo, SymbolInfo>(GameType.NoteValues).Single();
+                Assert.Equal(right, review.CorrectAnswer);
+                Assert.Equal(wrong.Item, review.WrongAnswers.Single().UserAnswer);
+                Assert.True(vm.HasReview);
+            }
+        }
+
+        // Rules: survival time shrinks with each right answer; the first wrong one ends the game.
+        [Fact]
+        public void SurvivalGivesLessTimeForEachRightNoteAndEndsOnAWrongOne()
+        {
+            using (var app = Start())
+            {
+                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                var page = Open<GuessNoteGamePage>(app, "staff", "guessNoteSurvivalGameButton");
+                var vm = (GuessNoteGameViewModel)page.BindingContext;
+                Assert.True(vm.TimeToEnd <= 7);
+                for (var i = 0; i < 2; i++)
+                {
+                    Cell(page, vm.CurrentNotes.Single().Semitone).OnTap(0, 0);
+                    AppHarness.WaitFor(() => Ready(vm));
+                }
+                Assert.Equal(2, vm.Score);
+                Assert.True(vm.TimeToEnd < 6.0f);
+                var wrong = Semitone.Values.First(s => !s.Equals(vm.CurrentNotes.Single().Semitone));
+                Cell(page, wrong).OnTap(0, 0);
+                AppHarness.WaitFor(() => app.Shown is GameResultPage, 4000);
+                Assert.Equal(2, vm.Score);
+            }
+        }
+
+        // Rules: the practice is behind Pro, and its notes keep to the chosen notes, octaves and clef.
+        [Fact]
+        public void GuessNotePracticeDrawsOnlyTheChosenNotesInTheChosenOctaves()
+        {
+            using (var app = Start())
+            {
+                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                var settings = Open<GuessNoteSettingsPage>(app, "staff", "guessNotePracticeGameButton");
+                var svm = (GuessNoteSettingsViewModel)settings.BindingContext;
+                svm.ChooseNotesCommand.Execute(null);
+                var notesPage = app.ShownAs<SelectNotesPage>();
+                Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
+                Cell(notesPage, Semitone.C).OnTap(0, 0);
+                Cell(notesPage, Semitone.A).OnTap(0, 0);
+                notesPage.ToolbarItems.Single().Activate();
+
+                var pickers = Find<Picker>(settings).ToList();
+                pickers[0].SelectedIndex = 1;
+                pickers[1].SelectedIndex = 1;
+                pickers[2].SelectedIndex = 2;
+                Assert.Equal(ClefType.Bass, svm.CurrentClefType);
+                Assert.Equal(3, svm.CurrentStartOctave);
+                Assert.Equal(4, svm.CurrentEndOctave);
+                PressPractice(settings);
+                BecomePro(app);
+                PressPractice(settings);
+                var game = app.ShownAs<GuessNoteGamePage>();
+                var vm = (GuessNoteGameViewModel)game.BindingContext;
+                Assert.Equal(new[] { Semitone.C, Semitone.A }, vm.Notes);
+                Assert.Equal(2, Find<NoteCell>(game).Count(c => c.Opacity > 0));
+                for (var i = 0; i < 5; i++)
+                {
+                    var note = vm.CurrentNotes.Single();
+                    Assert.Contains(note.Semitone, vm.Notes);
+                    Assert.InRange(note.Octave, 3, 4);
+                    Assert.Equal(2, vm.StaveMode);
+                    Cell(game, note.Semitone).OnTap(0, 0);
+                    AppHarness.WaitFor(() => Ready(vm));
+                }
+            }
+        }
+
+        // As the host does: .NET finds Android's Personal folder (review items, best scores) at $HOME/Documents,
+        // so it must exist in the test's data folder, or those files land in the working folder shared by all runs.
+        private static AppHarness Start()
+        {
+            return AppHarness.Start(beforeStart: () => System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("HOME"), "Documents")));
+        }
+
+        private static T Open<T>(AppHarness app, string tab, string button) where T : Page
+        {
+            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
+            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
+            tabs.CurrentPage = page;
+            var view = Find<MainMenuButton>(page).First(b => b.AutomationId == button);
+            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+            return app.ShownAs<T>();
+        }
+
+        private static void PressPractice(Page settings)
+        {
+            Find<GameButton>(settings).Last(b => b.Text == AppResources.PracticeLabel).OnTouchEnded();
+        }
+
+        // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.
+        private static void BecomePro(AppHarness app)
+        {
+            var pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
+            Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.1yr2", Plugin.InAppBilling.Abstractions.ItemType.Subscription);
+            pro.RestoreCommand.Execute(null);
+            AppHarness.WaitFor(() => pro.IsPro);
+            app.Shown.Navigation.PopAsync().Wait();
+        }
+
+        private static NoteCell Cell(Page page, Semitone semitone)
+        {
+            return Find<NoteCell>(page).First(c => c.Semitone.Equals(semitone));
+        }
+
+        private static GameService Service(GameBaseViewModel vm)
+        {
+            return (GameService)typeof(GameBaseViewModel).GetField("gameService", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vm);
+        }
+
+        // Answers are open again once the result popup is done.
+        private static bool Ready(GameBaseViewModel vm)
+        {
+            return (bool)typeof(GameBaseViewModel).GetField("canPressAnswer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vm);
+        }
+
+        private static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            if (root is T hit)
+            {
+                yield return hit;
+            }
+            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
+            foreach (var child in children)
+            {
+                foreach (var found in Find<T>(child))
+                {
+                    yield return found;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,203 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.Runtime;
+using ChordGame;
+using ChordGame.Droid;
+using ChordGame.Pages;
+using ChordGame.ViewModels;
+using JavaSide;
+using SkiaSharp;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace ChordIQ.Tests
+{
+    [Collection("Android host")]
+    public class TabsAndDevicesTests
+    {
+        [Fact]
+        public void GetStartedOnTheOnboardingShowsTheMainTabs()
+        {
+            using (var app = AppHarness.Start(onboarded: false))
+            {
+                var getStarted = Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.GetStartedLabel);
+                getStarted.OnTap(0, 0);
+
+                Assert.IsType<GameSelectPage>(app.Shown);
+                Assert.IsType<BottomTabsPage>(((NavigationPage)app.App.MainPage).CurrentPage);
+            }
+        }
+
+        [Fact]
+        public void EachGameTabListsItsGamesAndEachButtonOpensItsPage()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var tabs = (TopTabsPage)app.Shown.Parent;
+                Assert.Equal(new[] { "tab_staff", "tab_chords", "tab_scales", "tab_ear_training", "tab_sing_or_play" }, tabs.Children.Select(t => t.AutomationId));
+                foreach (var tab in tabs.Children.ToList())
+                {
+                    tabs.CurrentPage = tab;
+                    var buttons = Find<MainMenuButton>(tab).ToList();
+                    Assert.True(buttons.Count >= 3, tab.Title);
+                    foreach (var button in buttons)
+                    {
+                        var sw = System.Diagnostics.Stopwatch.StartNew();
+                        Tap(button);
+                        AppHarness.WaitFor(() => app.Shown != tab);
+                        System.Console.WriteLine("T " + button.AutomationId + " " + sw.ElapsedMilliseconds);
+                        var opened = app.Shown.GetType().Name;
+                        if (button.AutomationId == "suggest_game")
+                        {
+                            Assert.Equal("SendFeedbackDialog", opened);
+                            Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
+                        }
+                        else
+                        {
+                            Assert.True(opened.EndsWith("GamePage") || opened.Contains("Settings"), button.AutomationId + " opened " + opened);
+                            ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void IconsAreDrawnAndTheShownPageGetsTheProjectsRenderers()
+        {
+            using (var app = AppHarness.Start())
+            {
+                var bottomTabs = (BottomTabsPage)((NavigationPage)app.App.MainPage).CurrentPage;
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                AssertDrawn(bottomTabs.Children[1].IconImageSource);
+                System.Console.WriteLine("T icon1 " + sw.ElapsedMilliseconds);
+                AssertDrawn(((DrawerViewModel)bottomTabs.Children[2].BindingContext).UserImageName);
+
+                System.Console.WriteLine("T icon2 " + sw.ElapsedMilliseconds);
+                app.App.PageAppearing += (o, pg) => System.Console.WriteLine("T appearing " + pg.GetType().Name + " " + sw.ElapsedMilliseconds);
+                app.App.DescendantAdded += (o, e) => { if (sw.ElapsedMilliseconds > 400) System.Console.WriteLine("T added " + e.Element.GetType().Name + " " + sw.ElapsedMilliseconds); };
+                Tap(Find<MainMenuButton>(app.Shown).First(b => b.AutomationId == "guessNoteTrebleGameButton"));
+                System.Console.WriteLine("T tap " + sw.ElapsedMilliseconds);
+                var game = app.ShownAs<GuessNoteGamePage>();
+
+                var staff = Find<StaffViewWrapper>(game).Single();
+                var staffRenderer = Assert.IsType<StaffViewRenderer>(Platform.GetRenderer(staff));
+                var staffView = Assert.IsType<Brireria.Droid.StaffView>(staffRenderer.Control.GetChildAt(0));
+                var shownNotes = staffView.Score.Staves.SelectMany(s => s.Elements).OfType<Brireria.Music.Model.Note>().ToList();
+                Assert.Equal(staff.SemitoneOctaves.Select(n => n.Semitone.Value), shownNotes.Select(n => n.Pitch.MidiPitch % 12));
+                Assert.NotNull(staffView.MusicFont);
+
+                var piano = Find<PianoViewWrapper>(game).Single();
+                Assert.IsType<Zendelix.PianoView>(Assert.IsType<PianoViewRenderer>(Platform.GetRenderer(piano)).Control);
+            }
+        }
+
+        [Fact]
+        public void KeysOfTheUsbMidiKeyboardPlayTheShownPianoAndAnswerThePlayGames()
+        {
+            try
+            {
+                using (var app = AppHarness.Start(beforeStart: () =>
+                {
+                    JavaHost.ClearCalls();
+                    UsbMidiKeyboard.Attach();
+                }))
+                {
+                    Assert.Contains(JavaHost.Calls, c => c.Method == "isSupported");
+                    Assert.Contains(JavaHost.Calls, c => c.Method == "setEventHandler" && c.Arguments[0] is WatcherHandler);
+                    var messages = new List<string>();
+                    MessagingCenter.Subscribe<object, PianoViewRenderer.NoteChangedEventArgs>(this, "OnMidiNoteChanged",
+                        (sender, e) => messages.Add((e.IsOn ? "on " : "off ") + e.Note));
+
+                    var chordGame = (PlayCustomChordGameViewModel)OpenPlayGame(app, 1, "play_chord_game");
+                    var chord = chordGame.CurrentPianoChord.Formula;
+                    Play(chord);
+                    Assert.Equal(1, chordGame.Score);
+                    Assert.Equal(new[] { "on " + (48 + chord[0]), "off " + (48 + chord[0]) }, messages.Take(2));
+
+                    UsbMidiKeyboard.Detach();
+                    UsbMidiKeyboard.Attach();
+                    Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
+                    ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
+                    var scaleGame = (PlayCustomScaleGameViewModel)OpenPlayGame(app, 2, "play_scale_game");
+                    Play(scaleGame.CurrentPianoScale.FormulaAsInts);
+                    Assert.Equal(1, scaleGame.Score);
+                }
+                Assert.Equal("Destroy", JavaHost.Calls.Last(c => c.ClassName == UsbMidiDriver.DeviceWatcherClass).Method);
+            }
+            finally
+            {
+                UsbMidiKeyboard.Detach();
+            }
+        }
+
+        [Fact]
+        public void MainActivityConnectsToTenjinAtStart()
+        {
+            using (var app = AppHarness.Start(beforeStart: JavaHost.ClearCalls))
+            {
+                var getInstance = JavaHost.Calls.Single(c => c.Method == "getInstance");
+                Assert.Equal("com/tenjin/android/TenjinSDK", getInstance.ClassName);
+                Assert.Equal(new object[] { app.Activity, "YOUR_TENJIN_API_KEY" }, getInstance.Arguments);
+                Assert.Contains(JavaHost.Calls, c => c.ClassName == getInstance.ClassName && c.Method == "connect" && c.Signature == "()V");
+            }
+        }
+
+        // Opens a play game from its tab through its practice settings page, on the piano (the default instrument).
+        private static GameBaseViewModel OpenPlayGame(AppHarness app, int tab, string button)
+        {
+            var tabs = (TopTabsPage)app.Shown.Parent;
+            tabs.CurrentPage = tabs.Children[tab];
+            Tap(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == button));
+            var settings = app.Shown.BindingContext;
+            (settings as CustomChordSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
+            (settings as CustomScaleSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
+            var piano = Find<PianoViewWrapper>(app.Shown).Single();
+            Assert.IsType<PianoViewRenderer>(Platform.GetRenderer(piano));
+            return (GameBaseViewModel)app.Shown.BindingContext;
+        }
+
+        // Presses and releases each note on the keyboard, from C3 (MIDI 48), where the piano view's first octave starts.
+        private static void Play(IEnumerable<int> notes)
+        {
+            foreach (var note in notes)
+            {
+                UsbMidiKeyboard.PressKey(48 + note);
+                UsbMidiKeyboard.ReleaseKey(48 + note);
+            }
+            Thread.Sleep(100);
+        }
+
+        private static void Tap(View view)
+        {
+            ((TapGestureRecognizer)view.GestureRecognizers[0]).SendTapped(view);
+        }
+
+        private static void AssertDrawn(ImageSource source)
+        {
+            var stream = ((StreamImageSource)source).Stream(CancellationToken.None).Result;
+            using (var bitmap = SKBitmap.Decode(stream))
+            {
+                Assert.Contains(bitmap.Pixels, p => p.Alpha > 0);
+            }
+        }
+
+        private static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            foreach (var child in root.LogicalChildren)
+            {
+                if (child is T found)
+                {
+                    yield return found;
+                }
+                foreach (var inner in Find<T>(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+    }
+}
