@@ -60,7 +60,8 @@ namespace ChordIQ.Tests
                 {
                     Press(page, vm.LeftButton == played ? vm.RightButton : vm.LeftButton);
                     AppHarness.WaitFor(() => vm.CurrentPianoChord != chord);
-                    Assert.Single(App.GetGameReviewItems<CustomChordGameCorrectAnswer, ChordGame.Models.ChordDto>(GameType.TwoChords));
+                    Assert.NotEmpty(App.GetGameReviewItems<CustomChordGameCorrectAnswer, ChordGame.Models.ChordDto>(GameType.TwoChords));
+                    Assert.Equal(1, vm.Score);
                 }
 
                 vm.TimeToEnd = 0.1f;
@@ -95,7 +96,7 @@ namespace ChordIQ.Tests
         }
 
         [Fact]
-        public void CustomChordsFromTheLibraryAreGuessedByNameAndPlayedOnThePiano()
+        public void CustomChordsFromTheLibraryAreGuessedByNameAndPlayedOnPianoAndGuitar()
         {
             using (var app = AppHarness.Start())
             {
@@ -118,6 +119,30 @@ namespace ChordIQ.Tests
                 var playVm = (PlayCustomChordGameViewModel)play.BindingContext;
                 var chord = Chords.FindChordsByName(playVm.CurrentChordName).First();
                 KeyPress(Piano(play), chord.ToFormula(chord.Root));
+                AppHarness.WaitFor(() => playVm.Score == 1);
+
+                // On the guitar, from a guitar library (as kept by an earlier run): the frets played, then Done.
+                App.CurrentInstrument = Instrument.Guitar;
+                var fingering = Container.Instance.Resolve<GuitarChordsService>().GetAllChordFingerings(Chords.Major.ToFormula(Semitone.G))[0];
+                var libraries = App.ChordsUserLibraries;
+                libraries.Libraries.Add(new ChordGame.Models.ChordsUserLibraryDto
+                {
+                    Id = 1,
+                    Name = "Guitar",
+                    LibraryInstrument = Instrument.Guitar,
+                    GuitarChords = { new ChordGame.Models.GuitarChordDto { ChordDto = new ChordGame.Models.ChordDto { DescriptorId = 1, RootSemitone = Semitone.G }, GuitarChordDescriptor = fingering } }
+                });
+                libraries.SelectedId = 1;
+                App.ChordsUserLibraries = libraries;
+                app.Restart();
+                Tap(app, "chords", "play_chord_game");
+                Practice(app.Shown);
+                play = app.ShownAs<PlayChordGamePage>();
+                playVm = (PlayCustomChordGameViewModel)play.BindingContext;
+                Assert.Equal("G", playVm.CurrentChordName);
+                var guitar = Find<InstrumentEditorWrapper>(play).Single();
+                guitar.OnNotesChanged(fingering.Notes.Select((fret, i) => fret < 0 ? -1 : fret + guitar.Tuning[i]).ToArray());
+                Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")).OnTap(0, 0);
                 AppHarness.WaitFor(() => playVm.Score == 1);
             }
         }
@@ -174,6 +199,81 @@ namespace ChordIQ.Tests
                 Assert.Equal(Enumerable.Range(0, chord.Formula.Length), vm.AnswersInversions);
                 TapCell(Find<InversionCell>(page).Single(c => c.Item == chord.Inversion));
                 AppHarness.WaitFor(() => vm.Score == 1);
+            }
+        }
+
+        [Fact]
+        public void TheGameNamesTheRightChordAndBuildsSimilarAnswersAndInversions()
+        {
+            using (AppHarness.Start())
+            {
+                var game = new Zendelix.Games.GameService();
+                for (var i = 0; i < 20; i++)
+                {
+                    game.NewMajorMinorTurn();
+                    Assert.NotEqual(game.IsMajor, game.IsMinor);
+                    Assert.Equal(game.CurrentChord.ToFormula(game.CurrentRoot), game.CurrentFormula);
+                }
+                game.GenerateTwoChords();
+                game.NewTwoChordTurn();
+                Assert.True(game.IsFirstChord || game.IsSecondChord);
+
+                var library = new ChordGame.Models.ChordsUserLibraryDto
+                {
+                    LibraryInstrument = Instrument.Piano,
+                    Chords = Enumerable.Range(1, 12).SelectMany(id => new[] { Semitone.C, Semitone.D }
+                        .Select(root => new ChordGame.Models.ChordDto { DescriptorId = id, RootSemitone = root })).ToList()
+                };
+                var chord = game.NewChordFromLibrary(library);
+                Assert.Equal(9, game.ChordSemitones.Count);
+                Assert.Single(game.ChordSemitones, c => c.Descriptor.Id == chord.Descriptor.Id && c.Root.Equals(chord.Root));
+                // The other answers are those that share most notes with the chord.
+                var notes = chord.Formula.Select(n => n % 12).ToList();
+                System.Func<Chord, int> shared = c => c.Formula.Count(n => notes.Contains(n % 12));
+                var left = library.Chords.Select(c => new Chord(Chords.FindById(c.DescriptorId), c.RootSemitone))
+                    .Where(c => !game.ChordSemitones.Any(a => a.Descriptor.Id == c.Descriptor.Id && a.Root.Equals(c.Root)));
+                Assert.True(game.ChordSemitones.Min(shared) >= left.Max(shared));
+
+                game.NewChordFromLibrary(library, true);
+                Assert.Equal(Enumerable.Range(1, 12), game.ChordSemitones.Select(c => c.Descriptor.Id).OrderBy(id => id));
+                Assert.Equal(game.ChordSemitones.Select(c => c.Formula.Length).OrderBy(n => n), game.ChordSemitones.Select(c => c.Formula.Length));
+
+                game.NewChordForStaffAndEarView(library, ClefType.Bass, false);
+                Assert.Equal(6, game.ChordSemitones.Count);
+                Assert.All(game.ChordSemitones, c => Assert.Equal(2, c.Octave));
+
+                for (var i = 0; i < 20; i++)
+                {
+                    game.NewChordWithInversion(library.Chords);
+                    var inverted = game.CurrentEventChord;
+                    Assert.InRange(inverted.Inversion, 0, game.CurrentFormula.Length - 1);
+                    Assert.Equal(game.CurrentFormula[inverted.Inversion] % 12, inverted.Formula.Min() % 12);
+                    Assert.Equal(PitchClasses(game.CurrentFormula), PitchClasses(inverted.Formula));
+                }
+            }
+        }
+
+        [Fact]
+        public void PlayedNotesAreMatchedAgainstTheChordAndAWrongChordIsNamed()
+        {
+            using (var app = AppHarness.Start())
+            {
+                Tap(app, "chords", "play_chord_game");
+                Practice(app.Shown);
+                var play = app.ShownAs<PlayChordGamePage>();
+                var vm = (PlayCustomChordGameViewModel)play.BindingContext;
+                var name = vm.CurrentChordName;
+                var chord = Chords.FindChordsByName(name).First();
+                var root = chord.Root.Value;
+                var piano = Piano(play);
+
+                // Fewer notes than the chord: no answer yet. The chord a semitone up: wrong, named, and a new chord.
+                KeyPress(piano, root + 1, root + 1 + chord.Formula[1]);
+                Assert.Equal(name, vm.CurrentChordName);
+                Assert.Equal("", vm.IncorrectNotes);
+                KeyPress(piano, root + 1 + chord.Formula[2]);
+                Assert.Equal(ChordService.GetShortName(chord, Semitone.ParseNote(root + 1, AccidentalType.Sharp)), vm.PlayedChordName);
+                Assert.StartsWith(AppResources.incorrect_notes, vm.IncorrectNotes);
             }
         }
 

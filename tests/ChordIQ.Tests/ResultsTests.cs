@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using ChordGame;
+using ChordGame.Models;
 using ChordGame.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
@@ -72,40 +72,94 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J16: Review steps through the game's wrong answers: the right note on the staff and the chart of mistakes.
+        // J16: a marathon with two mistakes; Review steps through them: the right note on the staff, the chart of mistakes.
         [Fact]
         public void ReviewShowsTheWrongAnswersOfTheGame()
         {
             using (var app = Start())
             {
-                var game = StartSurvival(app);
-                var first = game.CurrentNotes[0];
-                var result = Finish(app, game);
-                result.RetryCommand.Execute(null);
-                var second = game.CurrentNotes[0];
-                result = Finish(app, game);
+                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                var select = (GameSelectBaseViewModel)app.ShownAs<GameSelectPage>().BindingContext;
+                select.Items.SelectMany(g => g).Single(i => i.AutomationId == "staffMarathonGameButton").Command.Execute(null);
+                var game = (ChordGame.ViewModels.MarathonGameViewModel)app.ShownAs<MarathonGamePage>().BindingContext;
+                var notes = game.CurrentNotes;
+                var missed = new List<SemitoneOctave>();
+                foreach (var note in notes)
+                {
+                    var correct = note.SemitoneOctave.Semitone;
+                    if (missed.Count < 2 && !missed.Any(m => m.Semitone.Equals(correct)))
+                    {
+                        game.NoteButtonTouchCommand.Execute(Semitone.Values.First(v => v.Value != correct.Value));
+                        missed.Add(note.SemitoneOctave);
+                    }
+                    AppHarness.WaitFor(() =>
+                    {
+                        game.NoteButtonTouchCommand.Execute(correct);
+                        return note.Correct;
+                    });
+                }
+                var result = Finish(app);
+                Assert.True(game.HasReview);
 
                 result.ReviewCommand.Execute(null);
                 var review = (ChordGame.ViewModels.GameReviewViewModel)app.ShownAs<GameReviewPage>().BindingContext;
-                var expected = new List<SemitoneOctave> { first };
-                if (!second.Semitone.Equals(first.Semitone))
-                {
-                    expected.Add(second);
-                }
-                Assert.Equal(first, review.CurrentNotes.Single());
-                Assert.Equal(first.Semitone.Value + 1, (int)review.ChartEntries.Single().Value + first.Semitone.Value);
-                Assert.Equal(expected.Count > 1, review.HasNext);
-                if (expected.Count > 1)
-                {
-                    review.NextButtonCommand.Execute(null);
-                    Assert.Equal(second, review.CurrentNotes.Single());
-                    Assert.True(review.HasPrevious);
-                    review.PreviousButtonCommand.Execute(null);
-                    Assert.Equal(first, review.CurrentNotes.Single());
-                }
+                Assert.Equal(missed[0], review.CurrentNotes.Single());
+                Assert.Equal(1f, review.ChartEntries.Single().Value);
+                Assert.False(review.HasPrevious);
+                review.NextButtonCommand.Execute(null);
+                Assert.Equal(missed[1], review.CurrentNotes.Single());
+                Assert.False(review.HasNext);
+                review.PreviousButtonCommand.Execute(null);
+                Assert.Equal(missed[0], review.CurrentNotes.Single());
                 review.BackButtonCommand.Execute(null);
                 Assert.IsType<GameResultPage>(app.Shown);
             }
+        }
+
+        // The best score is kept per game and instrument (lowest time for the marathon); review items per game type,
+        // kept over a restart and cleared by a change of instrument in Settings.
+        [Fact]
+        public void BestScoresAndReviewItemsAreKeptPerGame()
+        {
+            using (var app = Start())
+            {
+                Assert.Equal(new[] { 5, 5, 2, 5, 40, 30, 30 }, new[]
+                {
+                    Best(GameType.GuessNoteSurvival, Instrument.Piano, 5), Best(GameType.GuessNoteSurvival, Instrument.Piano, 3),
+                    Best(GameType.GuessNoteSurvival, Instrument.Guitar, 2), Best(GameType.GuessNoteSurvival, Instrument.Piano, 4),
+                    Best(GameType.MarathonStaff, Instrument.Piano, 40), Best(GameType.MarathonStaff, Instrument.Piano, 30),
+                    Best(GameType.MarathonStaff, Instrument.Piano, 50)
+                });
+
+                var note = new GuessNoteCorrectAnswer { SemitoneOctave = new SemitoneOctave(Semitone.Values[2], 4) };
+                App.SetGameReviewItems(GameType.GuessNoteSurvival, new List<GameReviewItem<GuessNoteCorrectAnswer, Semitone>>
+                {
+                    new GameReviewItem<GuessNoteCorrectAnswer, Semitone> { CorrectAnswer = note, WrongAnswers = new List<GameErrorItem<Semitone>>() }
+                });
+                app.Restart();
+                Assert.Equal(new[] { 1, 0 }, new[] { GameType.GuessNoteSurvival, GameType.GuessNoteTreble }
+                    .Select(ChordGame.ViewModels.GameReviewViewModel.GetReviewItemsCount));
+
+                var tabs = Find<BottomTabsPage>(app.App.MainPage).First();
+                tabs.CurrentPage = tabs.Children.OfType<DrawerPage>().First();
+                var menu = Find<ListView>(tabs.CurrentPage).First();
+                menu.NotifyRowTapped(menu.TemplatedItems.ToList().FindIndex(c => ((ChordGame.MenuItem)c.BindingContext).Text == AppResources.SettingsLabel));
+                Find<Picker>(app.ShownAs<SettingsPage>()).First(p => p.Title == "Instrument").SelectedIndex = 1;
+                Assert.Equal(0, ChordGame.ViewModels.GameReviewViewModel.GetReviewItemsCount(GameType.GuessNoteSurvival));
+            }
+        }
+
+        // What the result page keeps of a game that ended with this score.
+        private static int Best(GameType game, Instrument instrument, int score)
+        {
+            App.CurrentInstrument = instrument;
+            App.CurrentScore = score;
+            var results = App.Locator.GameResultViewModel;
+            results.CurrentGameType = game;
+            results.GameViewModel = App.Locator.GuessNoteGameViewModel;
+            results.LoadCurrentScore().Wait();
+            Assert.Equal(results.BestScore, App.GetUserScore(game, instrument).BestScore);
+            return results.BestScore;
         }
 
         // Android's Personal folder is the app's own; .NET finds it at $HOME/Documents (as host/ChordIQ.Host makes it).
@@ -142,10 +196,15 @@ namespace ChordIQ.Tests
             }
         }
 
-        // A wrong answer ends a survival game: waits for the result page to load.
+        // A wrong answer ends a survival game; waits for the result page to load.
         private static GameResultViewModel Finish(AppHarness app, GuessNoteGameViewModel game)
         {
             Answer(game, false);
+            return Finish(app);
+        }
+
+        private static GameResultViewModel Finish(AppHarness app)
+        {
             AppHarness.WaitFor(() => Find<GameResultPage>(app.App.MainPage).Any(), 10000);
             var result = (GameResultViewModel)Find<GameResultPage>(app.App.MainPage).First().BindingContext;
             AppHarness.WaitFor(() => result.GameResultHistory != null && result.CurrentRank != null);

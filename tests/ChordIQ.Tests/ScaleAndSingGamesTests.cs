@@ -26,9 +26,12 @@ namespace ChordIQ.Tests
                 ((CustomScaleSettingsViewModel)app.ShownAs<CustomScaleSettingsPage>().BindingContext).PracticeButtonTouchCommand.Execute(null);
                 var guess = (CustomScaleGameViewModel)app.ShownAs<CustomScaleGamePage>().BindingContext;
                 Assert.Equal(new[] { "Major", "Natural Minor" }, guess.Scales.Values.Select(s => s.Name));
-                var shown = guess.CurrentPianoScale;
-                guess.ScaleButtonTouchCommand.Execute(guess.Scales.First(s => s.Value.ScaleId == shown.Id).Key);
-                Assert.True(guess.Score > 0);
+                // Two right names in a row (the second counts once the result popup has moved on): 1 + 2 points.
+                AppHarness.WaitFor(() =>
+                {
+                    guess.ScaleButtonTouchCommand.Execute(guess.Scales.First(s => s.Value.ScaleId == guess.CurrentPianoScale.Id).Key);
+                    return guess.Score == 3;
+                });
                 Back(app, 2);
 
                 // Staff tab, scales named with their root: the scale drawn on the staff; a wrong name is kept for review.

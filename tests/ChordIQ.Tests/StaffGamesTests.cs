@@ -23,7 +23,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void GuessNoteOnTheStaffScoresKeyboardAnswersPausesKeepsMistakesAndTheEarGamePlaysTheNote()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 var page = Open<GuessNoteGamePage>(app, "staff", "guessNoteTrebleGameButton");
                 var vm = (GuessNoteGameViewModel)page.BindingContext;
@@ -52,14 +52,14 @@ namespace ChordIQ.Tests
                 Audio.AudioOutput.Default.Events.Clear();
                 var ear = (GuessNoteGameViewModel)Open<GuessNoteGamePage>(app, "ear_training", "earGuessNoteBassGameButton").BindingContext;
                 Assert.Equal(2, ear.StaveMode);
-                AppHarness.WaitFor(() => Audio.AudioOutput.Default.Events.Any(e => e.On && e.Note % 12 == NoteService.Mod(ear.CurrentNotes.Single().Semitone.Value, 12)));
+                AppHarness.WaitFor(() => Audio.AudioOutput.Default.Events.Any(e => e.On && PitchClass(e.Note) == PitchClass(ear.CurrentNotes.Single().Semitone.Value)));
             }
         }
 
         [Fact]
         public void StaffMarathonAdvancesOnEachRightNoteAndEndsOnTheResultPage()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
                 var page = Open<MarathonGamePage>(app, "staff", "staffMarathonGameButton");
@@ -80,7 +80,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void NoteValuesAndRestsScoreTheRightDuration()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
                 var vm = (SymbolsGameViewModel)page.BindingContext;
@@ -96,16 +96,17 @@ namespace ChordIQ.Tests
         }
 
         [Fact]
-        public void KeySignatureIsAnsweredByItsKeyOnTheNoteGrid()
+        public void KeySignatureIsAnsweredByItsKeyOnTheGuitar()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
-                App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
+                App.CurrentInstrument = Instrument.Guitar;
                 var page = Open<KeySignatureGamePage>(app, "staff", "keySignatureBassMinor");
                 var vm = (KeySignatureViewModel)page.BindingContext;
                 Assert.Equal(2, vm.StaveMode);
                 Assert.False(vm.CurrentSignature.IsMajor);
-                Cell(page, Service(vm).CurrentSignature).OnTap(0, 0);
+                var key = Service(vm).CurrentSignature.Value;
+                Find<InstrumentEditorWrapper>(page).Single().OnNotesChanged(new[] { -1, 48 + key, -1 });
                 AppHarness.WaitFor(() => Ready(vm));
                 Assert.Equal(1, vm.Score);
             }
@@ -114,7 +115,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void IntervalsOnTheStaffAreBehindProKeepToTheChosenNotesIntervalsAndClefAndPlayByEar()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 var settings = Open<IntervalsSettingsPage>(app, "staff", "practiceGameButton");
                 var svm = (IntervalsSettingsViewModel)settings.BindingContext;
@@ -165,8 +166,8 @@ namespace ChordIQ.Tests
                 PressPractice(Open<IntervalsSettingsPage>(app, "ear_training", "earIntervalsGameButton"));
                 var ear = (IntervalsGameViewModel)app.ShownAs<IntervalsGamePage>().BindingContext;
                 Assert.Equal(GameType.EarIntervals, ear.CurrentGameType);
-                var played = new[] { Service(ear).CurrentNote, Service(ear).CurrentNote2 }.Select(n => NoteService.Mod(n.Semitone.Value, 12)).ToList();
-                AppHarness.WaitFor(() => played.All(p => Audio.AudioOutput.Default.Events.Any(e => e.On && e.Note % 12 == p)));
+                var played = new[] { Service(ear).CurrentNote, Service(ear).CurrentNote2 }.Select(n => PitchClass(n.Semitone.Value)).ToList();
+                AppHarness.WaitFor(() => played.All(p => Audio.AudioOutput.Default.Events.Any(e => e.On && PitchClass(e.Note) == p)));
             }
         }
 
@@ -174,7 +175,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void RightAnswersRaiseTheMultiplierAndAWrongOneCostsHalfAndIsKeptForReview()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
                 var vm = (SymbolsGameViewModel)page.BindingContext;
@@ -201,7 +202,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void SurvivalGivesLessTimeForEachRightNoteAndEndsOnAWrongOne()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
                 var page = Open<GuessNoteGamePage>(app, "staff", "guessNoteSurvivalGameButton");
@@ -225,7 +226,7 @@ namespace ChordIQ.Tests
         [Fact]
         public void GuessNotePracticeDrawsOnlyTheChosenNotesInTheChosenOctaves()
         {
-            using (var app = Start())
+            using (var app = AppHarness.Start())
             {
                 App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
                 var settings = Open<GuessNoteSettingsPage>(app, "staff", "guessNotePracticeGameButton");
@@ -263,13 +264,6 @@ namespace ChordIQ.Tests
             }
         }
 
-        // As the host does: .NET finds Android's Personal folder (review items, best scores) at $HOME/Documents,
-        // so it must exist in the test's data folder, or those files land in the working folder shared by all runs.
-        private static AppHarness Start()
-        {
-            return AppHarness.Start(beforeStart: () => System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("HOME"), "Documents")));
-        }
-
         private static T Open<T>(AppHarness app, string tab, string button) where T : Page
         {
             var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
@@ -293,6 +287,11 @@ namespace ChordIQ.Tests
             pro.RestoreCommand.Execute(null);
             AppHarness.WaitFor(() => pro.IsPro);
             app.Shown.Navigation.PopAsync().Wait();
+        }
+
+        private static int PitchClass(int note)
+        {
+            return (note % 12 + 12) % 12;
         }
 
         private static NoteCell Cell(Page page, Semitone semitone)

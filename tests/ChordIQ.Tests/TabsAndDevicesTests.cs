@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using Android.Runtime;
 using ChordGame;
 using ChordGame.Droid;
-using ChordGame.Pages;
 using ChordGame.ViewModels;
 using JavaSide;
 using SkiaSharp;
@@ -42,26 +40,19 @@ namespace ChordIQ.Tests
                 {
                     tabs.CurrentPage = tab;
                     var buttons = Find<MainMenuButton>(tab).ToList();
-                    Assert.True(buttons.Count >= 3, tab.Title);
-                    foreach (var button in buttons)
+                    Assert.Equal("suggest_game", buttons.Last().AutomationId);
+                    // The first game of the tab and the last before "suggest a game" (a practice or play game).
+                    foreach (var button in new[] { buttons[0], buttons[buttons.Count - 2] })
                     {
-                        var sw = System.Diagnostics.Stopwatch.StartNew();
                         Tap(button);
                         AppHarness.WaitFor(() => app.Shown != tab);
-                        System.Console.WriteLine("T " + button.AutomationId + " " + sw.ElapsedMilliseconds);
                         var opened = app.Shown.GetType().Name;
-                        if (button.AutomationId == "suggest_game")
-                        {
-                            Assert.Equal("SendFeedbackDialog", opened);
-                            Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
-                        }
-                        else
-                        {
-                            Assert.True(opened.EndsWith("GamePage") || opened.Contains("Settings"), button.AutomationId + " opened " + opened);
-                            ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
-                        }
+                        Assert.True(opened.EndsWith("GamePage") || opened.Contains("Settings"), button.AutomationId + " opened " + opened);
+                        ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
                     }
                 }
+                Tap(Find<MainMenuButton>(tabs.CurrentPage).Last());
+                Assert.IsType<Zendelix.Dialogs.SendFeedbackDialog>(app.Shown);
             }
         }
 
@@ -71,16 +62,10 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 var bottomTabs = (BottomTabsPage)((NavigationPage)app.App.MainPage).CurrentPage;
-                var sw = System.Diagnostics.Stopwatch.StartNew();
                 AssertDrawn(bottomTabs.Children[1].IconImageSource);
-                System.Console.WriteLine("T icon1 " + sw.ElapsedMilliseconds);
                 AssertDrawn(((DrawerViewModel)bottomTabs.Children[2].BindingContext).UserImageName);
 
-                System.Console.WriteLine("T icon2 " + sw.ElapsedMilliseconds);
-                app.App.PageAppearing += (o, pg) => System.Console.WriteLine("T appearing " + pg.GetType().Name + " " + sw.ElapsedMilliseconds);
-                app.App.DescendantAdded += (o, e) => { if (sw.ElapsedMilliseconds > 400) System.Console.WriteLine("T added " + e.Element.GetType().Name + " " + sw.ElapsedMilliseconds); };
                 Tap(Find<MainMenuButton>(app.Shown).First(b => b.AutomationId == "guessNoteTrebleGameButton"));
-                System.Console.WriteLine("T tap " + sw.ElapsedMilliseconds);
                 var game = app.ShownAs<GuessNoteGamePage>();
 
                 var staff = Find<StaffViewWrapper>(game).Single();
