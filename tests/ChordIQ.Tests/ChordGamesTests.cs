@@ -141,7 +141,11 @@ namespace ChordIQ.Tests
                 playVm = (PlayCustomChordGameViewModel)play.BindingContext;
                 Assert.Equal("G", playVm.CurrentChordName);
                 var guitar = Find<InstrumentEditorWrapper>(play).Single();
-                guitar.OnNotesChanged(fingering.Notes.Select((fret, i) => fret < 0 ? -1 : fret + guitar.Tuning[i]).ToArray());
+                var neck = (ChordGame.Droid.InstrumentEditorRenderer)Platform.GetRenderer(guitar);
+                neck.Layout(0, 0, 800, 700); // strings 100 apart from x=150, nut at y=110, frets 93 apart
+                for (int s = 0; s < fingering.Notes.Length; s++)
+                    if (fingering.Notes[s] >= 0)
+                        neck.Editor.OnTapped(new System.Drawing.PointF(150 + 100 * s, 70 + 93 * fingering.Notes[s]), Zendelix.Enums.GestureRecognizerState.Ended);
                 Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")).OnTap(0, 0);
                 AppHarness.WaitFor(() => playVm.Score == 1);
             }

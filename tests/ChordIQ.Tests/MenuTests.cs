@@ -131,77 +131,44 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 var drawer = OpenMenu(app);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "4 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var before = Android.Content.Context.SentIntents.Count;
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "5 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Tap(drawer, AppResources.share);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "6 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var chooser = Android.Content.Context.SentIntents.Skip(before).Single();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "7 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var shared = (Android.Content.Intent)chooser.GetParcelableExtra(Android.Content.Intent.ExtraIntent);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "8 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.Contains("ChordIQ", shared.GetStringExtra(Android.Content.Intent.ExtraText));
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "9 " + System.DateTime.Now.ToString("ss.fff") + "\n");
 
                 // The score screen's image share: a screenshot in the cache, served by the content provider.
                 before = Android.Content.Context.SentIntents.Count;
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "12 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 App.Locator.LinkAndShareProvider.ShareTopScreen(app.Activity, 120, 1, "Chords", "piano");
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "13 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var image = (Android.Content.Intent)Android.Content.Context.SentIntents.Skip(before).Single().GetParcelableExtra(Android.Content.Intent.ExtraIntent);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "14 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var provider = new Zendelix.ContentProvider();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "15 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 provider.OnCreate();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "16 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var uri = (Android.Net.Uri)image.GetParcelableExtra(Android.Content.Intent.ExtraStream);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "17 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.Equal("image/png", provider.GetType(uri));
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "18 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.NotNull(provider.OpenFile(uri, "r"));
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "19 " + System.DateTime.Now.ToString("ss.fff") + "\n");
 
                 Tap(drawer, AppResources.rate);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "21 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.Equal(new System.Uri("market://details?id=" + Container.Instance.Resolve<Workspace>().AppNameId), Device.OpenedUris.Last());
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "22 " + System.DateTime.Now.ToString("ss.fff") + "\n");
 
                 drawer = OpenMenu(app);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "24 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Tap(drawer, AppResources.send_feedback);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "25 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var dialog = app.ShownAs<Zendelix.Dialogs.SendFeedbackDialog>();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "26 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 One<Editor>(dialog, e => true).Text = "More chords, please";
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "27 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 One<Button>(dialog, b => b.Text == Text("send_feedback")).SendClicked();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "28 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 AppHarness.WaitFor(() => app.Server.Feedback.Count == 1);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "29 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.Contains("More chords, please", app.Server.Feedback[0]);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "30 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 AppHarness.WaitFor(() => !(app.Shown is Zendelix.Dialogs.SendFeedbackDialog));
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "31 " + System.DateTime.Now.ToString("ss.fff") + "\n");
 
                 // The rater a results page shows once the app has been started five times (the count AppRater keeps): like it, rate it.
                 Container.Instance.Resolve<ISettingsManager>().SetObject("apprater_launches", 5);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "34 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var menu = OpenMenu(app);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "35 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Zendelix.Dialogs.AppRaterDialog.ShowRater(menu, menu.Navigation);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "36 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var rater = app.ShownAs<Zendelix.Dialogs.AppRaterDialog>();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "37 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 One<Button>(rater, b => b.Text == Text("yes") + "!").SendClicked();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "38 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 var opened = Device.OpenedUris.Count;
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "39 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 One<Button>(rater, b => b.Text == Text("rate")).SendClicked();
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "40 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.Equal(opened + 1, Device.OpenedUris.Count);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "41 " + System.DateTime.Now.ToString("ss.fff") + "\n");
                 Assert.IsType<DrawerPage>(app.Shown);
-System.IO.File.AppendAllText("/tmp/menu_t.txt", "42 " + System.DateTime.Now.ToString("ss.fff") + "\n");
             }
         }
 

@@ -68,7 +68,7 @@ namespace ChordIQ.Tests
                     rater.Started();
                 }
                 Finish(app, StartSurvival(app));
-                Assert.IsType<AppRaterDialog>(app.Shown);
+                AppHarness.WaitFor(() => app.Shown is AppRaterDialog);
             }
         }
 
@@ -205,9 +205,9 @@ namespace ChordIQ.Tests
 
         private static GameResultViewModel Finish(AppHarness app)
         {
-            AppHarness.WaitFor(() => Find<GameResultPage>(app.App.MainPage).Any(), 10000);
-            var result = (GameResultViewModel)Find<GameResultPage>(app.App.MainPage).First().BindingContext;
-            AppHarness.WaitFor(() => result.GameResultHistory != null && result.CurrentRank != null);
+            AppHarness.WaitFor(() => app.Shown is GameResultPage || app.Shown is AppRaterDialog, 10000);
+            var result = (GameResultViewModel)Find<GameResultPage>(app.App.MainPage).Last().BindingContext;
+            AppHarness.WaitFor(() => result.GameResultHistory != null);
             return result;
         }
 

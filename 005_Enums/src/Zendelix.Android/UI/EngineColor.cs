@@ -27,10 +27,17 @@ namespace Zendelix.UI
         public byte G { get; }
         public byte B { get; }
         public byte A { get; }
+    }
+}
 
-        public global::Android.Graphics.Color ToAndroidColor()
+namespace Zendelix
+{
+    public static class EngineColorExtensions
+    {
+        // No colour set (an element's BackgroundColor left null) draws transparent.
+        public static global::Android.Graphics.Color ToAndroidColor(this UI.EngineColor color)
         {
-            return new global::Android.Graphics.Color(R, G, B, A);
+            return color == null ? new global::Android.Graphics.Color(0, 0, 0, 0) : new global::Android.Graphics.Color(color.R, color.G, color.B, color.A);
         }
     }
 }
