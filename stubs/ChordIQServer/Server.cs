@@ -166,11 +166,12 @@ namespace ChordIQServer
                     }
                     else
                     {
-                        entry.Score = Math.Max(entry.Score, score);
+                        // A marathon's score is its time: the lower, the better.
+                        entry.Score = marathon == "true" ? Math.Min(entry.Score, score) : Math.Max(entry.Score, score);
                     }
                     return new { Status = "ok" };
                 }
-                return Scores(board, current);
+                return Scores(board, current, marathon == "true");
             }
             if (method == "POST" && path == "purchases")
             {
@@ -185,9 +186,9 @@ namespace ChordIQServer
             return Fail(404, ref status);
         }
 
-        private object Scores(List<ScoreEntry> board, User current)
+        private object Scores(List<ScoreEntry> board, User current, bool lowerIsBetter)
         {
-            var ranked = board.OrderByDescending(e => e.Score)
+            var ranked = (lowerIsBetter ? board.OrderBy(e => e.Score) : board.OrderByDescending(e => e.Score))
                 .Select((e, i) => new { e.UserId, Position = i + 1, Score = e.Score, User = new { Username = e.UserName, Picture = (string)null }, e.Source })
                 .ToList();
             var mine = current == null ? null : ranked.FirstOrDefault(e => e.UserId == current.Id);
