@@ -56,7 +56,7 @@ namespace ChordIQ.Tests
                 Picker("Instrument").SelectedIndex = 1;
                 Picker("Notation").SelectedIndex = 2;
                 Picker("Transposition").SelectedIndex = 3;
-                Picker("Note Selector Mode").SelectedIndex = 4;
+                Picker("Note Selector Mode").SelectedIndex = 1;
                 Assert.Equal(Notation.German, NoteService.Notation);
                 Assert.Empty(App.GetGameReviewItems<string, string>(GameType.TwoChords));
                 Assert.True(Find<MultiPickerEntry>(settings).Single().IsVisible);
@@ -68,7 +68,7 @@ namespace ChordIQ.Tests
                 Assert.Equal(NoteSelectorMode.NoteGrid, App.NoteSelectorMode);
                 Assert.Empty(App.GetGameReviewItems<string, string>(GameType.TwoChords));
                 OpenMenu(app, AppResources.SettingsLabel);
-                Assert.Equal(new[] { 1, 0, 2, 4, 3 }, Find<Picker>(app.Shown).Select(p => p.SelectedIndex));
+                Assert.Equal(new[] { 1, 0, 2, 1, 3 }, Find<Picker>(app.Shown).Select(p => p.SelectedIndex));
                 Assert.Equal("Guitar: Standard", Find<Label>(Find<MultiPickerEntry>(app.Shown).Single()).Single().Text);
 
                 Picker Picker(string title) => Find<Picker>(settings).First(p => p.Title == title);

@@ -333,7 +333,7 @@ namespace ChordGame
             notationNames.ForEach(l => pickerNotation.Items.Add(l));
             pickerNotation.SelectedIndex = selectedNotation;
 
-            var selectedNoteSelectorMode = Array.IndexOf(Enum.GetValues(typeof(NoteSelectorMode)), App.NoteSelectorMode);
+            var selectedNoteSelectorMode = Array.IndexOf(Enum.GetValues(typeof(NoteSelectorMode)).Cast<NoteSelectorMode>().Distinct().ToArray(), App.NoteSelectorMode);
             if (selectedNoteSelectorMode < 0)
             {
                 selectedNoteSelectorMode = 0;
@@ -418,6 +418,7 @@ namespace ChordGame
         public NoteSelectorModeInfo[] NoteSelectorModes =>
             Enum.GetValues(typeof(NoteSelectorMode))
                 .Cast<NoteSelectorMode>()
+                .Distinct()
                 .Select(mode => new NoteSelectorModeInfo()
                 {
                     Mode = mode,
