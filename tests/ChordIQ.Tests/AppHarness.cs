@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -98,6 +99,23 @@ namespace ChordIQ.Tests
             {
                 Assert.True(DateTime.UtcNow < end, "timed out");
                 Thread.Sleep(20);
+            }
+        }
+
+        // The elements of type T under root, the pages of a navigation stack included.
+        public static IEnumerable<T> Find<T>(Element root) where T : Element
+        {
+            if (root is T hit)
+            {
+                yield return hit;
+            }
+            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
+            foreach (var child in children)
+            {
+                foreach (var found in Find<T>(child))
+                {
+                    yield return found;
+                }
             }
         }
 

@@ -5,6 +5,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using Zendelix.Services;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -345,20 +346,5 @@ namespace ChordIQ.Tests
             return staff.Score.Staves.SelectMany(s => s.Elements).OfType<Brireria.Music.Model.Note>().Select(n => n.MidiPitch).ToArray();
         }
 
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            if (root is T hit)
-            {
-                yield return hit;
-            }
-            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
-            foreach (var child in children)
-            {
-                foreach (var found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
-        }
     }
 }

@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using Zendelix.Services;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -84,20 +85,5 @@ namespace ChordIQ.Tests
             view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
         }
 
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            if (root is T hit)
-            {
-                yield return hit;
-            }
-            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
-            foreach (var child in children)
-            {
-                foreach (var found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
-        }
     }
 }

@@ -10,6 +10,7 @@ using ChordGame.ViewModels;
 using Xamarin.Forms;
 using Xunit;
 using Zendelix.Services;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -323,20 +324,5 @@ namespace ChordIQ.Tests
             return Container.Instance.Resolve<T>();
         }
 
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            if (root is T hit)
-            {
-                yield return hit;
-            }
-            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
-            foreach (var child in children)
-            {
-                foreach (var found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
-        }
     }
 }

@@ -12,6 +12,7 @@ using Zendelix.Dialogs;
 using Zendelix.Engine;
 using Zendelix.Helpers;
 using Zendelix.Services;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -211,20 +212,5 @@ namespace ChordIQ.Tests
             return result;
         }
 
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            if (root is T hit)
-            {
-                yield return hit;
-            }
-            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
-            foreach (var child in children)
-            {
-                foreach (var found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
-        }
     }
 }

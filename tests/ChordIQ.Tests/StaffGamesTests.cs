@@ -9,6 +9,7 @@ using Xamarin.Forms;
 using Xunit;
 using Zendelix.Games;
 using Zendelix.Services;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -310,20 +311,5 @@ namespace ChordIQ.Tests
             return (bool)typeof(GameBaseViewModel).GetField("canPressAnswer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vm);
         }
 
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            if (root is T hit)
-            {
-                yield return hit;
-            }
-            var children = root is NavigationPage nav ? nav.Navigation.NavigationStack.Cast<Element>() : root.LogicalChildren;
-            foreach (var child in children)
-            {
-                foreach (var found in Find<T>(child))
-                {
-                    yield return found;
-                }
-            }
-        }
     }
 }
