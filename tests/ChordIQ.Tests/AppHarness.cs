@@ -5,9 +5,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using ChordGame;
 using ChordGame.Droid;
 using Xamarin.Forms;
 using Xunit;
+using MotionEvent = Android.Views.MotionEvent;
+using MotionEventActions = Android.Views.MotionEventActions;
 
 // The app keeps its state in statics, as on a device: tests that start it run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -117,6 +120,22 @@ namespace ChordIQ.Tests
                     yield return found;
                 }
             }
+        }
+
+        // A finger's down and up on the native view that the platform made for the button.
+        public static void Press(ExtendedButton button)
+        {
+            var renderer = (ExtendedButtonRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(button);
+            renderer.Layout(0, 0, 200, 100);
+            long time = Environment.TickCount64;
+            renderer.DispatchTouchEvent(MotionEvent.Obtain(time, time, MotionEventActions.Down, 100, 50, 0));
+            renderer.DispatchTouchEvent(MotionEvent.Obtain(time, time + 50, MotionEventActions.Up, 100, 50, 0));
+        }
+
+        // A tap on a view that holds a tap gesture recognizer.
+        public static void TapView(View view)
+        {
+            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
         }
 
         private void Launch()

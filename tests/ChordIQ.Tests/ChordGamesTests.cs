@@ -110,7 +110,7 @@ namespace ChordIQ.Tests
                 var shown = vm.CurrentPianoChord;
                 var cells = Find<ChordCell>(page).ToList();
                 Assert.Equal(new[] { "Am", "Bdim", "C" }, cells.Select(c => c.Text).OrderBy(t => t));
-                TapCell(cells.Single(c => c.Text == ChordService.GetShortName(Chords.FindById(shown.Id), shown.Root)));
+                AppHarness.Press(cells.Single(c => c.Text == ChordService.GetShortName(Chords.FindById(shown.Id), shown.Root)));
                 AppHarness.WaitFor(() => vm.Score == 1);
 
                 app.Restart();
@@ -147,7 +147,7 @@ namespace ChordIQ.Tests
                 for (int s = 0; s < fingering.Notes.Length; s++)
                     if (fingering.Notes[s] >= 0)
                         neck.Editor.OnTapped(new System.Drawing.PointF(150 + 100 * s, 70 + 93 * fingering.Notes[s]), Zendelix.Enums.GestureRecognizerState.Ended);
-                Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")).OnTap(0, 0);
+                AppHarness.Press(Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")));
                 AppHarness.WaitFor(() => playVm.Score == 1);
             }
         }
@@ -163,7 +163,7 @@ namespace ChordIQ.Tests
                 var vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
                 var chord = vm.CurrentChord;
                 Assert.Equal(PitchClasses(chord.Formula), PitchClasses(StaffNotes(page)));
-                TapCell(Find<ChordCell>(page).Single(c => c.Text == chord.Descriptor.LongNames[0]));
+                AppHarness.Press(Find<ChordCell>(page).Single(c => c.Text == chord.Descriptor.LongNames[0]));
                 AppHarness.WaitFor(() => vm.Score == 1);
 
                 app.Restart();
@@ -175,7 +175,7 @@ namespace ChordIQ.Tests
                 chord = vm.CurrentChord;
                 AppHarness.WaitFor(() => NotesOn(mark).Length == 3);
                 Assert.Equal(PitchClasses(chord.Formula), PitchClasses(NotesOn(mark)));
-                TapCell(Find<ChordCell>(page).First(c => c.Text != chord.Descriptor.LongNames[0]));
+                AppHarness.Press(Find<ChordCell>(page).First(c => c.Text != chord.Descriptor.LongNames[0]));
                 AppHarness.WaitFor(() => vm.CurrentChord != chord);
                 Assert.Equal(0, vm.Score);
             }
@@ -202,7 +202,7 @@ namespace ChordIQ.Tests
                 var vm = (ChordGame.ViewModels.InversionsGameViewModel)page.BindingContext;
                 var chord = vm.CurrentPianoChord;
                 Assert.Equal(Enumerable.Range(0, chord.Formula.Length), vm.AnswersInversions);
-                TapCell(Find<InversionCell>(page).Single(c => c.Item == chord.Inversion));
+                AppHarness.Press(Find<InversionCell>(page).Single(c => c.Item == chord.Inversion));
                 AppHarness.WaitFor(() => vm.Score == 1);
             }
         }
@@ -288,25 +288,19 @@ namespace ChordIQ.Tests
             var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
             tabs.CurrentPage = page;
             // Two groups of the staff tab share "practiceGameButton": the chords one comes last.
-            var view = Find<MainMenuButton>(page).Last(b => b.AutomationId == button);
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+            AppHarness.Press(Find<MainMenuButton>(page).Last(b => b.AutomationId == button));
         }
 
         // The settings page's practice button, touched and let go.
         private static void Practice(Page settings)
         {
-            Find<GameButton>(settings).Single(b => b.Text == AppResources.PracticeLabel).OnTouchEnded();
-        }
-
-        private static void TapCell(View cell)
-        {
-            cell.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(cell);
+            AppHarness.Press(Find<GameButton>(settings).Single(b => b.Text == AppResources.PracticeLabel));
         }
 
         // A touch on one of the game's answer buttons, as the button's renderer reports it.
         private static void Press(Page page, string text)
         {
-            Find<GameButton>(page).Single(b => b.Text == text).OnTouchBegan(0, 0);
+            AppHarness.Press(Find<GameButton>(page).Single(b => b.Text == text));
         }
 
         private static Zendelix.PianoView Piano(Page page)

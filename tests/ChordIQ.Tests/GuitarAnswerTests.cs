@@ -43,8 +43,8 @@ namespace ChordIQ.Tests
                 tabs.CurrentPage = tabs.Children[0];
                 var topTabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
                 topTabs.CurrentPage = topTabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_chords");
-                TapView(Find<MainMenuButton>(topTabs.CurrentPage).First(b => b.AutomationId == "play_chord_game"));
-                Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.PracticeLabel).OnTouchEnded();
+                Press(Find<MainMenuButton>(topTabs.CurrentPage).First(b => b.AutomationId == "play_chord_game"));
+                Press(Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.PracticeLabel));
                 var play = app.ShownAs<PlayChordGamePage>();
                 var vm = (PlayCustomChordGameViewModel)play.BindingContext;
 
@@ -61,7 +61,7 @@ namespace ChordIQ.Tests
                         TapFret(renderer, s, frets[s]);
                     }
                 }
-                Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")).OnTap(0, 0);
+                Press(Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")));
                 AppHarness.WaitFor(() => vm.Score == 1);
             }
         }
@@ -78,11 +78,6 @@ namespace ChordIQ.Tests
             _time += 1000;
             renderer.DispatchTouchEvent(MotionEvent.Obtain(_time, _time, MotionEventActions.Down, x, y, 0));
             renderer.DispatchTouchEvent(MotionEvent.Obtain(_time, _time + 50, MotionEventActions.Up, x, y, 0));
-        }
-
-        private static void TapView(View view)
-        {
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
         }
 
     }

@@ -273,12 +273,13 @@ namespace ChordIQ.Tests
 
         private static void TapGame(AppHarness app, string tab, string button)
         {
+            ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
             var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
             var bottom = Find<BottomTabsPage>(app.App.MainPage).First();
             bottom.CurrentPage = bottom.Children[0];
             var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
             tabs.CurrentPage = page;
-            TapView(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
+            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
         }
 
         private static void OpenMenu(AppHarness app, string text)
@@ -295,10 +296,6 @@ namespace ChordIQ.Tests
             TapView(Find<InstrumentButton>(root).First(b => b.AutomationId == automationId));
         }
 
-        private static void TapView(View view)
-        {
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
-        }
 
         private static ChordService Chords => Resolve<ChordService>();
 

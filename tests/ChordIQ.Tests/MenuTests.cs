@@ -5,6 +5,7 @@ using ChordGame.Pages;
 using ChordGame.ViewModels;
 using Xamarin.Forms;
 using Xunit;
+using static ChordIQ.Tests.AppHarness;
 using Zendelix.Services;
 
 namespace ChordIQ.Tests
@@ -177,8 +178,7 @@ namespace ChordIQ.Tests
             var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
             var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_staff");
             tabs.CurrentPage = page;
-            var view = Find<MainMenuButton>(page).First(b => b.AutomationId == "practiceGameButton");
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "practiceGameButton"));
             return (IntervalsSettingsViewModel)app.ShownAs<IntervalsSettingsPage>().BindingContext;
         }
 

@@ -34,12 +34,12 @@ namespace ChordIQ.Tests
                 AppHarness.WaitFor(() => Ready(vm));
                 Assert.Equal(1, vm.Score);
 
-                Find<PauseButton>(page).First().OnTapped(null, null);
+                TapView(Find<PauseButton>(page).First());
                 Assert.True(vm.IsPaused);
-                Find<MainMenuButton>(page).First(b => b.AutomationId == "resume").OnTap(0, 0);
+                Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "resume"));
                 Assert.False(vm.IsPaused);
 
-                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu"));
                 page = Open<GuessNoteGamePage>(app, "staff", "guessNoteTrebleAndBassGameButton");
                 vm = (GuessNoteGameViewModel)page.BindingContext;
                 note = vm.CurrentNotes.Single();
@@ -49,7 +49,7 @@ namespace ChordIQ.Tests
                 var review = App.GetGameReviewItems<GuessNoteCorrectAnswer, Semitone>(GameType.GuessNoteTrebleAndBass).Single();
                 Assert.Equal(note, review.CorrectAnswer.SemitoneOctave);
 
-                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu"));
                 Audio.AudioOutput.Default.Events.Clear();
                 var ear = (GuessNoteGameViewModel)Open<GuessNoteGamePage>(app, "ear_training", "earGuessNoteBassGameButton").BindingContext;
                 Assert.Equal(2, ear.StaveMode);
@@ -70,7 +70,7 @@ namespace ChordIQ.Tests
                 {
                     var note = vm.CurrentNotes[i].SemitoneOctave.Semitone;
                     AppHarness.WaitFor(() => Ready(vm));
-                    Cell(page, note).OnTap(0, 0);
+                    Press(Cell(page, note));
                     AppHarness.WaitFor(() => vm.CurrentNotes[i].Correct);
                 }
                 AppHarness.WaitFor(() => app.Shown is GameResultPage);
@@ -86,11 +86,11 @@ namespace ChordIQ.Tests
                 var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
                 var vm = (SymbolsGameViewModel)page.BindingContext;
                 Assert.Equal(SymbolType.Note, vm.CurrentSymbol.Type);
-                Find<BaseItemCell<SymbolInfo>>(page).First(c => c.Item.Equals(vm.CurrentSymbol)).OnTap(0, 0);
+                Press(Find<BaseItemCell<SymbolInfo>>(page).First(c => c.Item.Equals(vm.CurrentSymbol)));
                 AppHarness.WaitFor(() => Ready(vm));
                 Assert.Equal(1, vm.Score);
 
-                Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu"));
                 var rests = (SymbolsGameViewModel)Open<SymbolsGamePage>(app, "staff", "restsGameButton").BindingContext;
                 Assert.Equal(SymbolType.Rest, rests.CurrentSymbol.Type);
             }
@@ -126,14 +126,14 @@ namespace ChordIQ.Tests
 
                 svm.ChooseNotesCommand.Execute(null);
                 var notesPage = app.ShownAs<SelectNotesPage>();
-                Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
-                Cell(notesPage, Semitone.D).OnTap(0, 0);
-                Cell(notesPage, Semitone.G).OnTap(0, 0);
+                Press(Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel));
+                Press(Cell(notesPage, Semitone.D));
+                Press(Cell(notesPage, Semitone.G));
                 notesPage.ToolbarItems.Single().Activate();
 
                 svm.ChooseIntervalsCommand.Execute(null);
                 var intervalsPage = app.ShownAs<SelectIntervalsPage>();
-                Find<GameButton>(intervalsPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
+                Press(Find<GameButton>(intervalsPage).First(b => b.Text == AppResources.ResetLabel));
                 var fifth = NoteService.ListIntervals()[6];
                 Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(fifth)).SendClicked();
                 intervalsPage.ToolbarItems.Single().Activate();
@@ -157,12 +157,12 @@ namespace ChordIQ.Tests
                     Assert.Contains(service.Interval, chosen);
                     Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.D, Semitone.G });
                     Assert.Equal(2, vm.StaveMode);
-                    Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)).OnTap(0, 0);
+                    Press(Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
                 Assert.Equal(6, vm.Score);
 
-                Find<MainMenuButton>(game).First(b => b.AutomationId == "back_to_menu").OnTap(0, 0);
+                Press(Find<MainMenuButton>(game).First(b => b.AutomationId == "back_to_menu"));
                 Audio.AudioOutput.Default.Events.Clear();
                 PressPractice(Open<IntervalsSettingsPage>(app, "ear_training", "earIntervalsGameButton"));
                 var ear = (IntervalsGameViewModel)app.ShownAs<IntervalsGamePage>().BindingContext;
@@ -183,13 +183,13 @@ namespace ChordIQ.Tests
                 var cells = Find<BaseItemCell<SymbolInfo>>(page).ToList();
                 for (var i = 0; i < 6; i++)
                 {
-                    cells.First(c => c.Item.Equals(vm.CurrentSymbol)).OnTap(0, 0);
+                    Press(cells.First(c => c.Item.Equals(vm.CurrentSymbol)));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
                 Assert.Equal(1 + 2 + 3 + 4 + 2 * 5 + 2 * 6, vm.Score);
                 var wrong = cells.First(c => !c.Item.Equals(vm.CurrentSymbol));
                 var right = vm.CurrentSymbol;
-                wrong.OnTap(0, 0);
+                Press(wrong);
                 AppHarness.WaitFor(() => Ready(vm));
                 Assert.Equal(32 - 6, vm.Score);
                 var review = App.GetGameReviewItems<SymbolInfo, SymbolInfo>(GameType.NoteValues).Single();
@@ -211,13 +211,13 @@ namespace ChordIQ.Tests
                 Assert.True(vm.TimeToEnd <= 7);
                 for (var i = 0; i < 2; i++)
                 {
-                    Cell(page, vm.CurrentNotes.Single().Semitone).OnTap(0, 0);
+                    Press(Cell(page, vm.CurrentNotes.Single().Semitone));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
                 Assert.Equal(2, vm.Score);
                 Assert.True(vm.TimeToEnd < 6.0f);
                 var wrong = Semitone.Values.First(s => !s.Equals(vm.CurrentNotes.Single().Semitone));
-                Cell(page, wrong).OnTap(0, 0);
+                Press(Cell(page, wrong));
                 AppHarness.WaitFor(() => app.Shown is GameResultPage, 4000);
                 Assert.Equal(2, vm.Score);
             }
@@ -234,9 +234,9 @@ namespace ChordIQ.Tests
                 var svm = (GuessNoteSettingsViewModel)settings.BindingContext;
                 svm.ChooseNotesCommand.Execute(null);
                 var notesPage = app.ShownAs<SelectNotesPage>();
-                Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel).OnTap(0, 0);
-                Cell(notesPage, Semitone.C).OnTap(0, 0);
-                Cell(notesPage, Semitone.A).OnTap(0, 0);
+                Press(Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel));
+                Press(Cell(notesPage, Semitone.C));
+                Press(Cell(notesPage, Semitone.A));
                 notesPage.ToolbarItems.Single().Activate();
 
                 var pickers = Find<Picker>(settings).ToList();
@@ -259,7 +259,7 @@ namespace ChordIQ.Tests
                     Assert.Contains(note.Semitone, vm.Notes);
                     Assert.InRange(note.Octave, 3, 4);
                     Assert.Equal(2, vm.StaveMode);
-                    Cell(game, note.Semitone).OnTap(0, 0);
+                    Press(Cell(game, note.Semitone));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
             }
@@ -270,14 +270,13 @@ namespace ChordIQ.Tests
             var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
             var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
             tabs.CurrentPage = page;
-            var view = Find<MainMenuButton>(page).First(b => b.AutomationId == button);
-            view.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(view);
+            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
             return app.ShownAs<T>();
         }
 
         private static void PressPractice(Page settings)
         {
-            Find<GameButton>(settings).Last(b => b.Text == AppResources.PracticeLabel).OnTouchEnded();
+            Press(Find<GameButton>(settings).Last(b => b.Text == AppResources.PracticeLabel));
         }
 
         // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.

@@ -12,6 +12,7 @@ using SkiaSharp;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
@@ -24,7 +25,7 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start(onboarded: false))
             {
                 var getStarted = Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.GetStartedLabel);
-                getStarted.OnTap(0, 0);
+                Press(getStarted);
 
                 Assert.IsType<GameSelectPage>(app.Shown);
                 Assert.IsType<BottomTabsPage>(((NavigationPage)app.App.MainPage).CurrentPage);
@@ -46,14 +47,14 @@ namespace ChordIQ.Tests
                     // The first game of the tab and the last before "suggest a game" (a practice or play game).
                     foreach (var button in new[] { buttons[0], buttons[buttons.Count - 2] })
                     {
-                        Tap(button);
+                        Press(button);
                         AppHarness.WaitFor(() => app.Shown != tab);
                         var opened = app.Shown.GetType().Name;
                         Assert.True(opened.EndsWith("GamePage") || opened.Contains("Settings"), button.AutomationId + " opened " + opened);
                         ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
                     }
                 }
-                Tap(Find<MainMenuButton>(tabs.CurrentPage).Last());
+                Press(Find<MainMenuButton>(tabs.CurrentPage).Last());
                 Assert.IsType<Zendelix.Dialogs.SendFeedbackDialog>(app.Shown);
             }
         }
@@ -67,7 +68,7 @@ namespace ChordIQ.Tests
                 AssertDrawn(bottomTabs.Children[1].IconImageSource);
                 AssertDrawn(((DrawerViewModel)bottomTabs.Children[2].BindingContext).UserImageName);
 
-                Tap(Find<MainMenuButton>(app.Shown).First(b => b.AutomationId == "guessNoteTrebleGameButton"));
+                Press(Find<MainMenuButton>(app.Shown).First(b => b.AutomationId == "guessNoteTrebleGameButton"));
                 var game = app.ShownAs<GuessNoteGamePage>();
 
                 var staff = Find<StaffViewWrapper>(game).Single();
@@ -97,8 +98,8 @@ namespace ChordIQ.Tests
                 bottomTabs.CurrentPage = bottomTabs.Children[0];
                 var tabs = Find<TopTabsPage>(bottomTabs).First();
                 tabs.CurrentPage = tabs.Children[1];
-                Tap(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == "custom_chord_game"));
-                Tap(Find<MultiPickerEntry>(app.Shown).Single());
+                Press(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == "custom_chord_game"));
+                TapView(Find<MultiPickerEntry>(app.Shown).Single());
                 var libraries = (ChordsUserLibrariesViewModel)app.Shown.BindingContext;
                 libraries.NewLibraryName = "Diagram";
                 libraries.AddLibraryCommand.Execute(null);
@@ -180,7 +181,7 @@ namespace ChordIQ.Tests
         {
             var tabs = (TopTabsPage)app.Shown.Parent;
             tabs.CurrentPage = tabs.Children[tab];
-            Tap(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == button));
+            Press(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == button));
             var settings = app.Shown.BindingContext;
             (settings as CustomChordSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
             (settings as CustomScaleSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
@@ -200,10 +201,6 @@ namespace ChordIQ.Tests
             Thread.Sleep(100);
         }
 
-        private static void Tap(View view)
-        {
-            ((TapGestureRecognizer)view.GestureRecognizers[0]).SendTapped(view);
-        }
 
         private static void AssertDrawn(ImageSource source)
         {

@@ -8,10 +8,6 @@ namespace ChordGame
         {
             Text = text;
             BackgroundColor = Colors.MinorButtonColor;
-
-            var recognizer = new TapGestureRecognizer();
-            recognizer.Tapped += (sender, e) => OnTap(0, 0);
-            GestureRecognizers.Add(recognizer);
         }
     }
 }

@@ -241,6 +241,8 @@ namespace Android.Widget
         public void SetText(int resid) => Text = Resources.GetString(resid);
         public void SetTextColor(Color color) => CurrentTextColor = color.ToArgb();
         public void SetShadowLayer(float radius, float dx, float dy, Color color) { }
+        public bool AllCaps { get; private set; }
+        public void SetAllCaps(bool allCaps) => AllCaps = allCaps;
     }
 
     public class Button : TextView
