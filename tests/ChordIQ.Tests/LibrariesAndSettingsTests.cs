@@ -25,8 +25,8 @@ namespace ChordIQ.Tests
                 var libraries = OpenChordLibraries(app);
                 libraries.NewLibraryName = "Mine";
                 libraries.AddLibraryCommand.Execute(null);
-                libraries.EditCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Mine"));
+                app.Shown.ToolbarItems.Single().Activate();
+                TapLibrary(app, "Mine");
                 var items = (BaseUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
                 items.AddCommand.Execute(null);
                 TapRow(app.ShownAs<UserLibraryChordsSelectPage>(), "C", Chords.Major);
@@ -34,8 +34,8 @@ namespace ChordIQ.Tests
                 ToolbarOk(app);
                 Assert.Equal(2, items.Items.Count(i => i.IsGroup));
                 items.DoneCommand.Execute(null);
-                libraries.EditCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Mine"));
+                app.Shown.ToolbarItems.Single().Activate();
+                TapLibrary(app, "Mine");
                 Assert.True(libraries.Items.First(i => i.Name == "Mine").IsSelected);
 
                 app.Restart();
@@ -309,6 +309,13 @@ namespace ChordIQ.Tests
                 var chord = ((WrappedSelection<ChordDtoEx>)c.BindingContext).Item;
                 return chord.RootSemitone != null && chord.DescriptorId == kind.Id;
             }));
+        }
+
+        // Taps the row of the library list that shows the library, in either mode.
+        private static void TapLibrary(AppHarness app, string name)
+        {
+            var cells = Find<ListView>(app.ShownAs<UserLibrariesPage>()).Single().TemplatedItems;
+            TapView(((ViewCell)cells.First(c => ((UserLibrariesListItemDto)c.BindingContext).Name == name)).View);
         }
 
         private static void ToolbarOk(AppHarness app)

@@ -105,7 +105,7 @@ namespace ChordIQ.Tests
                 var shipped = Zendelix.Engine.RemoteConfig.Instance.GetCourses();
                 Assert.Equal(shipped.Select(c => c.Name), courses.Courses.Select(c => c.Name));
 
-                courses.ClickedActionCommand.Execute(1);
+                One<Button>(Find<CollectionView>(app.Shown).Single().ItemViews[1], b => true).SendClicked();
                 Assert.Equal(new System.Uri(shipped[1].Url), Device.OpenedUris.Last());
             }
         }
