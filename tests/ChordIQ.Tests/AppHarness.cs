@@ -125,6 +125,7 @@ namespace ChordIQ.Tests
         // A finger's down and up on the native view that the platform made for the button.
         public static void Press(ExtendedButton button)
         {
+            WaitFor(() => Xamarin.Forms.Platform.Android.Platform.GetRenderer(button) != null);
             var renderer = (ExtendedButtonRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(button);
             renderer.Layout(0, 0, 200, 100);
             long time = Environment.TickCount64;

@@ -72,22 +72,23 @@ namespace ChordIQ.Tests
                 AppHarness.WaitFor(() => pro.Products.Count == 2);
                 var yearly = pro.Products.Single(p => p.Id == "com.zendelix.chordiq.1yr2");
 
-                pro.BuyCommand.Execute(yearly);
+                var products = Find<ListView>(app.Shown).Single();
+                products.NotifyRowTapped(pro.Products.IndexOf(yearly));
                 AppHarness.WaitFor(() => Android.Widget.Toast.Shown.Contains(Text("unable_to_process_purchase")));
-                pro.RestoreCommand.Execute(null);
-                AppHarness.WaitFor(() => Plugin.InAppBilling.InAppBillingImplementation.PurchaseRequests.Count == 1);
+                Assert.Equal(new[] { yearly.Id }, Plugin.InAppBilling.InAppBillingImplementation.PurchaseRequests);
                 Assert.False(pro.IsPro);
                 app.Shown.Navigation.PopAsync().Wait();
 
                 var practice = OpenIntervalsSettings(app);
-                practice.PracticeButtonTouchCommand.Execute(null);
+                PressPractice(practice);
                 pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
 
+                // Restore finds the purchase the store now holds.
                 Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest(yearly.Id, Plugin.InAppBilling.Abstractions.ItemType.Subscription);
-                pro.BuyCommand.Execute(yearly);
+                One<Button>(app.Shown, b => b.Text == AppResources.restore_purchases).SendClicked();
                 AppHarness.WaitFor(() => pro.IsPro);
                 app.Shown.Navigation.PopAsync().Wait();
-                practice.PracticeButtonTouchCommand.Execute(null);
+                PressPractice(practice);
                 Assert.IsType<IntervalsGamePage>(app.Shown);
                 Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
             }
@@ -173,13 +174,20 @@ namespace ChordIQ.Tests
             }
         }
 
-        private static IntervalsSettingsViewModel OpenIntervalsSettings(AppHarness app)
+        private static IntervalsSettingsPage OpenIntervalsSettings(AppHarness app)
         {
             var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
             var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_staff");
             tabs.CurrentPage = page;
-            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "practiceGameButton"));
-            return (IntervalsSettingsViewModel)app.ShownAs<IntervalsSettingsPage>().BindingContext;
+            // Back from the Pro page, the tab may still be rebuilding its buttons.
+            AppHarness.WaitFor(() => Find<MainMenuButton>(page, b => b.AutomationId == "practiceGameButton").Any());
+            Press(One<MainMenuButton>(page, b => b.AutomationId == "practiceGameButton"));
+            return app.ShownAs<IntervalsSettingsPage>();
+        }
+
+        private static void PressPractice(Page settings)
+        {
+            Press(One<GameButton>(settings, b => b.Text == AppResources.PracticeLabel));
         }
 
         // Fills the entries, taps the button and gives the alert it raised, if any.

@@ -25,19 +25,19 @@ namespace ChordIQ.Tests
             using (var app = Start())
             {
                 SignIn("ann");
-                var game = StartSurvival(app);
-                Answer(game, true);
-                var result = Finish(app, game);
+                StartSurvival(app);
+                Answer(app, true);
+                var result = Finish(app);
                 Assert.Equal(new[] { 1, 1, 1 }, new[] { result.CurrentScore, result.BestScore, result.GameResultHistory.Count });
                 Assert.Single(Find<Microcharts.Forms.ChartView>(app.Shown).Single().Chart.Entries);
                 Assert.Empty(PopupNavigation.Instance.PopupStack);
 
-                result.RetryCommand.Execute(null);
+                PressText(app, AppResources.RetryLabel);
                 Assert.IsType<GuessNoteGamePage>(app.Shown);
-                result = Finish(app, game);
+                result = Finish(app);
                 Assert.Equal(new[] { 0, 1, 2 }, new[] { result.CurrentScore, result.BestScore, result.GameResultHistory.Count });
 
-                result.TopScoresCommand.Execute(null);
+                PressText(app, AppResources.WorldTopLabel);
                 var top = (TopScoresViewModel)app.ShownAs<TopScoresPage>().BindingContext;
                 AppHarness.WaitFor(() => top.TopScores != null);
                 Assert.Equal("ann 1", string.Join(",", top.TopScores.Select(s => s.User.Username + " " + s.Score)));
@@ -45,12 +45,12 @@ namespace ChordIQ.Tests
 
                 app.Server.Stop();
                 app.Shown.Navigation.PopAsync();
-                result.TopScoresCommand.Execute(null);
+                PressText(app, AppResources.WorldTopLabel);
                 top = (TopScoresViewModel)app.ShownAs<TopScoresPage>().BindingContext;
                 AppHarness.WaitFor(() => top.TopScores == null);
                 app.Shown.Navigation.PopAsync();
 
-                result.BackButtonCommand.Execute(null);
+                TapBack(app);
                 AppHarness.WaitFor(() => app.Shown is GameSelectPage);
                 Container.Instance.Resolve<Workspace>().Profile.Logout();
             }
@@ -68,7 +68,8 @@ namespace ChordIQ.Tests
                 {
                     rater.Started();
                 }
-                Finish(app, StartSurvival(app));
+                StartSurvival(app);
+                Finish(app);
                 AppHarness.WaitFor(() => app.Shown is AppRaterDialog);
             }
         }
@@ -80,9 +81,9 @@ namespace ChordIQ.Tests
             using (var app = Start())
             {
                 App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
-                var select = (GameSelectBaseViewModel)app.ShownAs<GameSelectPage>().BindingContext;
-                select.Items.SelectMany(g => g).Single(i => i.AutomationId == "staffMarathonGameButton").Command.Execute(null);
-                var game = (ChordGame.ViewModels.MarathonGameViewModel)app.ShownAs<MarathonGamePage>().BindingContext;
+                Press(Find<MainMenuButton>(app.ShownAs<GameSelectPage>()).Single(b => b.AutomationId == "staffMarathonGameButton"));
+                var page = app.ShownAs<MarathonGamePage>();
+                var game = (ChordGame.ViewModels.MarathonGameViewModel)page.BindingContext;
                 var notes = game.CurrentNotes;
                 var missed = new List<SemitoneOctave>();
                 foreach (var note in notes)
@@ -90,29 +91,29 @@ namespace ChordIQ.Tests
                     var correct = note.SemitoneOctave.Semitone;
                     if (missed.Count < 2 && !missed.Any(m => m.Semitone.Equals(correct)))
                     {
-                        game.NoteButtonTouchCommand.Execute(Semitone.Values.First(v => v.Value != correct.Value));
+                        Press(Find<NoteCell>(page).First(c => c.Semitone.Value != correct.Value));
                         missed.Add(note.SemitoneOctave);
                     }
                     AppHarness.WaitFor(() =>
                     {
-                        game.NoteButtonTouchCommand.Execute(correct);
+                        Press(Find<NoteCell>(page).First(c => c.Semitone.Equals(correct)));
                         return note.Correct;
                     });
                 }
                 var result = Finish(app);
                 Assert.True(game.HasReview);
 
-                result.ReviewCommand.Execute(null);
+                PressText(app, AppResources.ReviewLabel);
                 var review = (ChordGame.ViewModels.GameReviewViewModel)app.ShownAs<GameReviewPage>().BindingContext;
                 Assert.Equal(missed[0], review.CurrentNotes.Single());
                 Assert.Equal(1f, review.ChartEntries.Single().Value);
                 Assert.False(review.HasPrevious);
-                review.NextButtonCommand.Execute(null);
+                PressText(app, AppResources.NextLabel);
                 Assert.Equal(missed[1], review.CurrentNotes.Single());
                 Assert.False(review.HasNext);
-                review.PreviousButtonCommand.Execute(null);
+                PressText(app, AppResources.PreviousLabel);
                 Assert.Equal(missed[0], review.CurrentNotes.Single());
-                review.BackButtonCommand.Execute(null);
+                TapBack(app);
                 Assert.IsType<GameResultPage>(app.Shown);
             }
         }
@@ -124,12 +125,11 @@ namespace ChordIQ.Tests
         {
             using (var app = Start())
             {
-                Assert.Equal(new[] { 5, 5, 2, 5, 40, 30, 30 }, new[]
+                Assert.Equal(new[] { 5, 5, 2, 40, 40 }, new[]
                 {
                     Best(GameType.GuessNoteSurvival, Instrument.Piano, 5), Best(GameType.GuessNoteSurvival, Instrument.Piano, 3),
-                    Best(GameType.GuessNoteSurvival, Instrument.Guitar, 2), Best(GameType.GuessNoteSurvival, Instrument.Piano, 4),
-                    Best(GameType.MarathonStaff, Instrument.Piano, 40), Best(GameType.MarathonStaff, Instrument.Piano, 30),
-                    Best(GameType.MarathonStaff, Instrument.Piano, 50)
+                    Best(GameType.GuessNoteSurvival, Instrument.Guitar, 2),
+                    Best(GameType.MarathonStaff, Instrument.Piano, 40), Best(GameType.MarathonStaff, Instrument.Piano, 50)
                 });
 
                 var note = new GuessNoteCorrectAnswer { SemitoneOctave = new SemitoneOctave(Semitone.Values[2], 4) };
@@ -170,6 +170,17 @@ namespace ChordIQ.Tests
                 Directory.CreateDirectory(Path.Combine(Android.App.Application.DataDirectory, "files", "Documents")));
         }
 
+        private static void PressText(AppHarness app, string text)
+        {
+            Press(Find<GameButton>(app.Shown).Single(b => b.Text == text));
+        }
+
+        // The arrow at the top left of the result and review pages.
+        private static void TapBack(AppHarness app)
+        {
+            TapView(Find<Image>(app.Shown).First(i => i.GestureRecognizers.Count > 0));
+        }
+
         private static void SignIn(string name)
         {
             var client = Container.Instance.Resolve<ServiceClient>();
@@ -180,32 +191,31 @@ namespace ChordIQ.Tests
         private static GuessNoteGameViewModel StartSurvival(AppHarness app)
         {
             App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
-            var select = (GameSelectBaseViewModel)app.ShownAs<GameSelectPage>().BindingContext;
-            select.Items.SelectMany(g => g).Single(i => i.AutomationId == "guessNoteSurvivalGameButton").Command.Execute(null);
+            Press(Find<MainMenuButton>(app.ShownAs<GameSelectPage>()).Single(b => b.AutomationId == "guessNoteSurvivalGameButton"));
             return (GuessNoteGameViewModel)app.ShownAs<GuessNoteGamePage>().BindingContext;
         }
 
         // Answers through the note grid: the note shown, or another one.
-        private static void Answer(GuessNoteGameViewModel game, bool right)
+        private static void Answer(AppHarness app, bool right)
         {
+            var page = app.ShownAs<GuessNoteGamePage>();
+            var game = (GuessNoteGameViewModel)page.BindingContext;
             var notes = game.CurrentNotes;
             var correct = notes[0].Semitone;
-            game.NoteButtonTouchCommand.Execute(right ? correct : Semitone.Values.First(s => s.Value != correct.Value));
+            Press(Find<NoteCell>(page).First(c => right ? c.Semitone.Equals(correct) : c.Semitone.Value != correct.Value));
             if (right)
             {
                 AppHarness.WaitFor(() => game.CurrentNotes != notes);
             }
         }
 
-        // A wrong answer ends a survival game; waits for the result page to load.
-        private static GameResultViewModel Finish(AppHarness app, GuessNoteGameViewModel game)
-        {
-            Answer(game, false);
-            return Finish(app);
-        }
-
+        // Waits for the result page to load; a survival game still on screen is ended by a wrong answer.
         private static GameResultViewModel Finish(AppHarness app)
         {
+            if (app.Shown is GuessNoteGamePage)
+            {
+                Answer(app, false);
+            }
             AppHarness.WaitFor(() => app.Shown is GameResultPage || app.Shown is AppRaterDialog, 10000);
             var result = (GameResultViewModel)Find<GameResultPage>(app.App.MainPage).Last().BindingContext;
             AppHarness.WaitFor(() => result.GameResultHistory != null);

@@ -145,7 +145,7 @@ namespace ChordIQ.Tests
                     var chordGame = (PlayCustomChordGameViewModel)OpenPlayGame(app, 1, "play_chord_game");
                     var chord = chordGame.CurrentPianoChord.Formula;
                     Play(chord);
-                    Assert.Equal(1, chordGame.Score);
+                    AppHarness.WaitFor(() => chordGame.Score == 1);
                     Assert.Equal(new[] { "on " + (48 + chord[0]), "off " + (48 + chord[0]) }, messages.Take(2));
 
                     UsbMidiKeyboard.Detach();
@@ -154,7 +154,7 @@ namespace ChordIQ.Tests
                     ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
                     var scaleGame = (PlayCustomScaleGameViewModel)OpenPlayGame(app, 2, "play_scale_game");
                     Play(scaleGame.CurrentPianoScale.FormulaAsInts);
-                    Assert.Equal(1, scaleGame.Score);
+                    AppHarness.WaitFor(() => scaleGame.Score == 1);
                 }
                 Assert.Equal("Destroy", JavaHost.Calls.Last(c => c.ClassName == UsbMidiDriver.DeviceWatcherClass).Method);
             }
@@ -182,9 +182,7 @@ namespace ChordIQ.Tests
             var tabs = (TopTabsPage)app.Shown.Parent;
             tabs.CurrentPage = tabs.Children[tab];
             Press(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == button));
-            var settings = app.Shown.BindingContext;
-            (settings as CustomChordSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
-            (settings as CustomScaleSettingsViewModel)?.PracticeButtonTouchCommand.Execute(null);
+            Press(Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.PracticeLabel));
             var piano = Find<PianoViewWrapper>(app.Shown).Single();
             Assert.IsType<PianoViewRenderer>(Platform.GetRenderer(piano));
             return (GameBaseViewModel)app.Shown.BindingContext;
@@ -198,7 +196,6 @@ namespace ChordIQ.Tests
                 UsbMidiKeyboard.PressKey(48 + note);
                 UsbMidiKeyboard.ReleaseKey(48 + note);
             }
-            Thread.Sleep(100);
         }
 
 
