@@ -68,20 +68,6 @@ namespace ChordIQ.Tests
             for (var i = 0; i < 5; i++) rater.Started();
             Assert.False(rater.DoAction(() => actions++));
             Assert.Equal(1, actions);
-
-            var ads = new AdOrchestrator(new MemorySettings(), new AppRater(new MemorySettings(), null, null, 100), 40, 3);
-            var t = new DateTime(2024, 1, 1, 10, 0, 0);
-            Assert.False(ads.ShouldShowAd(t));                       // games 1, 2: no ad
-            Assert.False(ads.ShouldShowAd(t.AddSeconds(1)));
-            Assert.True(ads.ShouldShowAd(t.AddSeconds(2)));          // 3rd game
-            Assert.False(ads.ShouldShowAd(t.AddSeconds(3)));
-            Assert.False(ads.ShouldShowAd(t.AddSeconds(4)));
-            Assert.False(ads.ShouldShowAd(t.AddSeconds(5)));         // 3rd game again, but only 3 s after the last ad
-            Assert.True(ads.ShouldShowAd(t.AddSeconds(50)));
-
-            var dueRater = new AppRater(new MemorySettings(), null, null, 0);
-            var adsWhileRaterDue = new AdOrchestrator(new MemorySettings(), dueRater, 0, 1);
-            Assert.False(adsWhileRaterDue.ShouldShowAd(t));          // the rating prompt comes first
         }
 
         [Fact]

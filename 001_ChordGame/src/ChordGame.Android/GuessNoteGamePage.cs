@@ -138,7 +138,12 @@ namespace ChordGame
         case GameType.EarGuessNotePractice:
         case GameType.EarGuessNoteGame:
         case GameType.EarGuessNoteSpeedPractice:
-        case GameType.GuessNoteTreble: case GameType.GuessNoteBass: case GameType.GuessNoteTrebleAndBass: case GameType.EarGuessNoteTreble: case GameType.EarGuessNoteBass: case GameType.SingOrPlayTrebleAndBass:
+        case GameType.GuessNoteTreble:
+        case GameType.GuessNoteBass:
+        case GameType.GuessNoteTrebleAndBass:
+        case GameType.EarGuessNoteTreble:
+        case GameType.EarGuessNoteBass:
+        case GameType.SingOrPlayTrebleAndBass:
         case GameType.SingOrPlayPractice:
         case GameType.SingOrPlayGame:
         case GameType.SingOrPlaySpeedGame:

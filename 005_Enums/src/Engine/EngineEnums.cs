@@ -2,8 +2,7 @@ namespace Zendelix.Engine
 {
     public enum TrackPreviewMode
     {
-        Local,
-        Remote
+        Local
     }
 
     public enum AuthenticationType

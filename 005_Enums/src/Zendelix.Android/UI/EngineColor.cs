@@ -2,7 +2,6 @@ namespace Zendelix.UI
 {
     public enum ColorMode
     {
-        RGB,
         RGBA
     }
 
@@ -18,7 +17,7 @@ namespace Zendelix.UI
             R = (byte)r;
             G = (byte)g;
             B = (byte)b;
-            A = mode == ColorMode.RGBA ? (byte)a : (byte)255;
+            A = (byte)a;
         }
 
         public static EngineColor White => new EngineColor(255, 255, 255);
