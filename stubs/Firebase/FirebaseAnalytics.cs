@@ -34,10 +34,5 @@ namespace Firebase.Analytics
                 UserProperties[name] = value;
             }
         }
-
-        public void SetUserId(string id)
-        {
-            UserId = id;
-        }
     }
 }

@@ -158,7 +158,6 @@ namespace Android.Gms.Auth.Api.SignIn
     {
         public string IdToken { get; set; }
         public string Email { get; set; }
-        public string DisplayName { get; set; }
     }
 
     public class GoogleSignInResult

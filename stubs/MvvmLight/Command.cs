@@ -29,11 +29,6 @@ namespace GalaSoft.MvvmLight.Command
                 _execute();
             }
         }
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     public class RelayCommand<T> : ICommand
@@ -60,11 +55,6 @@ namespace GalaSoft.MvvmLight.Command
             {
                 _execute(parameter == null ? default(T) : (T)parameter);
             }
-        }
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -17,20 +17,7 @@ namespace Plugin.InAppBilling.Abstractions
 
     public enum PurchaseError
     {
-        BillingUnavailable,
-        DeveloperError,
-        ItemUnavailable,
-        GeneralError,
-        UserCancelled,
-        AppStoreUnavailable,
-        PaymentNotAllowed,
-        PaymentInvalid,
-        InvalidProduct,
-        ProductRequestFailed,
-        RestoreFailed,
-        ServiceUnavailable,
-        AlreadyOwned,
-        NotOwned
+        GeneralError
     }
 
     public class InAppBillingProduct
@@ -65,7 +52,6 @@ namespace Plugin.InAppBilling.Abstractions
 
     public interface IInAppBillingVerifyPurchase
     {
-        Task<bool> VerifyPurchase(string signedData, string signature, string productId = null, string transactionId = null);
     }
 
     public interface IInAppBilling

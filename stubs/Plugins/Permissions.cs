@@ -9,35 +9,23 @@ namespace Plugin.Permissions.Abstractions
     public enum Permission
     {
         Unknown,
-        Calendar,
-        Camera,
-        Contacts,
         Location,
         Microphone,
         Phone,
-        Photos,
-        Reminders,
-        Sensors,
-        Sms,
-        Storage,
-        Speech
+        Storage
     }
 
     public enum PermissionStatus
     {
         Denied,
-        Disabled,
         Granted,
-        Restricted,
         Unknown
     }
 
     public interface IPermissions
     {
-        Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission);
         Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission);
         Task<Dictionary<Permission, PermissionStatus>> RequestPermissionsAsync(params Permission[] permissions);
-        bool OpenAppSettings();
     }
 }
 
@@ -66,11 +54,6 @@ namespace Plugin.Permissions
             get { return _current; }
         }
 
-        public Task<bool> ShouldShowRequestPermissionRationaleAsync(Permission permission)
-        {
-            return Task.FromResult(false);
-        }
-
         public Task<PermissionStatus> CheckPermissionStatusAsync(Permission permission)
         {
             return Task.FromResult(AnswerStatus);
@@ -83,11 +66,6 @@ namespace Plugin.Permissions
                 Requested.AddRange(permissions);
             }
             return Task.FromResult(permissions.Distinct().ToDictionary(p => p, p => AnswerStatus));
-        }
-
-        public bool OpenAppSettings()
-        {
-            return false;
         }
 
         public void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)

@@ -1,12 +1,10 @@
 // Stand-in for Brireria.Controls.Model.SMuFL: the glyph data read from the SMuFL font metadata.
 namespace Brireria.Controls.Model.SMuFL
 {
-    // A glyph's box in staff spaces: north-east and south-west corners, [x, y].
+    // A glyph's box in staff spaces: its north-east corner, [x, y].
     public class BoundingBox
     {
         public double[] BBoxNE { get; set; }
-
-        public double[] BBoxSW { get; set; }
     }
 
     public class GlyphDefinition

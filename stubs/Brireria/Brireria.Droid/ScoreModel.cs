@@ -230,19 +230,6 @@ namespace Brireria.Music.Model.MajorAndMinor
         public MajorAndMinorScaleFlags Flags { get; }
 
         public bool IsMinor => ((int)Flags & 1) != 0;
-
-        public bool IsFlat => ((int)Flags & 2) != 0;
-
-        // Sharps (> 0) or flats (< 0) of the key signature: the relative major's place on the circle of fifths.
-        public int Fifths
-        {
-            get
-            {
-                var major = (Tonic.Semitone + (IsMinor ? 3 : 0)) % 12;
-                var fifths = major * 7 % 12;
-                return IsFlat && fifths > 0 ? fifths - 12 : fifths;
-            }
-        }
     }
 
     public static class MajorScale

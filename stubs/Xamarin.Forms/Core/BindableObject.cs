@@ -34,7 +34,6 @@ namespace Xamarin.Forms
         public Type DeclaringType { get; private set; }
         public object DefaultValue { get; private set; }
         public BindingMode DefaultBindingMode { get; private set; }
-        public bool IsReadOnly { get; private set; }
         internal bool IsAttached;
         internal ValidateValueDelegate Validate;
         internal BindingPropertyChangedDelegate Changed;
@@ -79,15 +78,6 @@ namespace Xamarin.Forms
             var p = Create(propertyName, returnType, declaringType, defaultValue, defaultBindingMode, validateValue,
                 propertyChanged, propertyChanging, coerceValue, defaultValueCreator);
             p.IsAttached = true;
-            return p;
-        }
-
-        public static BindableProperty CreateReadOnly(string propertyName, Type returnType, Type declaringType, object defaultValue,
-            BindingMode defaultBindingMode = BindingMode.OneWayToSource, ValidateValueDelegate validateValue = null,
-            BindingPropertyChangedDelegate propertyChanged = null)
-        {
-            var p = Create(propertyName, returnType, declaringType, defaultValue, defaultBindingMode, validateValue, propertyChanged);
-            p.IsReadOnly = true;
             return p;
         }
 
@@ -166,18 +156,6 @@ namespace Xamarin.Forms
         public void SetValue(BindableProperty property, object value)
         {
             SetValueCore(property, value, false, false);
-        }
-
-        public void ClearValue(BindableProperty property)
-        {
-            Slot slot = GetSlot(property, false);
-            if (slot != null && slot.IsSet)
-            {
-                object old = slot.Value;
-                slot.IsSet = false;
-                slot.Value = null;
-                RaiseChanged(property, old, GetValue(property));
-            }
         }
 
         public bool IsSet(BindableProperty property)

@@ -111,7 +111,6 @@ namespace Xamarin.Forms
         public event EventHandler<ElementEventArgs> DescendantRemoved;
 
         public string AutomationId { get; set; }
-        public string ClassId { get; set; }
         public string StyleId { get; set; }
 
         public Element Parent
@@ -254,8 +253,6 @@ namespace Xamarin.Forms
         public static readonly BindableProperty OpacityProperty = BindableProperty.Create(nameof(Opacity), typeof(double), typeof(VisualElement), 1.0);
         public static readonly BindableProperty WidthRequestProperty = BindableProperty.Create(nameof(WidthRequest), typeof(double), typeof(VisualElement), -1.0);
         public static readonly BindableProperty HeightRequestProperty = BindableProperty.Create(nameof(HeightRequest), typeof(double), typeof(VisualElement), -1.0);
-        public static readonly BindableProperty MinimumWidthRequestProperty = BindableProperty.Create(nameof(MinimumWidthRequest), typeof(double), typeof(VisualElement), -1.0);
-        public static readonly BindableProperty MinimumHeightRequestProperty = BindableProperty.Create(nameof(MinimumHeightRequest), typeof(double), typeof(VisualElement), -1.0);
         public static readonly BindableProperty InputTransparentProperty = BindableProperty.Create(nameof(InputTransparent), typeof(bool), typeof(VisualElement), false);
         public static readonly BindableProperty ScaleProperty = BindableProperty.Create(nameof(Scale), typeof(double), typeof(VisualElement), 1.0);
         public static readonly BindableProperty RotationProperty = BindableProperty.Create(nameof(Rotation), typeof(double), typeof(VisualElement), 0.0);
@@ -278,8 +275,6 @@ namespace Xamarin.Forms
         public double Opacity { get { return (double)GetValue(OpacityProperty); } set { SetValue(OpacityProperty, value); } }
         public double WidthRequest { get { return (double)GetValue(WidthRequestProperty); } set { SetValue(WidthRequestProperty, value); } }
         public double HeightRequest { get { return (double)GetValue(HeightRequestProperty); } set { SetValue(HeightRequestProperty, value); } }
-        public double MinimumWidthRequest { get { return (double)GetValue(MinimumWidthRequestProperty); } set { SetValue(MinimumWidthRequestProperty, value); } }
-        public double MinimumHeightRequest { get { return (double)GetValue(MinimumHeightRequestProperty); } set { SetValue(MinimumHeightRequestProperty, value); } }
         public bool InputTransparent { get { return (bool)GetValue(InputTransparentProperty); } set { SetValue(InputTransparentProperty, value); } }
         public double Scale { get { return (double)GetValue(ScaleProperty); } set { SetValue(ScaleProperty, value); } }
         public double Rotation { get { return (double)GetValue(RotationProperty); } set { SetValue(RotationProperty, value); } }
@@ -332,11 +327,6 @@ namespace Xamarin.Forms
             return true;
         }
 
-        public void Unfocus()
-        {
-            SetFocused(false);
-        }
-
         // Focus change as the platform reports it.
         public void SetFocused(bool value)
         {
@@ -384,28 +374,9 @@ namespace Xamarin.Forms
     // Animations complete at once: the final value is set and the task is done.
     public static class ViewExtensions
     {
-        public static Task<bool> FadeTo(this VisualElement view, double opacity, uint length = 250, Easing easing = null)
-        {
-            view.Opacity = opacity;
-            return Task.FromResult(true);
-        }
-
         public static Task<bool> ScaleTo(this VisualElement view, double scale, uint length = 250, Easing easing = null)
         {
             view.Scale = scale;
-            return Task.FromResult(true);
-        }
-
-        public static Task<bool> TranslateTo(this VisualElement view, double x, double y, uint length = 250, Easing easing = null)
-        {
-            view.TranslationX = x;
-            view.TranslationY = y;
-            return Task.FromResult(true);
-        }
-
-        public static Task<bool> RotateTo(this VisualElement view, double rotation, uint length = 250, Easing easing = null)
-        {
-            view.Rotation = rotation;
             return Task.FromResult(true);
         }
 
@@ -413,10 +384,6 @@ namespace Xamarin.Forms
         {
             view.Layout(bounds);
             return Task.FromResult(true);
-        }
-
-        public static void CancelAnimations(this VisualElement view)
-        {
         }
     }
 }

@@ -107,12 +107,10 @@ namespace Xamarin.Forms
     public class TextCell : Cell
     {
         public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(TextCell), null);
-        public static readonly BindableProperty DetailProperty = BindableProperty.Create(nameof(Detail), typeof(string), typeof(TextCell), null);
         public static readonly BindableProperty TextColorProperty = BindableProperty.Create(nameof(TextColor), typeof(Color), typeof(TextCell), Color.Default);
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TextCell), null);
 
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
-        public string Detail { get { return (string)GetValue(DetailProperty); } set { SetValue(DetailProperty, value); } }
         public Color TextColor { get { return (Color)GetValue(TextColorProperty); } set { SetValue(TextColorProperty, value); } }
         public ICommand Command { get { return (ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
 
@@ -324,7 +322,6 @@ namespace Xamarin.Forms
         }
 
         public ItemsLayoutOrientation Orientation { get; }
-        public double ItemSpacing { get; set; }
     }
 
     public class GridItemsLayout : IItemsLayout
@@ -334,15 +331,8 @@ namespace Xamarin.Forms
             Orientation = orientation;
         }
 
-        public GridItemsLayout(int span, ItemsLayoutOrientation orientation) : this(orientation)
-        {
-            Span = span;
-        }
-
         public ItemsLayoutOrientation Orientation { get; }
         public int Span { get; set; } = 1;
-        public double VerticalItemSpacing { get; set; }
-        public double HorizontalItemSpacing { get; set; }
     }
 
     public class CollectionView : View
@@ -359,7 +349,6 @@ namespace Xamarin.Forms
             propertyChanged: (b, o, n) => ((CollectionView)b).OnSelectionChanged(o, n));
         public static readonly BindableProperty SelectionChangedCommandProperty = BindableProperty.Create(nameof(SelectionChangedCommand), typeof(ICommand), typeof(CollectionView), null);
         public static readonly BindableProperty SelectionChangedCommandParameterProperty = BindableProperty.Create(nameof(SelectionChangedCommandParameter), typeof(object), typeof(CollectionView), null);
-        public static readonly BindableProperty EmptyViewProperty = BindableProperty.Create(nameof(EmptyView), typeof(object), typeof(CollectionView), null);
         public static readonly BindableProperty HeaderProperty = BindableProperty.Create(nameof(Header), typeof(object), typeof(CollectionView), null);
         public static readonly BindableProperty FooterProperty = BindableProperty.Create(nameof(Footer), typeof(object), typeof(CollectionView), null);
 
@@ -371,7 +360,6 @@ namespace Xamarin.Forms
         }
 
         public event EventHandler<SelectionChangedEventArgs> SelectionChanged;
-        public event EventHandler RemainingItemsThresholdReached;
 
         public IEnumerable ItemsSource { get { return (IEnumerable)GetValue(ItemsSourceProperty); } set { SetValue(ItemsSourceProperty, value); } }
         public DataTemplate ItemTemplate { get { return (DataTemplate)GetValue(ItemTemplateProperty); } set { SetValue(ItemTemplateProperty, value); } }
@@ -382,23 +370,11 @@ namespace Xamarin.Forms
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
         public ICommand SelectionChangedCommand { get { return (ICommand)GetValue(SelectionChangedCommandProperty); } set { SetValue(SelectionChangedCommandProperty, value); } }
         public object SelectionChangedCommandParameter { get { return GetValue(SelectionChangedCommandParameterProperty); } set { SetValue(SelectionChangedCommandParameterProperty, value); } }
-        public object EmptyView { get { return GetValue(EmptyViewProperty); } set { SetValue(EmptyViewProperty, value); } }
         public object Header { get { return GetValue(HeaderProperty); } set { SetValue(HeaderProperty, value); } }
         public object Footer { get { return GetValue(FooterProperty); } set { SetValue(FooterProperty, value); } }
 
         // The views built from ItemsSource and ItemTemplate, one per item.
         public IReadOnlyList<Element> ItemViews { get { return _views.Items; } }
-
-        // The list scrolled to its end: the threshold is reached.
-        public void SendRemainingItemsThresholdReached()
-        {
-            RemainingItemsThresholdReached?.Invoke(this, EventArgs.Empty);
-            ICommand cmd = RemainingItemsThresholdReachedCommand;
-            if (cmd != null && cmd.CanExecute(null))
-            {
-                cmd.Execute(null);
-            }
-        }
 
         private object CreateFromTemplate(object item)
         {

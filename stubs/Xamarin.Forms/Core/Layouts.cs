@@ -39,11 +39,6 @@ namespace Xamarin.Forms
             MoveChild(view, true);
         }
 
-        public void LowerChild(View view)
-        {
-            MoveChild(view, false);
-        }
-
         internal virtual void MoveChild(View view, bool toTop)
         {
         }
@@ -137,10 +132,6 @@ namespace Xamarin.Forms
             return new GridChildren(this);
         }
 
-        public static int GetRow(BindableObject bindable) { return (int)bindable.GetValue(RowProperty); }
-        public static int GetColumn(BindableObject bindable) { return (int)bindable.GetValue(ColumnProperty); }
-        public static int GetRowSpan(BindableObject bindable) { return (int)bindable.GetValue(RowSpanProperty); }
-        public static int GetColumnSpan(BindableObject bindable) { return (int)bindable.GetValue(ColumnSpanProperty); }
         public static void SetRow(BindableObject bindable, int value) { bindable.SetValue(RowProperty, value); }
         public static void SetColumn(BindableObject bindable, int value) { bindable.SetValue(ColumnProperty, value); }
         public static void SetRowSpan(BindableObject bindable, int value) { bindable.SetValue(RowSpanProperty, value); }
@@ -180,8 +171,6 @@ namespace Xamarin.Forms
             return new AbsoluteChildren(this);
         }
 
-        public static Rectangle GetLayoutBounds(BindableObject bindable) { return (Rectangle)bindable.GetValue(LayoutBoundsProperty); }
-        public static AbsoluteLayoutFlags GetLayoutFlags(BindableObject bindable) { return (AbsoluteLayoutFlags)bindable.GetValue(LayoutFlagsProperty); }
         public static void SetLayoutBounds(BindableObject bindable, Rectangle bounds) { bindable.SetValue(LayoutBoundsProperty, bounds); }
         public static void SetLayoutFlags(BindableObject bindable, AbsoluteLayoutFlags flags) { bindable.SetValue(LayoutFlagsProperty, flags); }
     }
@@ -209,11 +198,6 @@ namespace Xamarin.Forms
         public static Constraint RelativeToView(View view, Func<RelativeLayout, View, double> measure)
         {
             return new Constraint { _measure = p => measure(p, view), RelativeTo = new[] { view } };
-        }
-
-        public double Compute(RelativeLayout parent)
-        {
-            return _measure(parent);
         }
     }
 
@@ -247,10 +231,6 @@ namespace Xamarin.Forms
             return new RelativeChildren(this);
         }
 
-        public static Constraint GetXConstraint(BindableObject bindable) { return (Constraint)bindable.GetValue(XConstraintProperty); }
-        public static Constraint GetYConstraint(BindableObject bindable) { return (Constraint)bindable.GetValue(YConstraintProperty); }
-        public static Constraint GetWidthConstraint(BindableObject bindable) { return (Constraint)bindable.GetValue(WidthConstraintProperty); }
-        public static Constraint GetHeightConstraint(BindableObject bindable) { return (Constraint)bindable.GetValue(HeightConstraintProperty); }
         public static void SetXConstraint(BindableObject bindable, Constraint value) { bindable.SetValue(XConstraintProperty, value); }
         public static void SetYConstraint(BindableObject bindable, Constraint value) { bindable.SetValue(YConstraintProperty, value); }
         public static void SetWidthConstraint(BindableObject bindable, Constraint value) { bindable.SetValue(WidthConstraintProperty, value); }
@@ -270,11 +250,9 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty BorderColorProperty = BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(Frame), Color.Default);
         public static readonly BindableProperty CornerRadiusProperty = BindableProperty.Create(nameof(CornerRadius), typeof(float), typeof(Frame), -1f);
-        public static readonly BindableProperty HasShadowProperty = BindableProperty.Create(nameof(HasShadow), typeof(bool), typeof(Frame), true);
 
         public Color BorderColor { get { return (Color)GetValue(BorderColorProperty); } set { SetValue(BorderColorProperty, value); } }
         public float CornerRadius { get { return (float)GetValue(CornerRadiusProperty); } set { SetValue(CornerRadiusProperty, value); } }
-        public bool HasShadow { get { return (bool)GetValue(HasShadowProperty); } set { SetValue(HasShadowProperty, value); } }
     }
 
     [ContentProperty("Content")]
@@ -286,14 +264,6 @@ namespace Xamarin.Forms
 
         public View Content { get { return (View)GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
         public ScrollOrientation Orientation { get { return (ScrollOrientation)GetValue(OrientationProperty); } set { SetValue(OrientationProperty, value); } }
-        public double ScrollX { get; private set; }
         public double ScrollY { get; private set; }
-
-        public System.Threading.Tasks.Task ScrollToAsync(double x, double y, bool animated)
-        {
-            ScrollX = x;
-            ScrollY = y;
-            return System.Threading.Tasks.Task.CompletedTask;
-        }
     }
 }

@@ -9,7 +9,6 @@ namespace Xamarin.Forms
     public interface INavigation
     {
         IReadOnlyList<Page> NavigationStack { get; }
-        IReadOnlyList<Page> ModalStack { get; }
         Task PushAsync(Page page);
         Task PushAsync(Page page, bool animated);
         Task<Page> PopAsync();
@@ -34,23 +33,21 @@ namespace Xamarin.Forms
         public Page Page { get; }
     }
 
-    // What DisplayAlert/DisplayActionSheet sent; a listener may answer through SetResult, otherwise it is cancelled.
+    // What DisplayAlert sent; a listener may answer through SetResult, otherwise it is cancelled.
     public class AlertArguments
     {
-        public AlertArguments(string title, string message, string accept, string cancel, string[] buttons = null)
+        public AlertArguments(string title, string message, string accept, string cancel)
         {
             Title = title;
             Message = message;
             Accept = accept;
             Cancel = cancel;
-            Buttons = buttons;
         }
 
         public string Title { get; }
         public string Message { get; }
         public string Accept { get; }
         public string Cancel { get; }
-        public string[] Buttons { get; }
         public object Result { get; private set; }
 
         public void SetResult(object result)
@@ -87,11 +84,6 @@ namespace Xamarin.Forms
         public IReadOnlyList<Page> NavigationStack
         {
             get { return NavPage?.Stack.ToList() ?? new List<Page>(); }
-        }
-
-        public IReadOnlyList<Page> ModalStack
-        {
-            get { return Application.Current?.Modals.ToList() ?? new List<Page>(); }
         }
 
         public Task PushAsync(Page page) { return PushAsync(page, true); }
@@ -147,13 +139,11 @@ namespace Xamarin.Forms
     public class Page : VisualElement
     {
         public const string AlertSignalName = "Xamarin.SendAlert";
-        public const string ActionSheetSignalName = "Xamarin.ShowActionSheet";
 
         public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(Page), null);
         public static readonly BindableProperty IconImageSourceProperty = BindableProperty.Create(nameof(IconImageSource), typeof(ImageSource), typeof(Page), null);
         public static readonly BindableProperty PaddingProperty = BindableProperty.Create(nameof(Padding), typeof(Thickness), typeof(Page), default(Thickness));
         public static readonly BindableProperty IsBusyProperty = BindableProperty.Create(nameof(IsBusy), typeof(bool), typeof(Page), false);
-        public static readonly BindableProperty BackgroundImageSourceProperty = BindableProperty.Create(nameof(BackgroundImageSource), typeof(ImageSource), typeof(Page), null);
 
         private static readonly List<AlertArguments> _alerts = new List<AlertArguments>();
         private ElementCollection<ToolbarItem> _toolbarItems;
@@ -165,17 +155,9 @@ namespace Xamarin.Forms
         public ImageSource IconImageSource { get { return (ImageSource)GetValue(IconImageSourceProperty); } set { SetValue(IconImageSourceProperty, value); } }
         public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
         public bool IsBusy { get { return (bool)GetValue(IsBusyProperty); } set { SetValue(IsBusyProperty, value); } }
-        public ImageSource BackgroundImageSource { get { return (ImageSource)GetValue(BackgroundImageSourceProperty); } set { SetValue(BackgroundImageSourceProperty, value); } }
 
         [Obsolete("Kept from Xamarin.Forms 2.x")]
         public FileImageSource Icon { get { return IconImageSource as FileImageSource; } set { IconImageSource = value; } }
-
-        [Obsolete("Kept from Xamarin.Forms 2.x")]
-        public string BackgroundImage
-        {
-            get { return (BackgroundImageSource as FileImageSource)?.File; }
-            set { BackgroundImageSource = value; }
-        }
 
         public IList<ToolbarItem> ToolbarItems
         {
@@ -206,13 +188,6 @@ namespace Xamarin.Forms
             var args = new AlertArguments(title, message, accept, cancel);
             Show(args, AlertSignalName);
             return Task.FromResult(args.Result is bool b && b);
-        }
-
-        public Task<string> DisplayActionSheet(string title, string cancel, string destruction, params string[] buttons)
-        {
-            var args = new AlertArguments(title, null, destruction, cancel, buttons);
-            Show(args, ActionSheetSignalName);
-            return Task.FromResult(args.Result as string ?? cancel);
         }
 
         private void Show(AlertArguments args, string signal)
@@ -295,15 +270,10 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty HasNavigationBarProperty = BindableProperty.CreateAttached("HasNavigationBar", typeof(bool), typeof(NavigationPage), true);
         public static readonly BindableProperty HasBackButtonProperty = BindableProperty.CreateAttached("HasBackButton", typeof(bool), typeof(NavigationPage), true);
-        public static readonly BindableProperty BackButtonTitleProperty = BindableProperty.CreateAttached("BackButtonTitle", typeof(string), typeof(NavigationPage), null);
         public static readonly BindableProperty BarBackgroundColorProperty = BindableProperty.Create(nameof(BarBackgroundColor), typeof(Color), typeof(NavigationPage), Color.Default);
         public static readonly BindableProperty BarTextColorProperty = BindableProperty.Create(nameof(BarTextColor), typeof(Color), typeof(NavigationPage), Color.Default);
 
         private readonly List<Page> _stack = new List<Page>();
-
-        public NavigationPage()
-        {
-        }
 
         public NavigationPage(Page root)
         {
@@ -326,11 +296,8 @@ namespace Xamarin.Forms
             get { return CurrentPage == null ? Enumerable.Empty<Page>() : new[] { CurrentPage }; }
         }
 
-        public static bool GetHasNavigationBar(BindableObject page) { return (bool)page.GetValue(HasNavigationBarProperty); }
         public static void SetHasNavigationBar(BindableObject page, bool value) { page.SetValue(HasNavigationBarProperty, value); }
-        public static bool GetHasBackButton(Page page) { return (bool)page.GetValue(HasBackButtonProperty); }
         public static void SetHasBackButton(Page page, bool value) { page.SetValue(HasBackButtonProperty, value); }
-        public static void SetBackButtonTitle(BindableObject page, string value) { page.SetValue(BackButtonTitleProperty, value); }
 
         public Task PushAsync(Page page, bool animated = true)
         {
@@ -499,58 +466,9 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty BarBackgroundColorProperty = BindableProperty.Create(nameof(BarBackgroundColor), typeof(Color), typeof(TabbedPage), Color.Default);
         public static readonly BindableProperty BarTextColorProperty = BindableProperty.Create(nameof(BarTextColor), typeof(Color), typeof(TabbedPage), Color.Default);
-        public static readonly BindableProperty SelectedTabColorProperty = BindableProperty.Create(nameof(SelectedTabColor), typeof(Color), typeof(TabbedPage), Color.Default);
-        public static readonly BindableProperty UnselectedTabColorProperty = BindableProperty.Create(nameof(UnselectedTabColor), typeof(Color), typeof(TabbedPage), Color.Default);
 
         public Color BarBackgroundColor { get { return (Color)GetValue(BarBackgroundColorProperty); } set { SetValue(BarBackgroundColorProperty, value); } }
         public Color BarTextColor { get { return (Color)GetValue(BarTextColorProperty); } set { SetValue(BarTextColorProperty, value); } }
-        public Color SelectedTabColor { get { return (Color)GetValue(SelectedTabColorProperty); } set { SetValue(SelectedTabColorProperty, value); } }
-        public Color UnselectedTabColor { get { return (Color)GetValue(UnselectedTabColorProperty); } set { SetValue(UnselectedTabColorProperty, value); } }
-    }
-
-    public class CarouselPage : MultiPage<ContentPage>
-    {
-    }
-
-    public enum MasterBehavior { Default, Popover, Split, SplitOnLandscape, SplitOnPortrait }
-
-    public class MasterDetailPage : Page, IPageContainer
-    {
-        private Page _master;
-        private Page _detail;
-
-        public Page Master
-        {
-            get { return _master; }
-            set { ReplaceChild(_master, value); _master = value; }
-        }
-
-        public Page Detail
-        {
-            get { return _detail; }
-            set
-            {
-                Page old = _detail;
-                ReplaceChild(old, value);
-                _detail = value;
-                if (IsShown)
-                {
-                    old?.SendDisappearing();
-                    value?.SendAppearing();
-                }
-            }
-        }
-
-        public bool IsPresented { get; set; }
-        public bool IsGestureEnabled { get; set; } = true;
-        public MasterBehavior MasterBehavior { get; set; }
-
-        Page IPageContainer.CurrentPage { get { return _detail; } }
-
-        internal override IEnumerable<Page> ShownChildren
-        {
-            get { return _detail == null ? Enumerable.Empty<Page>() : new[] { _detail }; }
-        }
     }
 
     public class Application : Element
@@ -615,13 +533,6 @@ namespace Xamarin.Forms
         public Page VisiblePage
         {
             get { return _modals.Count > 0 ? _modals[_modals.Count - 1] : _mainPage; }
-        }
-
-        internal IReadOnlyList<Page> Modals { get { return _modals; } }
-
-        public Task SavePropertiesAsync()
-        {
-            return Task.CompletedTask;
         }
 
         public void SendStart()

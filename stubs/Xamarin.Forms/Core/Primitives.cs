@@ -6,23 +6,22 @@ using System.Globalization;
 namespace Xamarin.Forms
 {
     public enum StackOrientation { Vertical, Horizontal }
-    public enum ScrollOrientation { Vertical, Horizontal, Both, Neither }
+    public enum ScrollOrientation { Vertical, Horizontal, Both }
     public enum TextAlignment { Start, Center, End }
-    public enum LineBreakMode { NoWrap, WordWrap, CharacterWrap, HeadTruncation, TailTruncation, MiddleTruncation }
-    [Flags] public enum FontAttributes { None = 0, Bold = 1, Italic = 2 }
-    [Flags] public enum TextDecorations { None = 0, Underline = 1, Strikethrough = 2 }
+    public enum LineBreakMode { NoWrap, WordWrap, TailTruncation }
+    [Flags] public enum FontAttributes { None = 0, Bold = 1 }
+    [Flags] public enum TextDecorations { None = 0, Underline = 1 }
     public enum Aspect { AspectFit, AspectFill, Fill }
     public enum GridUnitType { Absolute, Star, Auto }
-    [Flags] public enum AbsoluteLayoutFlags { None = 0, XProportional = 1, YProportional = 2, WidthProportional = 4, HeightProportional = 8, PositionProportional = 3, SizeProportional = 12, All = -1 }
-    public enum ToolbarItemOrder { Default, Primary, Secondary }
+    [Flags] public enum AbsoluteLayoutFlags { None = 0, PositionProportional = 3, All = -1 }
+    public enum ToolbarItemOrder { Default, Primary }
     public enum SeparatorVisibility { Default, None }
-    public enum ListViewCachingStrategy { RetainElement = 0, RecycleElement = 1, RecycleElementAndDataTemplate = 3 }
+    public enum ListViewCachingStrategy { RetainElement = 0, RecycleElement = 1 }
     public enum ItemsLayoutOrientation { Vertical, Horizontal }
-    public enum SelectionMode { None, Single, Multiple }
-    public enum ItemSizingStrategy { MeasureAllItems, MeasureFirstItem }
-    [Flags] public enum KeyboardFlags { None = 0, CapitalizeSentence = 1, Spellcheck = 2, Suggestions = 4, CapitalizeWord = 8, CapitalizeCharacter = 16, CapitalizeNone = 32, All = -1 }
-    public enum TargetIdiom { Unsupported, Phone, Tablet, Desktop, TV, Watch }
-    public enum NamedSize { Default, Micro, Small, Medium, Large, Body, Header, Title, Subtitle, Caption }
+    public enum SelectionMode { None, Single }
+    [Flags] public enum KeyboardFlags { None = 0, CapitalizeNone = 32, All = -1 }
+    public enum TargetIdiom { Unsupported, Phone }
+    public enum NamedSize { Default, Small, Body, Header, Title }
     public enum LayoutAlignment { Start, Center, End, Fill }
 
     public struct Color
@@ -40,10 +39,6 @@ namespace Xamarin.Forms
         {
         }
 
-        public Color(double value) : this(value, value, value, 1)
-        {
-        }
-
         public double R { get; }
         public double G { get; }
         public double B { get; }
@@ -51,32 +46,19 @@ namespace Xamarin.Forms
         public bool IsDefault { get; private set; }
 
         public static Color Default { get { var c = new Color(-1, -1, -1, -1); c.IsDefault = true; return c; } }
-        public static Color Accent { get { return FromRgb(0x33, 0xB5, 0xE5); } }
         public static Color Transparent { get { return new Color(1, 1, 1, 0); } }
         public static Color Black { get { return new Color(0, 0, 0); } }
         public static Color White { get { return new Color(1, 1, 1); } }
         public static Color Gray { get { return FromRgb(0x80, 0x80, 0x80); } }
         public static Color LightGray { get { return FromRgb(0xD3, 0xD3, 0xD3); } }
-        public static Color DarkGray { get { return FromRgb(0xA9, 0xA9, 0xA9); } }
         public static Color Red { get { return new Color(1, 0, 0); } }
         public static Color Green { get { return FromRgb(0, 0x80, 0); } }
         public static Color Blue { get { return new Color(0, 0, 1); } }
         public static Color Yellow { get { return new Color(1, 1, 0); } }
-        public static Color Orange { get { return FromRgb(0xFF, 0xA5, 0); } }
 
         public Color MultiplyAlpha(double alpha)
         {
             return new Color(R, G, B, A * alpha);
-        }
-
-        public Color WithAlpha(double alpha)
-        {
-            return new Color(R, G, B, alpha);
-        }
-
-        public string ToHex()
-        {
-            return string.Format("#{0:X2}{1:X2}{2:X2}{3:X2}", (int)(A * 255), (int)(R * 255), (int)(G * 255), (int)(B * 255));
         }
 
         public static Color FromRgb(int r, int g, int b)
@@ -228,10 +210,6 @@ namespace Xamarin.Forms
             Height = height;
         }
 
-        public Rectangle(Point location, Size size) : this(location.X, location.Y, size.Width, size.Height)
-        {
-        }
-
         public double X { get; set; }
         public double Y { get; set; }
         public double Width { get; set; }
@@ -281,9 +259,6 @@ namespace Xamarin.Forms
 
         public double Value { get; }
         public GridUnitType GridUnitType { get; }
-        public bool IsAbsolute { get { return GridUnitType == GridUnitType.Absolute; } }
-        public bool IsAuto { get { return GridUnitType == GridUnitType.Auto; } }
-        public bool IsStar { get { return GridUnitType == GridUnitType.Star; } }
         public static GridLength Auto { get { return new GridLength(1, GridUnitType.Auto); } }
         public static GridLength Star { get { return new GridLength(1, GridUnitType.Star); } }
 
@@ -359,16 +334,10 @@ namespace Xamarin.Forms
 
     public class Easing
     {
-        public static readonly Easing Linear = new Easing(x => x);
         public static readonly Easing SinIn = new Easing(x => 1 - Math.Cos(x * Math.PI / 2));
         public static readonly Easing SinOut = new Easing(x => Math.Sin(x * Math.PI / 2));
-        public static readonly Easing SinInOut = new Easing(x => -Math.Cos(Math.PI * x) / 2 + 0.5);
-        public static readonly Easing CubicIn = new Easing(x => x * x * x);
         public static readonly Easing CubicOut = new Easing(x => Math.Pow(x - 1, 3) + 1);
-        public static readonly Easing CubicInOut = new Easing(x => x < 0.5 ? 4 * x * x * x : Math.Pow(2 * x - 2, 3) / 2 + 1);
         public static readonly Easing BounceOut = new Easing(x => 1 - Math.Abs(Math.Cos(x * 3 * Math.PI)) * (1 - x));
-        public static readonly Easing BounceIn = new Easing(x => Math.Abs(Math.Sin(x * 3 * Math.PI)) * x);
-        public static readonly Easing SpringIn = new Easing(x => x * x * (2.7 * x - 1.7));
         public static readonly Easing SpringOut = new Easing(x => (x - 1) * (x - 1) * (2.7 * (x - 1) + 1.7) + 1);
 
         private readonly Func<double, double> _easingFunc;
@@ -376,11 +345,6 @@ namespace Xamarin.Forms
         public Easing(Func<double, double> easingFunc)
         {
             _easingFunc = easingFunc;
-        }
-
-        public double Ease(double v)
-        {
-            return _easingFunc(v);
         }
 
         public static implicit operator Easing(Func<double, double> func)
@@ -398,10 +362,6 @@ namespace Xamarin.Forms
 
         public KeyboardFlags Flags { get; }
         public static Keyboard Default { get; } = new Keyboard(KeyboardFlags.None);
-        public static Keyboard Text { get; } = new Keyboard(KeyboardFlags.None);
-        public static Keyboard Numeric { get; } = new Keyboard(KeyboardFlags.None);
-        public static Keyboard Email { get; } = new Keyboard(KeyboardFlags.None);
-        public static Keyboard Plain { get; } = new Keyboard(KeyboardFlags.None);
 
         public static Keyboard Create(KeyboardFlags flags)
         {

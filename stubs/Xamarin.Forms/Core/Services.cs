@@ -39,11 +39,6 @@ namespace Xamarin.Forms
         {
             _execute(parameter);
         }
-
-        public void ChangeCanExecute()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     public sealed class Command<T> : Command
@@ -76,13 +71,11 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty CommandProperty = BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TapGestureRecognizer), null);
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(TapGestureRecognizer), null);
-        public static readonly BindableProperty NumberOfTapsRequiredProperty = BindableProperty.Create(nameof(NumberOfTapsRequired), typeof(int), typeof(TapGestureRecognizer), 1);
 
         public event EventHandler Tapped;
 
         public ICommand Command { get { return (ICommand)GetValue(CommandProperty); } set { SetValue(CommandProperty, value); } }
         public object CommandParameter { get { return GetValue(CommandParameterProperty); } set { SetValue(CommandParameterProperty, value); } }
-        public int NumberOfTapsRequired { get { return (int)GetValue(NumberOfTapsRequiredProperty); } set { SetValue(NumberOfTapsRequiredProperty, value); } }
 
         // The user's tap on the view holding this recognizer.
         public void SendTapped(View sender)
@@ -94,11 +87,6 @@ namespace Xamarin.Forms
             }
             Tapped?.Invoke(sender, new TappedEventArgs(CommandParameter));
         }
-    }
-
-    public sealed class PinchGestureRecognizer : GestureRecognizer
-    {
-        public event EventHandler<EventArgs> PinchUpdated;
     }
 
     public interface IMessagingCenter
@@ -238,14 +226,6 @@ namespace Xamarin.Forms
             Register(typeof(TImpl));
         }
 
-        public static void RegisterSingleton<T>(T instance) where T : class
-        {
-            lock (_types)
-            {
-                _instances[typeof(T)] = instance;
-            }
-        }
-
         public static T Get<T>(DependencyFetchTarget fetchTarget = DependencyFetchTarget.GlobalInstance) where T : class
         {
             lock (_types)
@@ -314,7 +294,6 @@ namespace Xamarin.Forms
 
         private static readonly List<Uri> _openedUris = new List<Uri>();
 
-        public static string RuntimePlatform { get { return Android; } }
         public static TargetIdiom Idiom { get; set; } = TargetIdiom.Phone;
 
         // Every Uri the app asked to open, in order.

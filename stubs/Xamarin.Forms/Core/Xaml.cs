@@ -11,13 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Xamarin.Forms.Internals
 {
-    [AttributeUsage(AttributeTargets.All)]
-    public sealed class PreserveAttribute : Attribute
-    {
-        public bool AllMembers;
-        public bool Conditional;
-    }
-
     public static class EnumerableExtensions
     {
         public static void ForEach<T>(this IEnumerable<T> enumeration, Action<T> action)
@@ -364,7 +357,7 @@ namespace Xamarin.Forms.Xaml
             }
             if ((type == typeof(double) || type == typeof(float)) && Enum.TryParse(t, out NamedSize size) && Enum.IsDefined(size))
             {
-                double[] sizes = { 14, 10, 12, 14, 18, 14, 22, 20, 18, 12 };
+                double[] sizes = { 14, 12, 14, 22, 20 };
                 return sizes[(int)size];
             }
             return TypeConversion.FromString(text, type);

@@ -123,26 +123,10 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    public class ViewRenderer : ViewRenderer<View, AView>
-    {
-        [Obsolete("Kept from Xamarin.Forms 2.x")]
-        public ViewRenderer()
-        {
-        }
-
-        public ViewRenderer(Context context) : base(context)
-        {
-        }
-    }
-
     public class LabelRenderer : ViewRenderer<Label, TextView>
     {
         [Obsolete("Kept from Xamarin.Forms 2.x")]
         public LabelRenderer()
-        {
-        }
-
-        public LabelRenderer(Context context) : base(context)
         {
         }
 
@@ -185,11 +169,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public class EntryRenderer : ViewRenderer<Entry, EditText>
     {
-        [Obsolete("Kept from Xamarin.Forms 2.x")]
-        public EntryRenderer()
-        {
-        }
-
         public EntryRenderer(Context context) : base(context)
         {
         }
@@ -233,10 +212,6 @@ namespace Xamarin.Forms.Platform.Android
     {
         [Obsolete("Kept from Xamarin.Forms 2.x")]
         public ImageRenderer()
-        {
-        }
-
-        public ImageRenderer(Context context) : base(context)
         {
         }
 
@@ -307,10 +282,6 @@ namespace Xamarin.Forms.Platform.Android
         public BoxRenderer()
         {
         }
-
-        public BoxRenderer(Context context) : base(context)
-        {
-        }
     }
 }
 
@@ -321,10 +292,6 @@ namespace Xamarin.Forms.Platform.Android.AppCompat
     {
         [Obsolete("Kept from Xamarin.Forms 2.x")]
         protected ViewRenderer()
-        {
-        }
-
-        protected ViewRenderer(Context context) : base(context)
         {
         }
     }
