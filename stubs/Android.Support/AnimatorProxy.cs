@@ -19,8 +19,6 @@ namespace NineOldAndroids.View.Animation
         public float getPivotY() => _view.PivotY;
         public void setPivotX(float pivotX) { _view.PivotX = pivotX; _view.Invalidate(); }
         public void setPivotY(float pivotY) { _view.PivotY = pivotY; _view.Invalidate(); }
-        public float getScaleX() => _view.ScaleX;
-        public float getScaleY() => _view.ScaleY;
         public void setScaleX(float scaleX) { _view.ScaleX = scaleX; _view.Invalidate(); }
         public void setScaleY(float scaleY) { _view.ScaleY = scaleY; _view.Invalidate(); }
     }

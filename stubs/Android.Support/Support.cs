@@ -53,8 +53,6 @@ namespace Android.Support.V4.Content
     public static class ContextCompat
     {
         public static Android.Graphics.Drawables.Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
-        public static int GetColor(Context context, int id) => context.Resources.GetColor(id).ToArgb();
-        public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => Android.Content.PM.Permission.Granted;
     }
 }
 

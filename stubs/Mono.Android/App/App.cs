@@ -45,20 +45,11 @@ namespace Android.App
         public virtual void OnCreate()
         {
         }
-
-        public virtual void OnTerminate()
-        {
-        }
-
-        public virtual void OnLowMemory()
-        {
-        }
     }
 
     public enum Result
     {
         Canceled = 0,
-        FirstUser = 1,
         Ok = -1,
     }
 
@@ -81,11 +72,9 @@ namespace Android.App
         public Application Application => Application.Context as Application;
         public bool IsFinishing { get; private set; }
         public bool IsDestroyed { get; private set; }
-        public virtual ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
         public string Title { get; set; }
         public Result ResultCode { get; private set; }
         public Intent ResultData { get; private set; }
-        public View CurrentFocus => null;
 
         // The state the host has driven the activity to: Created, Started, Resumed, Paused, Stopped or Destroyed.
         public string LifecycleState { get; private set; } = "New";
@@ -101,47 +90,25 @@ namespace Android.App
         public void PerformResume() { LifecycleState = "Resumed"; OnResume(); OnPostResume(); }
         public void PerformPause() { LifecycleState = "Paused"; OnPause(); }
         public void PerformStop() { LifecycleState = "Stopped"; OnStop(); }
-        public void PerformRestart() { OnRestart(); }
         public void PerformDestroy() { LifecycleState = "Destroyed"; IsDestroyed = true; OnDestroy(); }
-        public void PerformBackPressed() => OnBackPressed();
-        public void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
-        public void PerformRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) => OnRequestPermissionsResult(requestCode, permissions, grantResults);
-        public void PerformConfigurationChanged(Android.Content.Res.Configuration newConfig) => OnConfigurationChanged(newConfig);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnPostCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPostResume() { }
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
-        protected virtual void OnNewIntent(Intent intent) { }
-        protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
         public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults) { }
-        public virtual bool OnCreateOptionsMenu(IMenu menu) => false;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual void OnWindowFocusChanged(bool hasFocus) { }
-        public virtual void OnLowMemory() { }
-
-        public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
-
-        public virtual void SetContentView(View view)
-        {
-            Window.ContentFrame.RemoveAllViews();
-            Window.ContentFrame.AddView(view);
-            Window.DecorView.RequestLayout();
-        }
 
         public virtual View FindViewById(int id) => Window.DecorView.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
         public virtual void Finish() => IsFinishing = true;
-        public void FinishAffinity() => Finish();
-        public void RunOnUiThread(Action action) => action();
         // No other activity runs here: the one started answers at once that the user cancelled.
         public virtual void StartActivityForResult(Intent intent, int requestCode)
         {
@@ -152,14 +119,8 @@ namespace Android.App
         public virtual void StartActivityForResult(Type activityType, int requestCode) => StartActivity(new Intent(this, activityType));
         public void SetResult(Result resultCode) => ResultCode = resultCode;
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
-        public virtual void InvalidateOptionsMenu() { }
-        public void RequestPermissions(string[] permissions, int requestCode) { }
-        public Permission CheckSelfPermission(string permission) => Permission.Granted;
-        public virtual bool MoveTaskToBack(bool nonRoot) => true;
-        public void SetTheme(int resid) { }
         public void SetTurnScreenOn(bool turnScreenOn) => Window.AddFlags(WindowManagerFlags.TurnScreenOn);
         public void SetShowWhenLocked(bool showWhenLocked) => Window.AddFlags(WindowManagerFlags.ShowWhenLocked);
-        public void OverridePendingTransition(int enterAnim, int exitAnim) { }
     }
 
     public abstract class Service : ContextWrapper
@@ -176,8 +137,6 @@ namespace Android.App
         public abstract IBinder OnBind(Intent intent);
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
-        public virtual bool OnUnbind(Intent intent) => false;
-        public void StopSelf() { }
     }
 
     public class Fragment : Java.Lang.Object
@@ -194,30 +153,14 @@ namespace Android.App
         public Context Context => Activity;
         public View View { get; private set; }
         public Bundle Arguments { get; set; }
-        public bool RetainInstance { get; set; }
-        public bool IsAdded => Activity != null;
         public Android.Content.Res.Resources Resources => (Activity ?? Application.Context).Resources;
 
-        // The host attaches a fragment to an activity: OnAttach, OnCreate, OnCreateView.
-        public void PerformAttach(Activity activity, ViewGroup container)
-        {
-            Activity = activity;
-            OnAttach(activity);
-            OnCreate(null);
-            View = OnCreateView(activity.LayoutInflater, container, null);
-            OnActivityCreated(null);
-        }
-
-        public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
-        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }
         public virtual void OnPause() { }
         public virtual void OnStop() { }
         public virtual void OnDestroy() { }
-        public virtual void OnDetach() { }
         public string GetString(int resId) => Resources.GetString(resId);
     }
 
@@ -254,7 +197,6 @@ namespace Android
         {
             public const int Content = 16908290;
             public const int Home = 16908332;
-            public const int Text1 = 16908308;
         }
     }
 }

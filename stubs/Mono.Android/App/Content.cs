@@ -12,8 +12,6 @@ namespace Android.Content
     public enum FileCreationMode
     {
         Private = 0,
-        WorldReadable = 1,
-        WorldWriteable = 2,
         Append = 32768,
     }
 
@@ -23,14 +21,10 @@ namespace Android.Content
         public const string VibratorService = "vibrator";
         public const string WindowService = "window";
         public const string UsbService = "usb";
-        public const string ConnectivityService = "connectivity";
         public const string LayoutInflaterService = "layout_inflater";
-        public const string AudioService = "audio";
-        public const string InputMethodService = "input_method";
 
         static readonly Dictionary<string, SharedPreferences> _preferences = new Dictionary<string, SharedPreferences>();
         static readonly List<Intent> _sentIntents = new List<Intent>();
-        static readonly List<Tuple<BroadcastReceiver, IntentFilter>> _receivers = new List<Tuple<BroadcastReceiver, IntentFilter>>();
         Res.Resources _resources;
 
         public Context()
@@ -50,7 +44,6 @@ namespace Android.Content
         public virtual string PackageName => "com.zendelix.chordiq.android";
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
         public virtual Java.IO.File CacheDir => Dir("cache");
-        public virtual Java.IO.File FilesDir => Dir("files");
         public virtual Res.Resources.Theme Theme => null;
         public virtual Android.Views.LayoutInflater LayoutInflater => new Android.Views.LayoutInflater(this);
 
@@ -96,32 +89,6 @@ namespace Android.Content
         }
 
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
-        public virtual void StartService(Intent service) => StartActivity(service);
-
-        public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
-        {
-            lock (_receivers) { _receivers.Add(Tuple.Create(receiver, filter)); }
-            return null;
-        }
-
-        public virtual void UnregisterReceiver(BroadcastReceiver receiver)
-        {
-            lock (_receivers) { _receivers.RemoveAll(r => r.Item1 == receiver); }
-        }
-
-        public virtual void SendBroadcast(Intent intent)
-        {
-            StartActivity(intent);
-            List<BroadcastReceiver> targets;
-            lock (_receivers)
-            {
-                targets = _receivers.Where(r => r.Item2 == null || r.Item2.Actions.Contains(intent.Action)).Select(r => r.Item1).ToList();
-            }
-            foreach (var receiver in targets)
-            {
-                receiver.OnReceive(this, intent);
-            }
-        }
     }
 
     public class ContextWrapper : Context
@@ -130,29 +97,15 @@ namespace Android.Content
         {
         }
 
-        public ContextWrapper(Context context)
-        {
-            BaseContext = context;
-        }
-
         protected ContextWrapper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public Context BaseContext { get; private set; }
     }
 
     [Flags]
     public enum ActivityFlags
     {
         NewTask = 0x10000000,
-        ClearTop = 0x04000000,
-        SingleTop = 0x20000000,
-        ClearTask = 0x00008000,
-        NoHistory = 0x40000000,
-        GrantReadUriPermission = 1,
-        ReorderToFront = 0x00020000,
-        ExcludeFromRecents = 0x00800000,
     }
 
     public class Intent : Java.Lang.Object
@@ -160,16 +113,10 @@ namespace Android.Content
         public const string ActionSend = "android.intent.action.SEND";
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionMain = "android.intent.action.MAIN";
-        public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionChooser = "android.intent.action.CHOOSER";
-        public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
-        public const string CategoryDefault = "android.intent.category.DEFAULT";
-        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraTitle = "android.intent.extra.TITLE";
         public const string ExtraIntent = "android.intent.extra.INTENT";
 
@@ -192,16 +139,6 @@ namespace Android.Content
             ComponentType = type;
         }
 
-        public Intent(Intent other)
-        {
-            Action = other.Action;
-            Data = other.Data;
-            Type = other.Type;
-            ComponentType = other.ComponentType;
-            Flags = other.Flags;
-            Extras = new Android.OS.Bundle(other.Extras);
-        }
-
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
@@ -221,14 +158,7 @@ namespace Android.Content
         public static Intent CreateChooser(Intent target, Java.Lang.ICharSequence title) => CreateChooser(target, title?.ToString());
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent SetType(string type) { Type = type; return this; }
-        public Intent SetAction(string action) { Action = action; return this; }
-        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public Intent SetPackage(string package) { Package = package; return this; }
-        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
-        public Intent AddCategory(string category) => this;
-        public Intent PutExtras(Android.OS.Bundle extras) { Extras = new Android.OS.Bundle(extras); return this; }
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, string[] value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
@@ -246,14 +176,8 @@ namespace Android.Content
             return this;
         }
 
-        public bool HasExtra(string name) => Extras.ContainsKey(name);
         public string GetStringExtra(string name) => Extras.GetString(name);
-        public string[] GetStringArrayExtra(string name) => Extras.GetStringArray(name);
-        public int GetIntExtra(string name, int defaultValue) => Extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => Extras.GetLong(name, defaultValue);
-        public bool GetBooleanExtra(string name, bool defaultValue) => Extras.GetBoolean(name, defaultValue);
         public Java.Lang.Object GetParcelableExtra(string name) => Extras.Get(name) as Java.Lang.Object;
-        public Android.OS.Bundle GetBundleExtra(string name) => Extras.Get(name) as Android.OS.Bundle;
     }
 
     public class ActivityNotFoundException : Java.Lang.RuntimeException
@@ -295,7 +219,6 @@ namespace Android.Content
     public sealed class BroadcastReceiverAttribute : Attribute
     {
         public bool Enabled { get; set; }
-        public bool Exported { get; set; }
         public string Label { get; set; }
         public string Name { get; set; }
         public string Permission { get; set; }
@@ -311,7 +234,6 @@ namespace Android.Content
 
         public string[] Authorities { get; }
         public bool Enabled { get; set; }
-        public bool Exported { get; set; }
         public bool GrantUriPermissions { get; set; }
         public string Name { get; set; }
     }
@@ -324,7 +246,6 @@ namespace Android.Content
         public void Put(string key, int value) => _values[key] = value;
         public void Put(string key, long value) => _values[key] = value;
         public void Put(string key, bool value) => _values[key] = value;
-        public string GetAsString(string key) => _values.TryGetValue(key, out var v) ? v?.ToString() : null;
         public bool ContainsKey(string key) => _values.ContainsKey(key);
         public int Size() => _values.Count;
     }
@@ -396,7 +317,6 @@ namespace Android.Content
         int GetInt(string key, int defValue);
         long GetLong(string key, long defValue);
         string GetString(string key, string defValue);
-        ICollection<string> GetStringSet(string key, ICollection<string> defValues);
     }
 
     public interface ISharedPreferencesEditor : IJavaObject
@@ -409,7 +329,6 @@ namespace Android.Content
         ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
         ISharedPreferencesEditor Remove(string key);
     }
 
@@ -468,14 +387,6 @@ namespace Android.Content
         public long GetLong(string key, long defValue) => Get(key, defValue);
         public string GetString(string key, string defValue) => Get(key, defValue);
 
-        public ICollection<string> GetStringSet(string key, ICollection<string> defValues)
-        {
-            lock (_values)
-            {
-                return _values.TryGetValue(key, out var value) && value is IEnumerable<string> set ? set.ToList() : defValues;
-            }
-        }
-
         void Save(Dictionary<string, object> changes, bool clear)
         {
             lock (_values)
@@ -525,7 +436,6 @@ namespace Android.Content
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
             public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
-            public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values?.ToList());
             public ISharedPreferencesEditor Remove(string key) => Put(key, null);
         }
     }
@@ -557,56 +467,34 @@ namespace Android.Content.PM
         Landscape = 0,
         Portrait = 1,
         User = 2,
-        Behind = 3,
-        Sensor = 4,
-        Nosensor = 5,
-        SensorLandscape = 6,
-        SensorPortrait = 7,
-        ReverseLandscape = 8,
-        ReversePortrait = 9,
-        FullSensor = 10,
-        Locked = 14,
     }
 
     [Flags]
     public enum ConfigChanges
     {
-        Mcc = 1,
-        Mnc = 2,
-        Locale = 4,
-        Touchscreen = 8,
         Keyboard = 16,
-        KeyboardHidden = 32,
         Navigation = 64,
         Orientation = 128,
         ScreenLayout = 256,
-        UiMode = 512,
         ScreenSize = 1024,
-        SmallestScreenSize = 2048,
         Density = 4096,
-        LayoutDirection = 8192,
-        FontScale = 1073741824,
     }
 
     [Flags]
     public enum PackageInfoFlags
     {
-        Activities = 1,
-        MetaData = 128,
     }
 
     public class PackageInfo : Java.Lang.Object
     {
         public string PackageName { get; set; }
         public string VersionName { get; set; } = "1.0";
-        public int VersionCode { get; set; } = 1;
     }
 
     public class PackageManager : Java.Lang.Object
     {
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => new PackageInfo { PackageName = packageName };
         public PackageInfo GetPackageInfo(string packageName, int flags) => new PackageInfo { PackageName = packageName };
-        public bool HasSystemFeature(string name) => false;
     }
 }
 
@@ -615,12 +503,7 @@ namespace Android.Database
     public interface ICursor : IJavaObject
     {
         int Count { get; }
-        int ColumnCount { get; }
         int Position { get; }
-        bool MoveToFirst();
-        bool MoveToNext();
-        bool MoveToPosition(int position);
-        int GetColumnIndex(string columnName);
         string GetString(int columnIndex);
         int GetInt(int columnIndex);
         long GetLong(int columnIndex);
@@ -638,21 +521,11 @@ namespace Android.Database
         }
 
         public int Count => _rows.Count;
-        public int ColumnCount => _columns.Length;
         public int Position { get; private set; } = -1;
 
         public void AddRow(Java.Lang.Object[] columnValues) => _rows.Add(columnValues.Cast<object>().ToArray());
         public void AddRow(System.Collections.IEnumerable columnValues) => _rows.Add(columnValues.Cast<object>().ToArray());
-        public bool MoveToFirst() => MoveToPosition(0);
-        public bool MoveToNext() => MoveToPosition(Position + 1);
 
-        public bool MoveToPosition(int position)
-        {
-            Position = Math.Min(position, _rows.Count);
-            return Position >= 0 && Position < _rows.Count;
-        }
-
-        public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
         public string GetString(int columnIndex) => _rows[Position][columnIndex]?.ToString();
         public int GetInt(int columnIndex) => Convert.ToInt32(GetString(columnIndex));
         public long GetLong(int columnIndex) => Convert.ToInt64(GetString(columnIndex));
@@ -682,7 +555,6 @@ namespace Android.Net
         public string Query => Parsed?.Query.TrimStart('?');
         public IList<string> PathSegments => Path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         public string LastPathSegment => PathSegments.LastOrDefault();
-        public string GetQueryParameter(string key) => (Query ?? "").Split('&').Select(p => p.Split(new[] { '=' }, 2)).Where(p => p[0] == key).Select(p => p.Length > 1 ? System.Uri.UnescapeDataString(p[1]) : "").FirstOrDefault();
         public override string ToString() => _text;
     }
 }

@@ -33,20 +33,7 @@ namespace Android.OS
         {
         }
 
-        public Bundle(Bundle other)
-        {
-            if (other != null)
-            {
-                foreach (var pair in other._values)
-                {
-                    _values[pair.Key] = pair.Value;
-                }
-            }
-        }
-
-        public ICollection<string> KeySet() => _values.Keys;
         public int Size() => _values.Count;
-        public bool IsEmpty => _values.Count == 0;
         public bool ContainsKey(string key) => _values.ContainsKey(key);
         public void Remove(string key) => _values.Remove(key);
         public void Clear() => _values.Clear();
@@ -60,10 +47,6 @@ namespace Android.OS
         public void PutLong(string key, long value) => Put(key, value);
         public void PutBoolean(string key, bool value) => Put(key, value);
         public void PutFloat(string key, float value) => Put(key, value);
-        public void PutDouble(string key, double value) => Put(key, value);
-        public void PutStringArray(string key, string[] value) => Put(key, value);
-        public void PutBundle(string key, Bundle value) => Put(key, value);
-        public void PutParcelable(string key, IParcelable value) => Put(key, value);
         public string GetString(string key) => Value<string>(key, null);
         public string GetString(string key, string defaultValue) => Value(key, defaultValue);
         public int GetInt(string key) => Value(key, 0);
@@ -74,29 +57,16 @@ namespace Android.OS
         public bool GetBoolean(string key, bool defaultValue) => Value(key, defaultValue);
         public float GetFloat(string key) => Value(key, 0f);
         public double GetDouble(string key) => Value(key, 0d);
-        public string[] GetStringArray(string key) => Value<string[]>(key, null);
-        public Bundle GetBundle(string key) => Value<Bundle>(key, null);
-        public Java.Lang.Object GetParcelable(string key) => Value<Java.Lang.Object>(key, null);
     }
 
     public enum BuildVersionCodes
     {
-        Base = 1,
-        IceCreamSandwich = 14,
-        IceCreamSandwichMr1 = 15,
         JellyBean = 16,
         JellyBeanMr1 = 17,
-        JellyBeanMr2 = 18,
-        Kitkat = 19,
         Lollipop = 21,
-        LollipopMr1 = 22,
         M = 23,
         N = 24,
-        NMr1 = 25,
-        O = 26,
-        OMr1 = 27,
         P = 28,
-        Q = 29,
     }
 
     public static class Build
@@ -110,7 +80,6 @@ namespace Android.OS
 
         public static string Manufacturer => "ChordIQ";
         public static string Model => "Stand-in";
-        public static string Brand => "ChordIQ";
         public static string Device => "standin";
         public static string Product => "standin";
     }
@@ -118,7 +87,6 @@ namespace Android.OS
     public class PowerManager : Java.Lang.Object
     {
         public WakeLock NewWakeLock(WakeLockFlags levelAndFlags, string tag) => new WakeLock(tag);
-        public bool IsScreenOn => true;
 
         public class WakeLock : Java.Lang.Object
         {
@@ -138,22 +106,12 @@ namespace Android.OS
     [Flags]
     public enum WakeLockFlags
     {
-        Partial = 1,
-        ScreenDim = 6,
         ScreenBright = 10,
-        Full = 26,
-        AcquireCausesWakeup = 268435456,
-        OnAfterRelease = 536870912,
     }
 
-    // Keeps the vibrations it was asked for (milliseconds).
     public class Vibrator : Java.Lang.Object
     {
-        static readonly List<long> _vibrations = new List<long>();
-
-        public static IReadOnlyList<long> Vibrations => _vibrations;
-        public bool HasVibrator => true;
-        public void Vibrate(long milliseconds) { lock (_vibrations) { _vibrations.Add(milliseconds); } }
+        public void Vibrate(long milliseconds) { }
         public void Vibrate(long[] pattern, int repeat) => Vibrate(pattern.Length > 1 ? pattern[1] : 0);
         public void Cancel() { }
     }
@@ -162,10 +120,7 @@ namespace Android.OS
     public enum ParcelFileMode
     {
         ReadOnly = 268435456,
-        WriteOnly = 536870912,
-        ReadWrite = 805306368,
         Create = 134217728,
-        Truncate = 67108864,
         Append = 33554432,
     }
 
@@ -200,7 +155,6 @@ namespace Android.OS
         }
 
         public bool Post(Action action) { action(); return true; }
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) { }
     }
 
     public abstract class AsyncTask : Java.Lang.Object

@@ -12,11 +12,7 @@ namespace Android.Hardware.Usb
         {
         }
 
-        public string DeviceName => "/dev/bus/usb/001/002";
-        public int VendorId => 0;
         public int ProductId => 0;
-        public int InterfaceCount => 1;
-        public UsbInterface GetInterface(int index) => null;
     }
 
     [Register("android/hardware/usb/UsbInterface", DoNotGenerateAcw = true)]
@@ -25,8 +21,6 @@ namespace Android.Hardware.Usb
         internal UsbInterface(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public int EndpointCount => 0;
     }
 
     [Register("android/hardware/usb/UsbEndpoint", DoNotGenerateAcw = true)]
@@ -48,11 +42,6 @@ namespace Android.Hardware.Usb
     [Register("android/hardware/usb/UsbManager", DoNotGenerateAcw = true)]
     public sealed class UsbManager : Java.Lang.Object
     {
-        public const string ActionUsbDeviceAttached = "android.hardware.usb.action.USB_DEVICE_ATTACHED";
-        public const string ActionUsbDeviceDetached = "android.hardware.usb.action.USB_DEVICE_DETACHED";
-
-        public IDictionary<string, UsbDevice> DeviceList { get; } = new Dictionary<string, UsbDevice>();
-        public bool HasPermission(UsbDevice device) => true;
     }
 }
 
@@ -95,11 +84,5 @@ namespace Org.Xml.Sax.Helpers
         public override Java.Interop.JniPeerMembers JniPeerMembers => _members;
         protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
         protected override Type ThresholdType => _members.ManagedPeerType;
-
-        public virtual void StartDocument() { }
-        public virtual void EndDocument() { }
-        public virtual void StartElement(string uri, string localName, string qName, IAttributes attributes) { }
-        public virtual void EndElement(string uri, string localName, string qName) { }
-        public virtual void Characters(char[] ch, int start, int length) { }
     }
 }

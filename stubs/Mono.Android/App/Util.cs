@@ -14,12 +14,10 @@ namespace Android.Util
         public float ScaledDensity { get; set; } = 2f;
         public int DensityDpi { get; set; } = 320;
         public float Xdpi { get; set; } = 320f;
-        public float Ydpi { get; set; } = 320f;
     }
 
     public enum ComplexUnitType
     {
-        Px = 0,
         Dip = 1,
         Sp = 2,
         Pt = 3,
@@ -45,8 +43,6 @@ namespace Android.Util
 
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-        string GetAttributeName(int index);
         string GetAttributeValue(int index);
         string GetAttributeValue(string namespaceUri, string name);
     }
@@ -61,8 +57,6 @@ namespace Android.Util
             _attributes = attributes.ToList();
         }
 
-        public int AttributeCount => _attributes.Count;
-        public string GetAttributeName(int index) => _attributes[index].Key;
         public string GetAttributeValue(int index) => _attributes[index].Value;
         public string GetAttributeValue(string namespaceUri, string name) => _attributes.Where(a => a.Key == name).Select(a => a.Value).FirstOrDefault();
     }
@@ -173,10 +167,8 @@ namespace Android.Text
     [Flags]
     public enum SpanTypes
     {
-        InclusiveExclusive = 17,
         InclusiveInclusive = 18,
         ExclusiveExclusive = 33,
-        ExclusiveInclusive = 34,
     }
 
     public interface ISpannable : Java.Lang.ICharSequence

@@ -25,7 +25,6 @@ namespace Android.Graphics.Drawables
         public void SetColorFilter(ColorFilter filter) => ColorFilter = filter;
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color.ToArgb(), mode);
         public void ClearColorFilter() => ColorFilter = null;
-        public virtual void SetAlpha(int alpha) => Alpha = alpha;
         public abstract void Draw(Canvas canvas);
     }
 
@@ -34,10 +33,6 @@ namespace Android.Graphics.Drawables
         public BitmapDrawable(Android.Content.Res.Resources res, Bitmap bitmap)
         {
             Bitmap = bitmap;
-        }
-
-        public BitmapDrawable(Bitmap bitmap) : this(null, bitmap)
-        {
         }
 
         public Bitmap Bitmap { get; }
@@ -153,8 +148,6 @@ namespace Android.Renderscripts
     public enum AllocationUsage
     {
         Script = 1,
-        GraphicsTexture = 2,
-        SharedUsage = 128,
     }
 
     public class Allocation : Java.Lang.Object

@@ -31,8 +31,6 @@ namespace Android.Graphics
 
         public int ToArgb() => (int)_argb;
         public static Color Rgb(int r, int g, int b) => new Color(r, g, b);
-        public static Color Argb(int a, int r, int g, int b) => new Color(r, g, b, a);
-        public static Color ParseColor(string text) => new Color((int)(uint)SKColor.Parse(text));
 
         public static Color Transparent => new Color(0, 0, 0, 0);
         public static Color Black => new Color(0, 0, 0);
@@ -52,8 +50,6 @@ namespace Android.Graphics
     public enum PaintFlags
     {
         AntiAlias = 1,
-        FilterBitmap = 2,
-        Dither = 4,
     }
 
     public class Xfermode : Java.Lang.Object
@@ -265,7 +261,6 @@ namespace Android.Graphics
         internal SKMatrix SK = SKMatrix.Identity;
 
         public void Reset() => SK = SKMatrix.Identity;
-        public void SetScale(float sx, float sy) => SK = SKMatrix.CreateScale(sx, sy);
         public bool PostScale(float sx, float sy) { SK = SK.PostConcat(SKMatrix.CreateScale(sx, sy)); return true; }
     }
 
@@ -309,7 +304,6 @@ namespace Android.Graphics
         public void AddArc(RectF oval, float startAngle, float sweepAngle) => SK.AddArc(oval.ToSK(), startAngle, sweepAngle);
         public void AddRect(RectF rect, Direction dir) => SK.AddRect(rect.ToSK(), (SKPathDirection)(int)dir);
         public void AddRect(float left, float top, float right, float bottom, Direction dir) => SK.AddRect(new SKRect(left, top, right, bottom), (SKPathDirection)(int)dir);
-        public void AddCircle(float x, float y, float radius, Direction dir) => SK.AddCircle(x, y, radius, (SKPathDirection)(int)dir);
 
         protected override void Dispose(bool disposing)
         {
@@ -453,9 +447,7 @@ namespace Android.Graphics
 
             internal SKColorType ColorType { get; }
             public static Config Argb8888 { get; } = new Config(SKColorType.Rgba8888);
-            public static Config Argb4444 { get; } = new Config(SKColorType.Argb4444);
             public static Config Rgb565 { get; } = new Config(SKColorType.Rgb565);
-            public static Config Alpha8 { get; } = new Config(SKColorType.Alpha8);
         }
 
         public sealed class CompressFormat
@@ -467,8 +459,6 @@ namespace Android.Graphics
 
             internal SKEncodedImageFormat Format { get; }
             public static CompressFormat Png { get; } = new CompressFormat(SKEncodedImageFormat.Png);
-            public static CompressFormat Jpeg { get; } = new CompressFormat(SKEncodedImageFormat.Jpeg);
-            public static CompressFormat Webp { get; } = new CompressFormat(SKEncodedImageFormat.Webp);
         }
 
         internal Bitmap(SKBitmap bitmap)
@@ -684,12 +674,6 @@ namespace Android.Graphics
         {
             public bool InScaled { get; set; }
             public int InTargetDensity { get; set; }
-            public int InDensity { get; set; }
-            public int InSampleSize { get; set; }
-            public bool InJustDecodeBounds { get; set; }
-            public Bitmap.Config InPreferredConfig { get; set; }
-            public int OutWidth { get; set; }
-            public int OutHeight { get; set; }
         }
 
         // Drawables are blank placeholders.

@@ -19,7 +19,6 @@ namespace Java.Interop
         }
 
         public IntPtr Handle { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     [StructLayout(LayoutKind.Explicit)]

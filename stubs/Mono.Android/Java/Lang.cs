@@ -42,7 +42,6 @@ namespace Java.Lang
         public virtual JniPeerMembers JniPeerMembers => _members;
         protected virtual IntPtr ThresholdClass => JavaHost.FindClass("java/lang/Object");
         protected virtual Type ThresholdType => typeof(Object);
-        public JniHandleOwnership? HandleOwnership => null;
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
@@ -127,7 +126,6 @@ namespace Java.Lang
             _value = Convert.ToInt32(JavaHost.Instance(handle)?.Value ?? 0);
         }
 
-        public int IntValue() => _value;
         public override bool Equals(object obj) => obj is Integer other && other._value == _value;
         public override int GetHashCode() => _value;
         public override string ToString() => _value.ToString();
@@ -149,7 +147,6 @@ namespace Java.Lang
             _value = Convert.ToSingle(JavaHost.Instance(handle)?.Value ?? 0f);
         }
 
-        public float FloatValue() => _value;
         public override string ToString() => _value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static explicit operator float(Float value) => value._value;
     }
@@ -164,7 +161,6 @@ namespace Java.Lang
             _value = value;
         }
 
-        public bool BooleanValue() => _value;
         public override string ToString() => _value ? "true" : "false";
     }
 
@@ -200,8 +196,6 @@ namespace Java.Lang
     public static class JavaSystem
     {
         public static long CurrentTimeMillis() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        public static long NanoTime() => DateTime.UtcNow.Ticks * 100;
-        public static void Gc() => GC.Collect();
     }
 
     public class Runtime : Object
@@ -210,8 +204,6 @@ namespace Java.Lang
 
         public static Runtime GetRuntime() => _runtime;
         public long MaxMemory() => 256L * 1024 * 1024;
-        public long TotalMemory() => GC.GetTotalMemory(false);
-        public long FreeMemory() => MaxMemory() - TotalMemory();
     }
 
     public class Throwable : Exception
@@ -274,7 +266,6 @@ namespace Java.IO
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new System.IO.FileInfo(Path).Length : 0;
         public bool Delete() { if (!Exists()) { return false; } System.IO.File.Delete(Path); return true; }
-        public bool Mkdirs() { System.IO.Directory.CreateDirectory(Path); return true; }
         public override string ToString() => Path;
     }
 

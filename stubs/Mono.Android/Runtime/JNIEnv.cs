@@ -10,7 +10,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     public interface IJavaObject : IDisposable
@@ -37,7 +36,6 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -60,8 +58,6 @@ namespace Android.Runtime
         public JValue(double value) { _value = BitConverter.DoubleToInt64Bits(value); }
         public JValue(IntPtr value) { _value = value.ToInt64(); }
         public JValue(IJavaObject value) { _value = value == null ? 0 : value.Handle.ToInt64(); }
-
-        public long Raw => _value;
     }
 
     public static class JNINativeWrapper

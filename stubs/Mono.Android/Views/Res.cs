@@ -16,13 +16,11 @@ namespace Android.Content.Res
         Undefined = 0,
         Portrait = 1,
         Landscape = 2,
-        Square = 3,
     }
 
     [Flags]
     public enum ScreenLayout
     {
-        SizeUndefined = 0,
         SizeSmall = 1,
         SizeNormal = 2,
         SizeLarge = 3,
@@ -34,11 +32,8 @@ namespace Android.Content.Res
     {
         public Orientation Orientation { get; set; } = Orientation.Portrait;
         public int SmallestScreenWidthDp { get; set; } = 360;
-        public int ScreenWidthDp { get; set; } = 360;
-        public int ScreenHeightDp { get; set; } = 640;
         public ScreenLayout ScreenLayout { get; set; } = ScreenLayout.SizeNormal;
         public int DensityDpi { get; set; } = 320;
-        public float FontScale { get; set; } = 1f;
     }
 
     public class Resources : Java.Lang.Object
@@ -166,9 +161,6 @@ namespace Android.Content.Res
         public string GetString(int id) => ValueOf(id, "string")?.Replace("\\'", "'").Replace("\\n", "\n");
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => string.Format(GetString(id), formatArgs.Cast<object>().ToArray());
         public bool GetBoolean(int id) => ValueOf(id, "bool") == "true";
-
-        public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.ParseColor(ValueOf(id, "color") ?? "#000000");
-        public Android.Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
 
         // Drawables are blank placeholders of the drawable's name.
         public Android.Graphics.Drawables.Drawable GetDrawable(int id)

@@ -21,7 +21,6 @@ namespace Android.Views
     public enum LayerType
     {
         None = 0,
-        Software = 1,
         Hardware = 2,
     }
 
@@ -35,8 +34,6 @@ namespace Android.Views
         PointerDown = 5,
         PointerUp = 6,
         Mask = 255,
-        PointerIndexMask = 65280,
-        PointerIndexShift = 8,
     }
 
     public interface IViewParent : IJavaObject
@@ -72,19 +69,15 @@ namespace Android.Views
 
         public MotionEventActions Action { get; private set; }
         public MotionEventActions ActionMasked => Action & MotionEventActions.Mask;
-        public int ActionIndex => ((int)Action & (int)MotionEventActions.PointerIndexMask) >> 8;
         public long DownTime { get; }
         public long EventTime { get; }
         public int PointerCount => _x.Length;
-        public float RawX => _x[0];
-        public float RawY => _y[0];
         public float GetX() => _x[0];
         public float GetY() => _y[0];
         public float GetX(int pointerIndex) => _x[pointerIndex];
         public float GetY(int pointerIndex) => _y[pointerIndex];
         public int GetPointerId(int pointerIndex) => pointerIndex;
         public int FindPointerIndex(int pointerId) => pointerId < _x.Length ? pointerId : -1;
-        public void SetLocation(float x, float y) { _x[0] = x; _y[0] = y; }
         public void OffsetLocation(float dx, float dy) { _x[0] += dx; _y[0] += dy; }
         public void Recycle() { }
     }
@@ -127,9 +120,7 @@ namespace Android.Views
 
         public static class MeasureSpec
         {
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int)mode;
             public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
-            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & unchecked((int)0xc0000000));
         }
 
         public Context Context => _context ?? Android.App.Application.Context;
@@ -191,7 +182,6 @@ namespace Android.Views
         public void SetOnTouchListener(IOnTouchListener listener) => _touchListener = listener;
         public void SetOnClickListener(IOnClickListener listener) { _clickListener = listener; Clickable = true; }
         public void Invalidate() { }
-        public void PostInvalidate() => Invalidate();
         public virtual void RequestLayout() => Parent?.RequestLayout();
         public bool Post(Action action) { action(); return true; }
         public void ScrollTo(int x, int y) { var oldX = ScrollX; var oldY = ScrollY; ScrollX = x; ScrollY = y; OnScrollChanged(x, y, oldX, oldY); }
@@ -230,8 +220,6 @@ namespace Android.Views
             }
             return Clickable;
         }
-
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
@@ -279,13 +267,6 @@ namespace Android.Views
         public T FindViewById<T>(int id) where T : View => FindViewById(id) as T;
     }
 
-    public enum MeasureSpecMode
-    {
-        Unspecified = 0,
-        Exactly = 1073741824,
-        AtMost = -2147483648,
-    }
-
     public class ViewGroup : View, IViewParent
     {
         readonly List<View> _children = new List<View>();
@@ -309,7 +290,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
@@ -377,8 +357,6 @@ namespace Android.Views
                 view.Attach(null);
             }
         }
-
-        public virtual void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
 
         public virtual void RemoveAllViews()
         {
@@ -476,50 +454,16 @@ namespace Android.Views
     {
         int ItemId { get; }
         int GroupId { get; }
-        string TitleFormatted { get; }
-        bool IsChecked { get; }
         bool IsVisible { get; }
-        IMenuItem SetVisible(bool visible);
-        IMenuItem SetChecked(bool isChecked);
-    }
-
-    public interface IMenu : IJavaObject
-    {
-        int Size();
-        IMenuItem Add(int groupId, int itemId, int order, string title);
-        IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        void Clear();
     }
 
     [Flags]
     public enum WindowManagerFlags
     {
-        AllowLockWhileScreenOn = 1,
-        Dim = 2,
         KeepScreenOn = 128,
-        LayoutNoLimits = 512,
-        Fullscreen = 1024,
-        ForceNotFullscreen = 2048,
-        Secure = 8192,
         ShowWhenLocked = 524288,
         TurnScreenOn = 2097152,
         DismissKeyguard = 4194304,
-        TranslucentStatus = 67108864,
-        TranslucentNavigation = 134217728,
-        DrawsSystemBarBackgrounds = -2147483648,
-    }
-
-    [Flags]
-    public enum SoftInput
-    {
-        StateUnspecified = 0,
-        StateHidden = 2,
-        StateAlwaysHidden = 3,
-        StateVisible = 4,
-        AdjustResize = 16,
-        AdjustPan = 32,
-        AdjustNothing = 48,
     }
 
     public class Window : Java.Lang.Object
@@ -532,17 +476,13 @@ namespace Android.Views
             _context = context;
         }
 
-        // The window's root, holding the content frame (Android.Resource.Id.Content) that SetContentView fills.
+        // The window's root, holding the content frame (Android.Resource.Id.Content).
         public WindowManagerFlags Flags { get; private set; }
         public ViewGroup DecorView => _decorView ?? (_decorView = new FrameLayoutRoot(_context));
         public Context Context => _context;
 
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
         public void SetBackgroundDrawable(Drawable drawable) => DecorView.Background = drawable;
-
-        public ViewGroup ContentFrame => (ViewGroup)DecorView.FindViewById(Android.Resource.Id.Content);
 
         sealed class FrameLayoutRoot : ViewGroup
         {
@@ -572,18 +512,6 @@ namespace Android.Views
         public SurfaceOrientation Rotation { get; set; }
         public int Width => Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels;
         public int Height => Android.App.Application.Context.Resources.DisplayMetrics.HeightPixels;
-
-        public void GetMetrics(DisplayMetrics outMetrics)
-        {
-            var metrics = Android.App.Application.Context.Resources.DisplayMetrics;
-            outMetrics.WidthPixels = metrics.WidthPixels;
-            outMetrics.HeightPixels = metrics.HeightPixels;
-            outMetrics.Density = metrics.Density;
-            outMetrics.ScaledDensity = metrics.ScaledDensity;
-            outMetrics.DensityDpi = metrics.DensityDpi;
-            outMetrics.Xdpi = metrics.Xdpi;
-            outMetrics.Ydpi = metrics.Ydpi;
-        }
 
         public void GetSize(Point outSize)
         {
@@ -631,17 +559,14 @@ namespace Android.Views
         public interface IOnGestureListener : IJavaObject
         {
             bool OnDown(MotionEvent e);
-            bool OnFling(MotionEvent e1, MotionEvent e2, float velocityX, float velocityY);
             void OnLongPress(MotionEvent e);
             bool OnScroll(MotionEvent e1, MotionEvent e2, float distanceX, float distanceY);
-            void OnShowPress(MotionEvent e);
             bool OnSingleTapUp(MotionEvent e);
         }
 
         public interface IOnDoubleTapListener : IJavaObject
         {
             bool OnDoubleTap(MotionEvent e);
-            bool OnDoubleTapEvent(MotionEvent e);
             bool OnSingleTapConfirmed(MotionEvent e);
         }
 
@@ -656,13 +581,10 @@ namespace Android.Views
             }
 
             public virtual bool OnDown(MotionEvent e) => false;
-            public virtual bool OnFling(MotionEvent e1, MotionEvent e2, float velocityX, float velocityY) => false;
             public virtual void OnLongPress(MotionEvent e) { }
             public virtual bool OnScroll(MotionEvent e1, MotionEvent e2, float distanceX, float distanceY) => false;
-            public virtual void OnShowPress(MotionEvent e) { }
             public virtual bool OnSingleTapUp(MotionEvent e) => false;
             public virtual bool OnDoubleTap(MotionEvent e) => false;
-            public virtual bool OnDoubleTapEvent(MotionEvent e) => false;
             public virtual bool OnSingleTapConfirmed(MotionEvent e) => false;
         }
 

@@ -157,8 +157,6 @@ namespace Android.Widget
         protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public bool SmoothScrollingEnabled { get; set; } = true;
     }
 
     public class HorizontalScrollView : FrameLayout
@@ -182,8 +180,6 @@ namespace Android.Widget
         protected HorizontalScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public bool SmoothScrollingEnabled { get; set; } = true;
     }
 
     public class TextView : View
@@ -289,15 +285,8 @@ namespace Android.Widget
             public string Name { get; }
             public static ScaleType Center { get; } = new ScaleType("Center");
             public static ScaleType CenterCrop { get; } = new ScaleType("CenterCrop");
-            public static ScaleType CenterInside { get; } = new ScaleType("CenterInside");
-            public static ScaleType FitCenter { get; } = new ScaleType("FitCenter");
-            public static ScaleType FitEnd { get; } = new ScaleType("FitEnd");
-            public static ScaleType FitStart { get; } = new ScaleType("FitStart");
-            public static ScaleType FitXy { get; } = new ScaleType("FitXy");
             public static ScaleType Matrix { get; } = new ScaleType("Matrix");
         }
-
-        ScaleType _scaleType = ScaleType.FitCenter;
 
         public ImageView(Context context) : base(context)
         {
@@ -314,8 +303,7 @@ namespace Android.Widget
         public Drawable Drawable { get; private set; }
         public ColorFilter ColorFilter { get; private set; }
 
-        public ScaleType GetScaleType() => _scaleType;
-        public void SetScaleType(ScaleType scaleType) => _scaleType = scaleType;
+        public void SetScaleType(ScaleType scaleType) { }
         public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
         public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color.ToArgb(), mode);
@@ -343,21 +331,6 @@ namespace Android.Widget
         {
             Clickable = true;
         }
-    }
-
-    public class ProgressBar : View
-    {
-        public ProgressBar(Context context) : base(context)
-        {
-        }
-
-        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
     // Reads res/layout/<name>.xml. Short element names are Android widgets; dotted names are classes found by reflection,
