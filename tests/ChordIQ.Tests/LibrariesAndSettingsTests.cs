@@ -23,19 +23,18 @@ namespace ChordIQ.Tests
             using (var app = Start())
             {
                 var libraries = OpenChordLibraries(app);
-                libraries.NewLibraryName = "Mine";
-                libraries.AddLibraryCommand.Execute(null);
-                app.Shown.ToolbarItems.Single().Activate();
-                TapLibrary(app, "Mine");
+                AddLibrary(app, "Mine");
+                PressToolbar(app);
+                TapRow(app, "Mine");
                 var items = (BaseUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
-                items.AddCommand.Execute(null);
+                AddItem(app);
                 TapRow(app.ShownAs<UserLibraryChordsSelectPage>(), "C", Chords.Major);
                 TapRow(app.Shown, "A", Chords.Minor);
-                ToolbarOk(app);
+                PressToolbar(app);
                 Assert.Equal(2, items.Items.Count(i => i.IsGroup));
-                items.DoneCommand.Execute(null);
-                app.Shown.ToolbarItems.Single().Activate();
-                TapLibrary(app, "Mine");
+                PressToolbar(app);
+                PressToolbar(app);
+                TapRow(app, "Mine");
                 Assert.True(libraries.Items.First(i => i.Name == "Mine").IsSelected);
 
                 app.Restart();
@@ -85,7 +84,7 @@ namespace ChordIQ.Tests
                 var onboarding = app.ShownAs<OnBoardingView>();
                 var vm = (ChordGame.iOS.ViewModels.OnBoardingViewModel)onboarding.BindingContext;
                 TapInstrument(vm.IntroductionItems[1].CustomView, "guitar_button");
-                vm.GetStartedCommand.Execute(null);
+                Press(Find<GameButton>(onboarding).Single(b => b.Text == AppResources.GetStartedLabel));
                 Assert.Equal(Instrument.Guitar, App.CurrentInstrument);
                 Assert.NotNull(OpenTwoChords(app).CurrentGuitarChord);
 
@@ -132,38 +131,36 @@ namespace ChordIQ.Tests
                 Find<Picker>(app.Shown).First(p => p.Title == "Instrument").SelectedIndex = 1;
                 TapView(Find<MultiPickerEntry>(app.Shown).Single());
                 var tunings = (GuitarTuningsViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
-                tunings.NewLibraryName = "Drop D";
-                tunings.AddLibraryCommand.Execute(null);
-                tunings.EditCommand.Execute(null);
-                tunings.ItemTappedCommand.Execute(tunings.Items.First(i => i.Name == "Drop D"));
-                var edit = (GuitarTuningEditPageViewModel)app.ShownAs<GuitarTuningEditPage>().BindingContext;
+                AddLibrary(app, "Drop D");
+                PressToolbar(app);
+                TapRow(app, "Drop D");
+                var entries = Find<Entry>(app.ShownAs<GuitarTuningEditPage>()).ToList();
                 var toasts = Android.Widget.Toast.Shown;
-                edit.TuningName = "";
-                edit.DoneCommand.Execute(null);
+                entries[0].Text = "";
+                PressToolbar(app);
                 Assert.Equal("The name is too short", toasts.Last());
-                edit.TuningName = "Bass: Standard";
-                edit.DoneCommand.Execute(null);
+                entries[0].Text = "Bass: Standard";
+                PressToolbar(app);
                 Assert.Equal("This tuning already exists", toasts.Last());
-                edit.TuningName = "Drop D";
-                edit.GuitarTuningString = "D2 A2 D3";
-                edit.DoneCommand.Execute(null);
+                entries[0].Text = "Drop D";
+                entries[1].Text = "D2 A2 D3";
+                PressToolbar(app);
                 Assert.Equal("Not enough notes", toasts.Last());
-                edit.GuitarTuningString = "D2 A2 D3 G3 B3 E4";
-                edit.DoneCommand.Execute(null);
+                entries[1].Text = "D2 A2 D3 G3 B3 E4";
+                PressToolbar(app);
                 Assert.Same(tunings, app.Shown.BindingContext);
-                tunings.EditCommand.Execute(null);
-                tunings.ItemTappedCommand.Execute(tunings.Items.First(i => i.Name == "Drop D"));
+                PressToolbar(app);
+                TapRow(app, "Drop D");
                 var dropD = new[] { 26, 33, 38, 43, 47, 52 };
                 Assert.Equal(dropD, Resolve<GuitarChordsService>().Tuning);
 
                 // A guitar chord library on this tuning: its fingerings of D major are played on the dropped string.
                 var libraries = OpenChordLibraries(app);
-                libraries.NewLibraryName = "Drop D chords";
-                libraries.AddLibraryCommand.Execute(null);
-                libraries.EditCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Drop D chords"));
+                AddLibrary(app, "Drop D chords");
+                PressToolbar(app);
+                TapRow(app, "Drop D chords");
                 var library = (GuitarChordsPageViewModel)app.ShownAs<GuitarChordsPage>().BindingContext;
-                library.AddCommand.Execute(null);
+                Find<Button>(app.Shown).Single(b => b.Command == library.AddCommand).SendClicked();
                 TapRow(app.ShownAs<UserLibraryChordsSelectPage>(), "D", Chords.Major);
                 var fingerings = Find<GuitarChordFingeringWrapper>(app.ShownAs<GuitarChordsPage>()).ToList();
                 Assert.NotEmpty(fingerings);
@@ -175,8 +172,8 @@ namespace ChordIQ.Tests
                     Assert.All(pitches, p => Assert.Contains(p % 12, new[] { 2, 6, 9 }));
                 }
                 Assert.Contains(fingerings, f => f.GuitarChordDescriptor.Notes[0] == 0);
-                fingerings[0].Tapped(fingerings[0].GuitarChordDescriptor);
-                fingerings[0].Tapped(fingerings[0].GuitarChordDescriptor);
+                TapFingering(fingerings[0]);
+                TapFingering(fingerings[0]);
                 Assert.Equal("This item is already in the library", toasts.Last());
                 app.App.MainPage.Navigation.PopAsync().Wait();
                 app.App.MainPage.Navigation.PopAsync().Wait();
@@ -198,48 +195,43 @@ namespace ChordIQ.Tests
             {
                 var toasts = Android.Widget.Toast.Shown;
                 var libraries = OpenChordLibraries(app);
-                libraries.NewLibraryName = "Small";
-                libraries.AddLibraryCommand.Execute(null);
-                libraries.NewLibraryName = "Small";
-                libraries.AddLibraryCommand.Execute(null);
+                AddLibrary(app, "Small");
+                AddLibrary(app, "Small");
                 Assert.Single(libraries.Items, i => i.Name == "Small");
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+                TapRow(app, "Small");
                 Assert.Equal("The library is too small", toasts.Last());
-                libraries.EditCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Default"));
+                PressToolbar(app);
+                TapRow(app, "Default");
                 var items = (ChordsUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
-                items.ItemTappedCommand.Execute(items.Items.First(i => i.IsGroup));
+                TapView(Row(app, i => i.IsGroup));
                 Assert.Equal(5, items.Items.Count);
-                items.AddCommand.Execute(null);
+                AddItem(app);
                 TapRow(app.Shown, "C", Chords.Major);
                 Assert.Contains("already", toasts.Last());
-                ToolbarOk(app);
-                items.DeleteLibraryItemCommand.Execute(items.Items.First(i => !i.IsGroup && !i.IsAddCell));
-                items.DoneCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+                PressToolbar(app);
+                Find<ImageButton>(Row(app, i => !i.IsGroup && !i.IsAddCell)).Single().SendClicked();
+                PressToolbar(app);
+                TapRow(app, "Small");
                 Assert.True(((ChordsUserLibraryItemsViewModel)app.Shown.BindingContext).Items.Single().IsAddCell);
                 app.App.MainPage.Navigation.PopAsync().Wait();
-                libraries.DeleteLibraryCommand.Execute(libraries.Items.First(i => i.Name == "Small"));
+                Find<ImageButton>(Row(app, i => i.Name == "Small")).Single().SendClicked();
 
                 // Scales: a new library gets one scale (twice tapped: added once) and is too small to select.
                 TapGame(app, "scales", "custom_scale_game");
                 TapView(Find<MultiPickerEntry>(app.Shown).Single());
-                var scaleLibraries = (ScaleUserLibrariesViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
-                scaleLibraries.NewLibraryName = "Modes";
-                scaleLibraries.AddLibraryCommand.Execute(null);
-                scaleLibraries.EditCommand.Execute(null);
-                scaleLibraries.ItemTappedCommand.Execute(scaleLibraries.Items.First(i => i.Name == "Modes"));
-                var scaleItems = (BaseUserLibraryItemsViewModel)app.ShownAs<UserLibraryItemsPage>().BindingContext;
-                scaleItems.AddCommand.Execute(null);
+                AddLibrary(app, "Modes");
+                PressToolbar(app);
+                TapRow(app, "Modes");
+                AddItem(app);
                 var select = app.ShownAs<UserLibraryScaleSelectPage>();
                 Find<Entry>(select).Single().Text = "Dorian";
                 Find<ListView>(select).Single().NotifyRowTapped(2);
                 Find<ListView>(select).Single().NotifyRowTapped(2);
                 Assert.Contains("already", toasts.Last());
-                ToolbarOk(app);
-                scaleItems.DoneCommand.Execute(null);
-                scaleLibraries.EditCommand.Execute(null);
-                scaleLibraries.ItemTappedCommand.Execute(scaleLibraries.Items.First(i => i.Name == "Modes"));
+                PressToolbar(app);
+                PressToolbar(app);
+                PressToolbar(app);
+                TapRow(app, "Modes");
                 Assert.Equal("The library is too small", toasts.Last());
 
                 app.Restart();
@@ -311,16 +303,48 @@ namespace ChordIQ.Tests
             }));
         }
 
-        // Taps the row of the library list that shows the library, in either mode.
-        private static void TapLibrary(AppHarness app, string name)
+        // The row of the library (or library items) list shown that holds the item.
+        private static View Row(AppHarness app, System.Func<UserLibrariesListItemDto, bool> holds)
         {
-            var cells = Find<ListView>(app.ShownAs<UserLibrariesPage>()).Single().TemplatedItems;
-            TapView(((ViewCell)cells.First(c => ((UserLibrariesListItemDto)c.BindingContext).Name == name)).View);
+            var cells = Find<ListView>(app.Shown).Single().TemplatedItems;
+            return ((ViewCell)cells.First(c => holds((UserLibrariesListItemDto)c.BindingContext))).View;
         }
 
-        private static void ToolbarOk(AppHarness app)
+        private static void TapRow(AppHarness app, string name)
+        {
+            TapView(Row(app, i => i.Name == name && !i.IsAddCell));
+        }
+
+        // Types the name into the list's add row and presses its add button.
+        private static void AddLibrary(AppHarness app, string name)
+        {
+            var row = Row(app, i => i.IsAddCell);
+            Find<Entry>(row).Single().Text = name;
+            Find<ImageButton>(row).Single().SendClicked();
+        }
+
+        // The "+" row of a library's items.
+        private static void AddItem(AppHarness app)
+        {
+            Find<Button>(Row(app, i => i.IsAddCell)).Single().SendClicked();
+        }
+
+        // Edit, Done or OK: the page's toolbar button.
+        private static void PressToolbar(AppHarness app)
         {
             app.Shown.ToolbarItems.Last().Activate();
+        }
+
+        // A finger's down and up on the chord diagram, a second after the last.
+        private static long _time;
+
+        private static void TapFingering(GuitarChordFingeringWrapper fingering)
+        {
+            var renderer = (Android.Views.View)Xamarin.Forms.Platform.Android.Platform.GetRenderer(fingering);
+            renderer.Layout(0, 0, 200, 250);
+            _time += 1000;
+            renderer.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(_time, _time, Android.Views.MotionEventActions.Down, 100, 120, 0));
+            renderer.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(_time, _time + 50, Android.Views.MotionEventActions.Up, 100, 120, 0));
         }
 
         private static T Resolve<T>()

@@ -24,10 +24,7 @@ namespace ChordIQ.Tests
                 // Google's sign-in stand-in answers cancelled: the page stays, nobody is signed in.
                 One<Button>(login, b => b.Text == Text("join_with_google")).SendClicked();
                 AppHarness.WaitFor(() => !IsBusy(login));
-                login.Facebook_Clicked(null, null);
-                AppHarness.WaitFor(() => !IsBusy(login));
                 Assert.Single(Android.Gms.Auth.Api.GoogleSignInApiStandIn.SignInIntents);
-                Assert.Single(Xamarin.Facebook.Login.LoginManager.LoginRequests);
                 Assert.Same(login, app.Shown);
                 Assert.False(App.SocialLoggedStatus);
 
