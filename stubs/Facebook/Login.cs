@@ -85,15 +85,8 @@ namespace Xamarin.Facebook.Login
 
         public static LoginManager Instance { get; } = new LoginManager();
 
-        // The permissions of each login the app asked for, in order.
-        public static readonly List<string[]> LoginRequests = new List<string[]>();
-
         public void LogInWithReadPermissions(Activity activity, ICollection<string> permissions)
         {
-            lock (LoginRequests)
-            {
-                LoginRequests.Add(permissions.ToArray());
-            }
             _loginPending = true;
         }
 

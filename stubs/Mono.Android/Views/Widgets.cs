@@ -216,12 +216,6 @@ namespace Android.Widget
             set { SetText(value == null ? null : new Java.Lang.String(value), BufferType.Normal); }
         }
 
-        public Java.Lang.ICharSequence TextFormatted
-        {
-            get { return _formatted; }
-            set { SetText(value, BufferType.Normal); }
-        }
-
         public Typeface Typeface { get; set; }
         public float TextSize { get; set; } = 14f;
         public int CurrentTextColor { get; private set; } = Color.Black.ToArgb();
