@@ -163,6 +163,8 @@ namespace ChordIQ.Tests
                 var vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
                 var chord = vm.CurrentChord;
                 Assert.Equal(PitchClasses(chord.Formula), PitchClasses(StaffNotes(page)));
+                var staff = (Brireria.Droid.StaffView)((ViewRenderer<StaffViewWrapper, Android.Widget.FrameLayout>)Platform.GetRenderer(Find<StaffViewWrapper>(page).Single())).Control.GetChildAt(0);
+                Assert.Same(Brireria.Music.Model.Clef.Bass, staff.Score.FirstStaff.Clef);     // the clef chosen (Bass at first)
                 AppHarness.Press(Find<ChordCell>(page).Single(c => c.Text == chord.Descriptor.LongNames[0]));
                 AppHarness.WaitFor(() => vm.Score == 1);
 

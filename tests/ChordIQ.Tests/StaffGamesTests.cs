@@ -86,13 +86,18 @@ namespace ChordIQ.Tests
                 var page = Open<SymbolsGamePage>(app, "staff", "noteValuesGameButton");
                 var vm = (SymbolsGameViewModel)page.BindingContext;
                 Assert.Equal(SymbolType.Note, vm.CurrentSymbol.Type);
+                var drawn = Drawn(page).FirstStaff.Elements.OfType<Brireria.Music.Model.Note>().Single();
+                Assert.Equal(System.Math.Pow(2, vm.CurrentSymbol.Duration), drawn.Duration.Denominator);
                 Press(Find<BaseItemCell<SymbolInfo>>(page).First(c => c.Item.Equals(vm.CurrentSymbol)));
                 AppHarness.WaitFor(() => Ready(vm));
                 Assert.Equal(1, vm.Score);
 
                 Press(Find<MainMenuButton>(page).First(b => b.AutomationId == "back_to_menu"));
-                var rests = (SymbolsGameViewModel)Open<SymbolsGamePage>(app, "staff", "restsGameButton").BindingContext;
+                page = Open<SymbolsGamePage>(app, "staff", "restsGameButton");
+                var rests = (SymbolsGameViewModel)page.BindingContext;
                 Assert.Equal(SymbolType.Rest, rests.CurrentSymbol.Type);
+                var rest = Drawn(page).FirstStaff.Elements.OfType<Brireria.Music.Model.Rest>().Single();
+                Assert.Equal(System.Math.Pow(2, rests.CurrentSymbol.Duration), rest.Duration.Denominator);
             }
         }
 
@@ -127,15 +132,15 @@ namespace ChordIQ.Tests
                 svm.ChooseNotesCommand.Execute(null);
                 var notesPage = app.ShownAs<SelectNotesPage>();
                 Press(Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel));
-                Press(Cell(notesPage, Semitone.D));
-                Press(Cell(notesPage, Semitone.G));
+                Press(Cell(notesPage, Semitone.AFlat));
+                Press(Cell(notesPage, Semitone.GSharp));
                 notesPage.ToolbarItems.Single().Activate();
 
                 svm.ChooseIntervalsCommand.Execute(null);
                 var intervalsPage = app.ShownAs<SelectIntervalsPage>();
                 Press(Find<GameButton>(intervalsPage).First(b => b.Text == AppResources.ResetLabel));
-                var fifth = NoteService.ListIntervals()[6];
-                Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(fifth)).SendClicked();
+                var thirds = NoteService.ListIntervals().GetRange(2, 2);
+                thirds.ForEach(third => Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(third)).SendClicked());
                 intervalsPage.ToolbarItems.Single().Activate();
                 Assert.IsType<IntervalsSettingsPage>(app.Shown);
 
@@ -143,10 +148,11 @@ namespace ChordIQ.Tests
                 Assert.Equal(ClefType.Bass, svm.CurrentClef);
                 PressPractice(settings);
                 BecomePro(app);
+                var mark = Audio.AudioOutput.Default.Now;
                 PressPractice(settings);
                 var game = app.ShownAs<IntervalsGamePage>();
                 var vm = (IntervalsGameViewModel)game.BindingContext;
-                var chosen = new[] { fifth, NoteService.ListIntervals()[0] };
+                var chosen = thirds;
                 Assert.Equal(chosen, vm.Intervals);
                 var renderer = Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(game).Single());
                 var staff = (Brireria.Droid.StaffView)renderer.GetType().GetField("staffView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(renderer);
@@ -155,20 +161,37 @@ namespace ChordIQ.Tests
                 {
                     var service = Service(vm);
                     Assert.Contains(service.Interval, chosen);
-                    Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.D, Semitone.G });
+                    Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.AFlat, Semitone.GSharp });
                     Assert.Equal(2, vm.StaveMode);
+                    IntervalPlayedSince(mark);
+                    mark = Audio.AudioOutput.Default.Now;
                     Press(Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
                 Assert.Equal(6, vm.Score);
+                IntervalPlayedSince(mark);                                  // the last interval has sounded whole
 
                 Press(Find<MainMenuButton>(game).First(b => b.AutomationId == "back_to_menu"));
                 Audio.AudioOutput.Default.Events.Clear();
+                mark = Audio.AudioOutput.Default.Now;
                 PressPractice(Open<IntervalsSettingsPage>(app, "ear_training", "earIntervalsGameButton"));
-                var ear = (IntervalsGameViewModel)app.ShownAs<IntervalsGamePage>().BindingContext;
+                game = app.ShownAs<IntervalsGamePage>();
+                var ear = (IntervalsGameViewModel)game.BindingContext;
                 Assert.Equal(GameType.EarIntervals, ear.CurrentGameType);
                 var played = new[] { Service(ear).CurrentNote, Service(ear).CurrentNote2 }.Select(n => PitchClass(n.Semitone.Value)).ToList();
                 AppHarness.WaitFor(() => played.All(p => Audio.AudioOutput.Default.Events.Any(e => e.On && PitchClass(e.Note) == p)));
+                // Each interval sounds as wide as it is written, C-flat and B-sharp too (asked until both were).
+                var asked = new HashSet<Semitone>();
+                while (!asked.Contains(Semitone.CFlat) || !asked.Contains(Semitone.BSharp))
+                {
+                    var service = Service(ear);
+                    var notes = IntervalPlayedSince(mark);
+                    Assert.Equal(NoteService.ListIntervals().IndexOf(service.Interval) + 1, System.Math.Abs(notes[1] - notes[0]));
+                    asked.UnionWith(new[] { service.CurrentNote.Semitone, service.CurrentNote2.Semitone });
+                    mark = Audio.AudioOutput.Default.Now;
+                    Press(Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)));
+                    AppHarness.WaitFor(() => Ready(ear));
+                }
             }
         }
 
@@ -287,6 +310,29 @@ namespace ChordIQ.Tests
             pro.RestoreCommand.Execute(null);
             AppHarness.WaitFor(() => pro.IsPro);
             app.Shown.Navigation.PopAsync().Wait();
+        }
+
+        // The score that the staff renderer last handed to its staff view.
+        private static Brireria.Music.Model.Score Drawn(Page page)
+        {
+            var renderer = (ChordGame.Droid.StaffViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(page).Single());
+            return ((Brireria.Droid.StaffView)renderer.Control.GetChildAt(0)).Score;
+        }
+
+        // The last two notes played, once one came PlayInterval's 675 ms pause after mark: the two of the interval asked after mark.
+        private static int[] IntervalPlayedSince(long mark)
+        {
+            int[] notes = null;
+            AppHarness.WaitFor(() =>
+            {
+                lock (Audio.AudioOutput.Default.Events)
+                {
+                    var on = Audio.AudioOutput.Default.Events.Where(e => e.On).ToList();
+                    notes = on.Skip(on.Count - 2).Select(e => e.Note).ToArray();
+                    return on.Any(e => e.TimeMs >= mark + 675);
+                }
+            }, 20000);
+            return notes;
         }
 
         private static int PitchClass(int note)

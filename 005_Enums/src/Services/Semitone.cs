@@ -19,7 +19,8 @@ namespace Zendelix.Services
 
         public AccidentalType? Accidental { get; set; }
 
-        public int Value => NoteService.Mod(Note + NoteService.AccidentalToOffset(Accidental), 12);
+        // Semitones from the C of the natural note's octave: C-flat is -1, B-sharp 12.
+        public int Value => Note + NoteService.AccidentalToOffset(Accidental);
 
         public string Name => NoteService.NoteName(this, NoteService.Notation, false);
 
@@ -70,7 +71,7 @@ namespace Zendelix.Services
 
         public int ToInt()
         {
-            return Value;
+            return NoteService.Mod(Value, 12);
         }
 
         public AccidentalPosition ToAccidentalPosition()

@@ -55,19 +55,19 @@ namespace Brireria.Music.Model
         }
     }
 
-    // The note value as the denominator of a whole note: 1 whole, 4 quarter.
+    // The note value, given as the power of two of its denominator (-1 breve, 0 whole, 2 quarter): Denominator 0.5, 1, 4.
     public class RhythmicDuration
     {
-        public RhythmicDuration(int denominator)
+        public RhythmicDuration(int denominatorAsPowerOfTwo)
         {
-            Denominator = denominator;
+            Denominator = System.Math.Pow(2, denominatorAsPowerOfTwo);
         }
 
-        public static RhythmicDuration Whole => new RhythmicDuration(1);
+        public static RhythmicDuration Whole => new RhythmicDuration(0);
 
-        public static RhythmicDuration Quarter => new RhythmicDuration(4);
+        public static RhythmicDuration Quarter => new RhythmicDuration(2);
 
-        public int Denominator { get; }
+        public double Denominator { get; }
     }
 
     public enum VerticalDirection

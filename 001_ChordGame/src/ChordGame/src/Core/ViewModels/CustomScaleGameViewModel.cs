@@ -205,7 +205,7 @@ namespace ChordGame
     private void NewScale()
     {
       var settings = App.Locator.CustomScaleSettingsViewModel;
-      StaveMode = (int)(settings.CurrentClef == ClefType.Bass ? 1 : 2);
+      StaveMode = (int)(settings.CurrentClef == ClefType.Bass ? 2 : 1);
       _correctIndex = gameService.NewScaleFromLibrary(App.ScaleUserLibraries.SelectedLibrary.Scales);
       var scale = gameService.CurrentScale;
       CurrentPianoScale = scale;
