@@ -133,6 +133,16 @@ namespace ChordIQ.Tests
             renderer.DispatchTouchEvent(MotionEvent.Obtain(time, time + 50, MotionEventActions.Up, 100, 50, 0));
         }
 
+        // On the Pro page: the store now holds a yearly subscription, Restore finds it; then back.
+        public void BecomePro()
+        {
+            var pro = (ChordGame.ViewModels.ProAccountViewModel)ShownAs<ChordGame.Pages.ProAccountPage>().BindingContext;
+            Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.1yr2", Plugin.InAppBilling.Abstractions.ItemType.Subscription);
+            Find<Button>(Shown).Single(b => b.Text == AppResources.restore_purchases).SendClicked();
+            WaitFor(() => pro.IsPro);
+            Shown.Navigation.PopAsync().Wait();
+        }
+
         // A tap on a view that holds a tap gesture recognizer.
         public static void TapView(View view)
         {
@@ -160,10 +170,12 @@ namespace ChordIQ.Tests
             Activity.PerformDestroy();
         }
 
+        // The store's purchases belong to the test's device: they go with it.
         public void Dispose()
         {
             Stop();
             Server.Stop();
+            Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
         }
 
         // What a new process would start without: the app's static state, the IoC container, subscriptions, popups.

@@ -191,13 +191,7 @@ namespace ChordIQ.Tests
                 Tap(app, "chords", "InversionsPracticeGame");
                 var settings = app.ShownAs<ChordGame.Pages.InversionsSettingsPage>();
                 Practice(settings);
-                var pro = app.ShownAs<ChordGame.Pages.ProAccountPage>();
-
-                Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.lifetime");
-                var proVm = (ChordGame.ViewModels.ProAccountViewModel)pro.BindingContext;
-                proVm.RestoreCommand.Execute(null);
-                AppHarness.WaitFor(() => proVm.IsPro);
-                pro.Navigation.PopAsync().Wait();
+                app.BecomePro();
                 Practice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
 
                 var page = app.ShownAs<ChordGame.Pages.InversionsGamePage>();

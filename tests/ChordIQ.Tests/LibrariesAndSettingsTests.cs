@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using ChordGame;
 using ChordGame.Controls;
+using ChordGame.Droid.ViewRenderers;
 using ChordGame.Models;
 using ChordGame.Pages;
 using ChordGame.ViewModels;
@@ -175,6 +176,17 @@ namespace ChordIQ.Tests
                 TapFingering(fingerings[0]);
                 TapFingering(fingerings[0]);
                 Assert.Equal("This item is already in the library", toasts.Last());
+
+                // The project's renderer draws the diagram.
+                var renderer = (GuitarChordFingeringWrapperRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(fingerings[0]);
+                var diagram = (Zendelix.Renderers.GuitarChordFingeringRenderer)renderer.Control.GetChildAt(0);
+                Assert.EndsWith("_" + string.Join("-", fingerings[0].GuitarChordDescriptor.Fingers), diagram.Element.GetChordKey());
+                var bitmap = Android.Graphics.Bitmap.CreateBitmap(200, 250, Android.Graphics.Bitmap.Config.Argb8888);
+                diagram.Draw(new Android.Graphics.Canvas(bitmap));
+                var png = new MemoryStream();
+                bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, png);
+                png.Position = 0;
+                Assert.Contains(SkiaSharp.SKBitmap.Decode(png).Pixels, p => p.Alpha > 0);
                 app.App.MainPage.Navigation.PopAsync().Wait();
                 app.App.MainPage.Navigation.PopAsync().Wait();
                 Assert.Single(library.Items);

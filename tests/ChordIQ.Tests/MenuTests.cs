@@ -63,7 +63,6 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
                 Tap(OpenMenu(app), AppResources.pro_account);
                 var pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
                 AppHarness.WaitFor(() => pro.Products.Count == 2);
@@ -87,7 +86,6 @@ namespace ChordIQ.Tests
                 app.Shown.Navigation.PopAsync().Wait();
                 PressPractice(practice);
                 Assert.IsType<IntervalsGamePage>(app.Shown);
-                Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
             }
         }
 

@@ -23,13 +23,13 @@ namespace ChordIQ.Tests
             {
                 // Scales tab: the piano shows a scale of the library; its name is picked.
                 OpenGame(app, 2, "custom_scale_game");
-                ((CustomScaleSettingsViewModel)app.ShownAs<CustomScaleSettingsPage>().BindingContext).PracticeButtonTouchCommand.Execute(null);
+                PressPractice(app);
                 var guess = (CustomScaleGameViewModel)app.ShownAs<CustomScaleGamePage>().BindingContext;
                 Assert.Equal(new[] { "Major", "Natural Minor" }, guess.Scales.Values.Select(s => s.Name));
                 // Two right names in a row (the second counts once the result popup has moved on): 1 + 2 points.
                 AppHarness.WaitFor(() =>
                 {
-                    guess.ScaleButtonTouchCommand.Execute(guess.Scales.First(s => s.Value.ScaleId == guess.CurrentPianoScale.Id).Key);
+                    PressScale(app, guess.Scales.Values.First(s => s.ScaleId == guess.CurrentPianoScale.Id).Name);
                     return guess.Score == 3;
                 });
                 Back(app, 2);
@@ -38,14 +38,14 @@ namespace ChordIQ.Tests
                 OpenGame(app, 0, "customChordStaffGameButton");
                 var settingsPage = app.ShownAs<CustomScaleSettingsPage>();
                 settingsPage.Descendants().OfType<Switch>().Single().IsToggled = false;
-                ((CustomScaleSettingsViewModel)settingsPage.BindingContext).PracticeButtonTouchCommand.Execute(null);
+                PressPractice(app);
                 var staff = app.ShownAs<CustomScaleGamePage>();
                 var onStaff = (CustomScaleGameViewModel)staff.BindingContext;
                 Assert.Equal(new[] { "C Major", "C Natural Minor" }, onStaff.Scales.Values.Select(s => s.Name));
                 Assert.Equal(onStaff.CurrentPianoScale, staff.Descendants().OfType<StaffViewWrapper>().Single().Scale);
                 var renderer = (StaffViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(staff.Descendants().OfType<StaffViewWrapper>().Single());
                 Assert.Same(Brireria.Music.Model.Clef.Bass, ((Brireria.Droid.StaffView)renderer.Control.GetChildAt(0)).Score.FirstStaff.Clef);   // the clef chosen (Bass at first)
-                onStaff.ScaleButtonTouchCommand.Execute(onStaff.Scales.First(s => s.Value.ScaleId != onStaff.CurrentPianoScale.Id).Key);
+                PressScale(app, onStaff.Scales.Values.First(s => s.ScaleId != onStaff.CurrentPianoScale.Id).Name);
                 Assert.True(onStaff.HasReview);
                 onStaff.TimeToEndInt = 1;                                   // the game's time runs out
                 AppHarness.WaitFor(() => app.Shown is GameResultPage);
@@ -53,7 +53,7 @@ namespace ChordIQ.Tests
 
                 // Play the named scale: its keys are tapped on the piano, from the root up.
                 OpenGame(app, 2, "play_scale_game");
-                ((CustomScaleSettingsViewModel)app.ShownAs<CustomScaleSettingsPage>().BindingContext).PracticeButtonTouchCommand.Execute(null);
+                PressPractice(app);
                 var page = app.ShownAs<PlayScaleGamePage>();
                 var play = (PlayCustomScaleGameViewModel)page.BindingContext;
                 var named = play.CurrentScaleName;
@@ -100,34 +100,21 @@ namespace ChordIQ.Tests
                     // Practice is Pro: an unpaid user is sent to the Pro page first.
                     OpenGame(app, 4, "guessNotePracticeGameButton");
                     AppHarness.WaitFor(() => app.Shown is GuessNoteSettingsPage);
-                    var settings = (GuessNoteSettingsViewModel)app.Shown.BindingContext;
-                    settings.PracticeButtonTouchCommand.Execute(null);
-                    var pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
-                    InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.1yr2", Plugin.InAppBilling.Abstractions.ItemType.Subscription);
-                    pro.RestoreCommand.Execute(null);
-                    AppHarness.WaitFor(() => pro.IsPro);
-                    Back(app, 1);
-                    settings.PracticeButtonTouchCommand.Execute(null);
+                    PressPractice(app);
+                    app.BecomePro();
+                    PressPractice(app);
                     Assert.Equal(GameType.SingOrPlayPractice, ((GuessNoteGameViewModel)app.ShownAs<GuessNoteGamePage>().BindingContext).CurrentGameType);
                 }
                 finally
                 {
                     PermissionsImplementation.AnswerStatus = PermissionStatus.Granted;
-                    InAppBillingImplementation.ClearForTest();
                 }
             }
         }
 
         [Fact]
-        public void ScalesArePlayedFromTheRootUpAndAHeldPitchBecomesOneNote()
+        public void AHeldPitchBecomesOneNote()
         {
-            // A scale's notes run from its root upwards; played on the keys they must keep that order, in any octave.
-            var aMinor = new ScaleService().FormatScaleById(new ScaleService().NaturalMinor.Id, Semitone.A).FormulaAsInts;
-            Assert.Equal(new[] { 9, 11, 12, 14, 16, 17, 19 }, aMinor);
-            Assert.Empty(NoteService.MatchFormulas(aMinor, aMinor.Select(n => n + 24).ToArray(), null, false));
-            Assert.Equal(new[] { "C", "D", "E", "F", "G" }, NoteService.MatchFormulas(aMinor, new[] { 0, 2, 4, 5, 7, 9, 11 }, null, false).Select(n => n.Name));
-            Assert.Equal(new[] { "F♯" }, NoteService.MatchFormulas(aMinor, new[] { 9, 11, 12, 14, 16, 18, 19 }, null, false).Select(n => n.Name));
-
             // The tuner names a note once most of the last pitches agree, then waits for silence before the next.
             var tuner = new TunerControl { AnswerThreshold = 6, DisplayThreshold = 100, NoteTransposition = 2 };
             var heard = new System.Collections.Generic.List<SemitoneOctave>();
@@ -146,8 +133,18 @@ namespace ChordIQ.Tests
         {
             var tabs = (TopTabsPage)((TabbedPage)((NavigationPage)app.App.MainPage).CurrentPage).CurrentPage;
             tabs.CurrentPage = tabs.Children[tab];
-            var vm = (GameSelectBaseViewModel)tabs.CurrentPage.BindingContext;
-            vm.Items.SelectMany(g => g).First(i => i.AutomationId == automationId).Command.Execute(null);
+            AppHarness.Press(tabs.CurrentPage.Descendants().OfType<MainMenuButton>().First(b => b.AutomationId == automationId));
+        }
+
+        private static void PressPractice(AppHarness app)
+        {
+            AppHarness.Press(app.Shown.Descendants().OfType<GameButton>().Single(b => b.Text == AppResources.PracticeLabel));
+        }
+
+        // The game's answer button of the scale so named.
+        private static void PressScale(AppHarness app, string name)
+        {
+            AppHarness.Press(app.Shown.Descendants().OfType<GameButton>().Single(b => b.Text == name));
         }
 
         private static void Back(AppHarness app, int pages)

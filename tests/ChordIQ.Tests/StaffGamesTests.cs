@@ -14,13 +14,8 @@ using static ChordIQ.Tests.AppHarness;
 namespace ChordIQ.Tests
 {
     // J2-J6: the staff games, reached through the game tabs; then the rules they rest on.
-    public class StaffGamesTests : System.IDisposable
+    public class StaffGamesTests
     {
-        public void Dispose()
-        {
-            Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
-        }
-
         [Fact]
         public void GuessNoteOnTheStaffScoresKeyboardAnswersPausesKeepsMistakesAndTheEarGamePlaysTheNote()
         {
@@ -129,25 +124,25 @@ namespace ChordIQ.Tests
                 Assert.IsType<ProAccountPage>(app.Shown);
                 app.Shown.Navigation.PopAsync().Wait();
 
-                svm.ChooseNotesCommand.Execute(null);
+                TapView(Find<MultiPickerEntry>(settings).First());
                 var notesPage = app.ShownAs<SelectNotesPage>();
                 Press(Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel));
                 Press(Cell(notesPage, Semitone.AFlat));
                 Press(Cell(notesPage, Semitone.GSharp));
                 notesPage.ToolbarItems.Single().Activate();
 
-                svm.ChooseIntervalsCommand.Execute(null);
+                TapView(Find<MultiPickerEntry>(settings).Last());
                 var intervalsPage = app.ShownAs<SelectIntervalsPage>();
                 Press(Find<GameButton>(intervalsPage).First(b => b.Text == AppResources.ResetLabel));
                 var thirds = NoteService.ListIntervals().GetRange(2, 2);
-                thirds.ForEach(third => Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(third)).SendClicked());
+                thirds.ForEach(third => Press(Find<BaseItemCell<AccidentalPosition>>(intervalsPage).First(c => c.Item.Equals(third))));
                 intervalsPage.ToolbarItems.Single().Activate();
                 Assert.IsType<IntervalsSettingsPage>(app.Shown);
 
                 Find<Picker>(settings).First().SelectedIndex = 1;
                 Assert.Equal(ClefType.Bass, svm.CurrentClef);
                 PressPractice(settings);
-                BecomePro(app);
+                app.BecomePro();
                 var mark = Audio.AudioOutput.Default.Now;
                 PressPractice(settings);
                 var game = app.ShownAs<IntervalsGamePage>();
@@ -255,7 +250,7 @@ namespace ChordIQ.Tests
                 App.NoteSelectorMode = NoteSelectorMode.NoteGrid;
                 var settings = Open<GuessNoteSettingsPage>(app, "staff", "guessNotePracticeGameButton");
                 var svm = (GuessNoteSettingsViewModel)settings.BindingContext;
-                svm.ChooseNotesCommand.Execute(null);
+                TapView(Find<MultiPickerEntry>(settings).Single());
                 var notesPage = app.ShownAs<SelectNotesPage>();
                 Press(Find<GameButton>(notesPage).First(b => b.Text == AppResources.ResetLabel));
                 Press(Cell(notesPage, Semitone.C));
@@ -270,7 +265,7 @@ namespace ChordIQ.Tests
                 Assert.Equal(3, svm.CurrentStartOctave);
                 Assert.Equal(4, svm.CurrentEndOctave);
                 PressPractice(settings);
-                BecomePro(app);
+                app.BecomePro();
                 PressPractice(settings);
                 var game = app.ShownAs<GuessNoteGamePage>();
                 var vm = (GuessNoteGameViewModel)game.BindingContext;
@@ -303,15 +298,6 @@ namespace ChordIQ.Tests
         }
 
         // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.
-        private static void BecomePro(AppHarness app)
-        {
-            var pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
-            Plugin.InAppBilling.InAppBillingImplementation.RecordPurchaseForTest("com.zendelix.chordiq.1yr2", Plugin.InAppBilling.Abstractions.ItemType.Subscription);
-            pro.RestoreCommand.Execute(null);
-            AppHarness.WaitFor(() => pro.IsPro);
-            app.Shown.Navigation.PopAsync().Wait();
-        }
-
         // The score that the staff renderer last handed to its staff view.
         private static Brireria.Music.Model.Score Drawn(Page page)
         {

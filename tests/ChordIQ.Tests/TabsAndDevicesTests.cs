@@ -84,48 +84,6 @@ namespace ChordIQ.Tests
         }
 
         [Fact]
-        public void GuitarChordDiagramIsDrawnByTheProjectsRenderer()
-        {
-            using (var app = AppHarness.Start(beforeStart: () => System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Android.App.Application.DataDirectory, "files", "Documents"))))
-            {
-                // Guitar chosen in the settings, then a guitar chord library with D major in it.
-                var bottomTabs = (BottomTabsPage)((NavigationPage)app.App.MainPage).CurrentPage;
-                bottomTabs.CurrentPage = bottomTabs.Children.OfType<DrawerPage>().First();
-                var menu = Find<ListView>(bottomTabs.CurrentPage).First();
-                menu.NotifyRowTapped(menu.TemplatedItems.ToList().FindIndex(c => ((ChordGame.MenuItem)c.BindingContext).Text == AppResources.SettingsLabel));
-                Find<Picker>(app.Shown).First(p => p.Title == "Instrument").SelectedIndex = 1;
-                ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
-                bottomTabs.CurrentPage = bottomTabs.Children[0];
-                var tabs = Find<TopTabsPage>(bottomTabs).First();
-                tabs.CurrentPage = tabs.Children[1];
-                Press(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == "custom_chord_game"));
-                TapView(Find<MultiPickerEntry>(app.Shown).Single());
-                var libraries = (ChordsUserLibrariesViewModel)app.Shown.BindingContext;
-                libraries.NewLibraryName = "Diagram";
-                libraries.AddLibraryCommand.Execute(null);
-                libraries.EditCommand.Execute(null);
-                libraries.ItemTappedCommand.Execute(libraries.Items.First(i => i.Name == "Diagram"));
-                ((GuitarChordsPageViewModel)app.ShownAs<GuitarChordsPage>().BindingContext).AddCommand.Execute(null);
-                var select = app.ShownAs<UserLibraryChordsSelectPage>();
-                Find<Entry>(select).Single().Text = "D";
-                var list = Find<ListView>(select).Single();
-                list.NotifyRowTapped(list.TemplatedItems.ToList().FindIndex(c => ((WrappedSelection<ChordDtoEx>)c.BindingContext).Item.RootSemitone != null));
-
-                var wrapper = Find<ChordGame.Controls.GuitarChordFingeringWrapper>(app.ShownAs<GuitarChordsPage>()).First();
-                var renderer = Assert.IsType<ChordGame.Droid.ViewRenderers.GuitarChordFingeringWrapperRenderer>(Platform.GetRenderer(wrapper));
-                var diagram = Assert.IsType<Zendelix.Renderers.GuitarChordFingeringRenderer>(renderer.Control.GetChildAt(0));
-                Assert.EndsWith("_" + string.Join("-", wrapper.GuitarChordDescriptor.Fingers), diagram.Element.GetChordKey());
-                renderer.Layout(0, 0, 300, 400);
-                var bitmap = Android.Graphics.Bitmap.CreateBitmap(300, 400, Android.Graphics.Bitmap.Config.Argb8888);
-                diagram.Draw(new Android.Graphics.Canvas(bitmap));
-                var png = new System.IO.MemoryStream();
-                bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, png);
-                png.Position = 0;
-                AssertDrawn(ImageSource.FromStream(() => png));
-            }
-        }
-
-        [Fact]
         public void KeysOfTheUsbMidiKeyboardPlayTheShownPianoAndAnswerThePlayGames()
         {
             try
