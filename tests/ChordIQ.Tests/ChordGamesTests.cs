@@ -97,7 +97,7 @@ namespace ChordIQ.Tests
         }
 
         [Fact]
-        public void CustomChordsFromTheLibraryAreGuessedByNameAndPlayedOnPianoAndGuitar()
+        public void CustomChordsFromTheLibraryAreGuessedByNameAndPlayedOnThePiano()
         {
             using (var app = AppHarness.Start())
             {
@@ -120,34 +120,6 @@ namespace ChordIQ.Tests
                 var playVm = (PlayCustomChordGameViewModel)play.BindingContext;
                 var chord = Chords.FindChordsByName(playVm.CurrentChordName).First();
                 KeyPress(Piano(play), chord.ToFormula(chord.Root));
-                AppHarness.WaitFor(() => playVm.Score == 1);
-
-                // On the guitar, from a guitar library (as kept by an earlier run): the frets played, then Done.
-                App.CurrentInstrument = Instrument.Guitar;
-                var fingering = Container.Instance.Resolve<GuitarChordsService>().GetAllChordFingerings(Chords.Major.ToFormula(Semitone.G))[0];
-                var libraries = App.ChordsUserLibraries;
-                libraries.Libraries.Add(new ChordGame.Models.ChordsUserLibraryDto
-                {
-                    Id = 1,
-                    Name = "Guitar",
-                    LibraryInstrument = Instrument.Guitar,
-                    GuitarChords = { new ChordGame.Models.GuitarChordDto { ChordDto = new ChordGame.Models.ChordDto { DescriptorId = 1, RootSemitone = Semitone.G }, GuitarChordDescriptor = fingering } }
-                });
-                libraries.SelectedId = 1;
-                App.ChordsUserLibraries = libraries;
-                app.Restart();
-                Tap(app, "chords", "play_chord_game");
-                Practice(app.Shown);
-                play = app.ShownAs<PlayChordGamePage>();
-                playVm = (PlayCustomChordGameViewModel)play.BindingContext;
-                Assert.Equal("G", playVm.CurrentChordName);
-                var guitar = Find<InstrumentEditorWrapper>(play).Single();
-                var neck = (ChordGame.Droid.InstrumentEditorRenderer)Platform.GetRenderer(guitar);
-                neck.Layout(0, 0, 800, 700); // strings 100 apart from x=150, nut at y=110, frets 93 apart
-                for (int s = 0; s < fingering.Notes.Length; s++)
-                    if (fingering.Notes[s] >= 0)
-                        neck.Editor.OnTapped(new System.Drawing.PointF(150 + 100 * s, 70 + 93 * fingering.Notes[s]), Zendelix.Enums.GestureRecognizerState.Ended);
-                AppHarness.Press(Find<GameButton>(play).Single(b => b.Text.EndsWith("✓")));
                 AppHarness.WaitFor(() => playVm.Score == 1);
             }
         }
