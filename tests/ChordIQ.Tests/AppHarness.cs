@@ -143,6 +143,13 @@ namespace ChordIQ.Tests
             Shown.Navigation.PopAsync().Wait();
         }
 
+        // The score that the page's staff renderer last handed to its staff view.
+        public static Brireria.Music.Model.Score Drawn(Page page)
+        {
+            var renderer = (StaffViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(page).Single());
+            return ((Brireria.Droid.StaffView)renderer.Control.GetChildAt(0)).Score;
+        }
+
         // A tap on a view that holds a tap gesture recognizer.
         public static void TapView(View view)
         {

@@ -135,8 +135,7 @@ namespace ChordIQ.Tests
                 var vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
                 var chord = vm.CurrentChord;
                 Assert.Equal(PitchClasses(chord.Formula), PitchClasses(StaffNotes(page)));
-                var staff = (Brireria.Droid.StaffView)((ViewRenderer<StaffViewWrapper, Android.Widget.FrameLayout>)Platform.GetRenderer(Find<StaffViewWrapper>(page).Single())).Control.GetChildAt(0);
-                Assert.Same(Brireria.Music.Model.Clef.Bass, staff.Score.FirstStaff.Clef);     // the clef chosen (Bass at first)
+                Assert.Same(Brireria.Music.Model.Clef.Bass, Drawn(page).FirstStaff.Clef);     // the clef chosen (Bass at first)
                 AppHarness.Press(Find<ChordCell>(page).Single(c => c.Text == chord.Descriptor.LongNames[0]));
                 AppHarness.WaitFor(() => vm.Score == 1);
 
@@ -302,10 +301,7 @@ namespace ChordIQ.Tests
         // The MIDI pitches of the notes that the staff renderer was given.
         private static int[] StaffNotes(Page page)
         {
-            var wrapper = Find<StaffViewWrapper>(page).Single();
-            var renderer = (ViewRenderer<StaffViewWrapper, Android.Widget.FrameLayout>)Platform.GetRenderer(wrapper);
-            var staff = (Brireria.Droid.StaffView)renderer.Control.GetChildAt(0);
-            return staff.Score.Staves.SelectMany(s => s.Elements).OfType<Brireria.Music.Model.Note>().Select(n => n.MidiPitch).ToArray();
+            return Drawn(page).Staves.SelectMany(s => s.Elements).OfType<Brireria.Music.Model.Note>().Select(n => n.MidiPitch).ToArray();
         }
 
     }

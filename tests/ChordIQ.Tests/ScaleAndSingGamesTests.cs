@@ -43,8 +43,7 @@ namespace ChordIQ.Tests
                 var onStaff = (CustomScaleGameViewModel)staff.BindingContext;
                 Assert.Equal(new[] { "C Major", "C Natural Minor" }, onStaff.Scales.Values.Select(s => s.Name));
                 Assert.Equal(onStaff.CurrentPianoScale, staff.Descendants().OfType<StaffViewWrapper>().Single().Scale);
-                var renderer = (StaffViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(staff.Descendants().OfType<StaffViewWrapper>().Single());
-                Assert.Same(Brireria.Music.Model.Clef.Bass, ((Brireria.Droid.StaffView)renderer.Control.GetChildAt(0)).Score.FirstStaff.Clef);   // the clef chosen (Bass at first)
+                Assert.Same(Brireria.Music.Model.Clef.Bass, AppHarness.Drawn(staff).FirstStaff.Clef);   // the clef chosen (Bass at first)
                 PressScale(app, onStaff.Scales.Values.First(s => s.ScaleId != onStaff.CurrentPianoScale.Id).Name);
                 Assert.True(onStaff.HasReview);
                 onStaff.TimeToEndInt = 1;                                   // the game's time runs out

@@ -149,9 +149,7 @@ namespace ChordIQ.Tests
                 var vm = (IntervalsGameViewModel)game.BindingContext;
                 var chosen = thirds;
                 Assert.Equal(chosen, vm.Intervals);
-                var renderer = Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(game).Single());
-                var staff = (Brireria.Droid.StaffView)renderer.GetType().GetField("staffView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(renderer);
-                Assert.NotNull(staff.Score);
+                Assert.NotNull(Drawn(game));
                 for (var i = 0; i < 3; i++)
                 {
                     var service = Service(vm);
@@ -298,13 +296,6 @@ namespace ChordIQ.Tests
         }
 
         // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.
-        // The score that the staff renderer last handed to its staff view.
-        private static Brireria.Music.Model.Score Drawn(Page page)
-        {
-            var renderer = (ChordGame.Droid.StaffViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(Find<StaffViewWrapper>(page).Single());
-            return ((Brireria.Droid.StaffView)renderer.Control.GetChildAt(0)).Score;
-        }
-
         // The last two notes played, once one came PlayInterval's 675 ms pause after mark: the two of the interval asked after mark.
         private static int[] IntervalPlayedSince(long mark)
         {
