@@ -133,6 +133,29 @@ namespace ChordIQ.Tests
             renderer.DispatchTouchEvent(MotionEvent.Obtain(time, time + 50, MotionEventActions.Up, 100, 50, 0));
         }
 
+        // Back to the tabs, on the Games tab's tab of that name: presses the game's button there. The staff tab has two
+        // "practiceGameButton"s: intervals first, chords last.
+        public void PressGame(string tab, string button, bool last = false)
+        {
+            var root = (NavigationPage)App.MainPage;
+            root.PopToRootAsync().Wait();
+            var bottom = (TabbedPage)root.CurrentPage;
+            bottom.CurrentPage = bottom.Children[0];
+            var games = (TabbedPage)bottom.CurrentPage;
+            var page = games.Children.First(p => p.AutomationId == "tab_" + tab);
+            games.CurrentPage = page;
+            // Back from the Pro page, the tab may still be rebuilding its buttons.
+            WaitFor(() => Find<MainMenuButton>(page).Any(b => b.AutomationId == button));
+            var buttons = Find<MainMenuButton>(page).Where(b => b.AutomationId == button);
+            Press(last ? buttons.Last() : buttons.First());
+        }
+
+        // The practice button of a game's settings page.
+        public static void PressPractice(Page settings)
+        {
+            Press(Find<GameButton>(settings).Last(b => b.Text == AppResources.PracticeLabel));
+        }
+
         // On the Pro page: the store now holds a yearly subscription, Restore finds it; then back.
         public void BecomePro()
         {

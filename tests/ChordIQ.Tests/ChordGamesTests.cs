@@ -19,7 +19,7 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 var mark = Audio.AudioOutput.Default.Events.Count;
-                Tap(app, "chords", "majorOrMinorGameButton");
+                app.PressGame("chords", "majorOrMinorGameButton");
                 var page = app.ShownAs<MajorOrMinorGamePage>();
                 var vm = (MinorOrMajorGameViewModel)page.BindingContext;
                 var chord = vm.CurrentPianoChord;
@@ -31,7 +31,7 @@ namespace ChordIQ.Tests
                 Assert.Equal(1, vm.Score);
 
                 app.Restart();
-                Tap(app, "staff", "majorOrMinorGameButton");
+                app.PressGame("staff", "majorOrMinorGameButton");
                 page = app.ShownAs<MajorOrMinorGamePage>();
                 vm = (MinorOrMajorGameViewModel)page.BindingContext;
                 Assert.Equal(GameType.MajorOrMinorStaff, vm.CurrentGameType);
@@ -44,7 +44,7 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Tap(app, "chords", "twoChordsGameButton");
+                app.PressGame("chords", "twoChordsGameButton");
                 var page = app.ShownAs<TwoChordsGamePage>();
                 var vm = (TwoChordsGameViewModel)page.BindingContext;
                 var chord = vm.CurrentPianoChord;
@@ -76,7 +76,7 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 var mark = Audio.AudioOutput.Default.Events.Count;
-                Tap(app, "chords", "majorChordsGameButton");
+                app.PressGame("chords", "majorChordsGameButton");
                 var page = app.ShownAs<SelectChordGamePage>();
                 var vm = (SelectChordGameViewModel)page.BindingContext;
                 var name = vm.CurrentChordName;
@@ -101,10 +101,10 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Tap(app, "chords", "custom_chord_game");
+                app.PressGame("chords", "custom_chord_game");
                 var settings = app.ShownAs<ChordGame.Pages.CustomChordSettingsPage>();
                 Find<Switch>(settings).Single().IsToggled = false;
-                Practice(settings);
+                PressPractice(settings);
                 var page = app.ShownAs<CustomChordGamePage>();
                 var vm = (CustomChordGameViewModel)page.BindingContext;
                 var shown = vm.CurrentPianoChord;
@@ -114,8 +114,8 @@ namespace ChordIQ.Tests
                 AppHarness.WaitFor(() => vm.Score == 1);
 
                 app.Restart();
-                Tap(app, "chords", "play_chord_game");
-                Practice(app.Shown);
+                app.PressGame("chords", "play_chord_game");
+                PressPractice(app.Shown);
                 var play = app.ShownAs<PlayChordGamePage>();
                 var playVm = (PlayCustomChordGameViewModel)play.BindingContext;
                 var chord = Chords.FindChordsByName(playVm.CurrentChordName).First();
@@ -129,8 +129,8 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Tap(app, "staff", "practiceGameButton");
-                Practice(app.ShownAs<CustomChordsStaffAndEarPageSettings>());
+                app.PressGame("staff", "practiceGameButton", last: true);
+                PressPractice(app.ShownAs<CustomChordsStaffAndEarPageSettings>());
                 var page = app.ShownAs<ChordGame.Pages.CustomChordsStaffAndEarGamePage>();
                 var vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
                 var chord = vm.CurrentChord;
@@ -141,8 +141,8 @@ namespace ChordIQ.Tests
 
                 app.Restart();
                 var mark = Audio.AudioOutput.Default.Events.Count;
-                Tap(app, "ear_training", "earChordsGameButton");
-                Practice(app.Shown);
+                app.PressGame("ear_training", "earChordsGameButton");
+                PressPractice(app.Shown);
                 page = app.ShownAs<ChordGame.Pages.CustomChordsStaffAndEarGamePage>();
                 vm = (CustomChordsStaffAndEarGameViewModel)page.BindingContext;
                 chord = vm.CurrentChord;
@@ -159,11 +159,11 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Tap(app, "chords", "InversionsPracticeGame");
+                app.PressGame("chords", "InversionsPracticeGame");
                 var settings = app.ShownAs<ChordGame.Pages.InversionsSettingsPage>();
-                Practice(settings);
+                PressPractice(settings);
                 app.BecomePro();
-                Practice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
+                PressPractice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
 
                 var page = app.ShownAs<ChordGame.Pages.InversionsGamePage>();
                 var vm = (ChordGame.ViewModels.InversionsGameViewModel)page.BindingContext;
@@ -230,8 +230,8 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start())
             {
-                Tap(app, "chords", "play_chord_game");
-                Practice(app.Shown);
+                app.PressGame("chords", "play_chord_game");
+                PressPractice(app.Shown);
                 var play = app.ShownAs<PlayChordGamePage>();
                 var vm = (PlayCustomChordGameViewModel)play.BindingContext;
                 var name = vm.CurrentChordName;
@@ -247,21 +247,6 @@ namespace ChordIQ.Tests
                 Assert.Equal(ChordService.GetShortName(chord, Semitone.ParseNote(root + 1, AccidentalType.Sharp)), vm.PlayedChordName);
                 Assert.StartsWith(AppResources.incorrect_notes, vm.IncorrectNotes);
             }
-        }
-
-        private static void Tap(AppHarness app, string tab, string button)
-        {
-            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
-            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
-            tabs.CurrentPage = page;
-            // Two groups of the staff tab share "practiceGameButton": the chords one comes last.
-            AppHarness.Press(Find<MainMenuButton>(page).Last(b => b.AutomationId == button));
-        }
-
-        // The settings page's practice button, touched and let go.
-        private static void Practice(Page settings)
-        {
-            AppHarness.Press(Find<GameButton>(settings).Single(b => b.Text == AppResources.PracticeLabel));
         }
 
         // A touch on one of the game's answer buttons, as the button's renderer reports it.

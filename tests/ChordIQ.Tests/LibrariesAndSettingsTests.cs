@@ -229,7 +229,7 @@ namespace ChordIQ.Tests
                 Find<ImageButton>(Row(app, i => i.Name == "Small")).Single().SendClicked();
 
                 // Scales: a new library gets one scale (twice tapped: added once) and is too small to select.
-                TapGame(app, "scales", "custom_scale_game");
+                app.PressGame("scales", "custom_scale_game");
                 TapView(Find<MultiPickerEntry>(app.Shown).Single());
                 AddLibrary(app, "Modes");
                 PressToolbar(app);
@@ -264,26 +264,15 @@ namespace ChordIQ.Tests
 
         private static ChordsUserLibrariesViewModel OpenChordLibraries(AppHarness app)
         {
-            TapGame(app, "chords", "custom_chord_game");
+            app.PressGame("chords", "custom_chord_game");
             TapView(Find<MultiPickerEntry>(app.Shown).Single());
             return (ChordsUserLibrariesViewModel)app.ShownAs<UserLibrariesPage>().BindingContext;
         }
 
         private static TwoChordsGameViewModel OpenTwoChords(AppHarness app)
         {
-            TapGame(app, "chords", "twoChordsGameButton");
+            app.PressGame("chords", "twoChordsGameButton");
             return (TwoChordsGameViewModel)app.Shown.BindingContext;
-        }
-
-        private static void TapGame(AppHarness app, string tab, string button)
-        {
-            ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
-            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
-            var bottom = Find<BottomTabsPage>(app.App.MainPage).First();
-            bottom.CurrentPage = bottom.Children[0];
-            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
-            tabs.CurrentPage = page;
-            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
         }
 
         private static void OpenMenu(AppHarness app, string text)

@@ -75,7 +75,8 @@ namespace ChordIQ.Tests
                 Assert.False(pro.IsPro);
                 app.Shown.Navigation.PopAsync().Wait();
 
-                var practice = OpenIntervalsSettings(app);
+                app.PressGame("staff", "practiceGameButton");
+                var practice = app.ShownAs<IntervalsSettingsPage>();
                 PressPractice(practice);
                 pro = (ProAccountViewModel)app.ShownAs<ProAccountPage>().BindingContext;
 
@@ -167,22 +168,6 @@ namespace ChordIQ.Tests
                 Assert.Equal(opened + 1, Device.OpenedUris.Count);
                 Assert.IsType<DrawerPage>(app.Shown);
             }
-        }
-
-        private static IntervalsSettingsPage OpenIntervalsSettings(AppHarness app)
-        {
-            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
-            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_staff");
-            tabs.CurrentPage = page;
-            // Back from the Pro page, the tab may still be rebuilding its buttons.
-            AppHarness.WaitFor(() => Find<MainMenuButton>(page, b => b.AutomationId == "practiceGameButton").Any());
-            Press(One<MainMenuButton>(page, b => b.AutomationId == "practiceGameButton"));
-            return app.ShownAs<IntervalsSettingsPage>();
-        }
-
-        private static void PressPractice(Page settings)
-        {
-            Press(One<GameButton>(settings, b => b.Text == AppResources.PracticeLabel));
         }
 
         // Fills the entries, taps the button and gives the alert it raised, if any.

@@ -22,8 +22,8 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 // Scales tab: the piano shows a scale of the library; its name is picked.
-                OpenGame(app, 2, "custom_scale_game");
-                PressPractice(app);
+                app.PressGame("scales", "custom_scale_game");
+                AppHarness.PressPractice(app.Shown);
                 var guess = (CustomScaleGameViewModel)app.ShownAs<CustomScaleGamePage>().BindingContext;
                 Assert.Equal(new[] { "Major", "Natural Minor" }, guess.Scales.Values.Select(s => s.Name));
                 // Two right names in a row (the second counts once the result popup has moved on): 1 + 2 points.
@@ -32,13 +32,12 @@ namespace ChordIQ.Tests
                     PressScale(app, guess.Scales.Values.First(s => s.ScaleId == guess.CurrentPianoScale.Id).Name);
                     return guess.Score == 3;
                 });
-                Back(app, 2);
 
                 // Staff tab, scales named with their root: the scale drawn on the staff; a wrong name is kept for review.
-                OpenGame(app, 0, "customChordStaffGameButton");
+                app.PressGame("staff", "customChordStaffGameButton");
                 var settingsPage = app.ShownAs<CustomScaleSettingsPage>();
                 settingsPage.Descendants().OfType<Switch>().Single().IsToggled = false;
-                PressPractice(app);
+                AppHarness.PressPractice(app.Shown);
                 var staff = app.ShownAs<CustomScaleGamePage>();
                 var onStaff = (CustomScaleGameViewModel)staff.BindingContext;
                 Assert.Equal(new[] { "C Major", "C Natural Minor" }, onStaff.Scales.Values.Select(s => s.Name));
@@ -48,11 +47,10 @@ namespace ChordIQ.Tests
                 Assert.True(onStaff.HasReview);
                 onStaff.TimeToEndInt = 1;                                   // the game's time runs out
                 AppHarness.WaitFor(() => app.Shown is GameResultPage);
-                Back(app, 3);
 
                 // Play the named scale: its keys are tapped on the piano, from the root up.
-                OpenGame(app, 2, "play_scale_game");
-                PressPractice(app);
+                app.PressGame("scales", "play_scale_game");
+                AppHarness.PressPractice(app.Shown);
                 var page = app.ShownAs<PlayScaleGamePage>();
                 var play = (PlayCustomScaleGameViewModel)page.BindingContext;
                 var named = play.CurrentScaleName;
@@ -76,13 +74,13 @@ namespace ChordIQ.Tests
                     // Refused microphone: a toast, and the game does not start.
                     PermissionsImplementation.AnswerStatus = PermissionStatus.Denied;
                     var toasts = Android.Widget.Toast.Shown.Count;
-                    OpenGame(app, 4, "guessNoteTrebleAndBassGameButton");
+                    app.PressGame("sing_or_play", "guessNoteTrebleAndBassGameButton");
                     AppHarness.WaitFor(() => Android.Widget.Toast.Shown.Count > toasts);
                     Assert.IsType<GameSelectPage>(app.Shown);
 
                     // Granted: the pitch heard goes through the tuner and answers the note on the staff.
                     PermissionsImplementation.AnswerStatus = PermissionStatus.Granted;
-                    OpenGame(app, 4, "guessNoteTrebleAndBassGameButton");
+                    app.PressGame("sing_or_play", "guessNoteTrebleAndBassGameButton");
                     AppHarness.WaitFor(() => app.Shown is GuessNoteGamePage);
                     var game = (GuessNoteGameViewModel)app.Shown.BindingContext;
                     var tuner = app.Shown.Descendants().OfType<TunerControl>().Single();
@@ -94,14 +92,13 @@ namespace ChordIQ.Tests
                     }
                     AppHarness.WaitFor(() => game.Score > 0);
                     Assert.True(asked.NoteAndOctaveEquals(tuner.PrevItems.Single().UserAnswer));
-                    Back(app, 1);
 
                     // Practice is Pro: an unpaid user is sent to the Pro page first.
-                    OpenGame(app, 4, "guessNotePracticeGameButton");
+                    app.PressGame("sing_or_play", "guessNotePracticeGameButton");
                     AppHarness.WaitFor(() => app.Shown is GuessNoteSettingsPage);
-                    PressPractice(app);
+                    AppHarness.PressPractice(app.Shown);
                     app.BecomePro();
-                    PressPractice(app);
+                    AppHarness.PressPractice(app.Shown);
                     Assert.Equal(GameType.SingOrPlayPractice, ((GuessNoteGameViewModel)app.ShownAs<GuessNoteGamePage>().BindingContext).CurrentGameType);
                 }
                 finally
@@ -127,31 +124,10 @@ namespace ChordIQ.Tests
             Assert.Equal(new[] { "C4", "D4" }, heard.Select(n => n.Semitone.Name + n.Octave));
         }
 
-        // Picks a game tab of TopTabsPage and taps the game's button there.
-        private static void OpenGame(AppHarness app, int tab, string automationId)
-        {
-            var tabs = (TopTabsPage)((TabbedPage)((NavigationPage)app.App.MainPage).CurrentPage).CurrentPage;
-            tabs.CurrentPage = tabs.Children[tab];
-            AppHarness.Press(tabs.CurrentPage.Descendants().OfType<MainMenuButton>().First(b => b.AutomationId == automationId));
-        }
-
-        private static void PressPractice(AppHarness app)
-        {
-            AppHarness.Press(app.Shown.Descendants().OfType<GameButton>().Single(b => b.Text == AppResources.PracticeLabel));
-        }
-
         // The game's answer button of the scale so named.
         private static void PressScale(AppHarness app, string name)
         {
             AppHarness.Press(app.Shown.Descendants().OfType<GameButton>().Single(b => b.Text == name));
-        }
-
-        private static void Back(AppHarness app, int pages)
-        {
-            for (int i = 0; i < pages; i++)
-            {
-                ((NavigationPage)app.App.MainPage).PopAsync().Wait();
-            }
         }
 
         // Taps a piano key (note 0 = the lowest C) as a finger would.

@@ -283,16 +283,8 @@ namespace ChordIQ.Tests
 
         private static T Open<T>(AppHarness app, string tab, string button) where T : Page
         {
-            var tabs = Find<TabbedPage>(app.App.MainPage).First(t => t.Children.OfType<GameSelectPage>().Any());
-            var page = tabs.Children.OfType<GameSelectPage>().First(p => p.AutomationId == "tab_" + tab);
-            tabs.CurrentPage = page;
-            Press(Find<MainMenuButton>(page).First(b => b.AutomationId == button));
+            app.PressGame(tab, button);
             return app.ShownAs<T>();
-        }
-
-        private static void PressPractice(Page settings)
-        {
-            Press(Find<GameButton>(settings).Last(b => b.Text == AppResources.PracticeLabel));
         }
 
         // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.

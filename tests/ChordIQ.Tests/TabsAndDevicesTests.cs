@@ -100,7 +100,7 @@ namespace ChordIQ.Tests
                     MessagingCenter.Subscribe<object, PianoViewRenderer.NoteChangedEventArgs>(this, "OnMidiNoteChanged",
                         (sender, e) => messages.Add((e.IsOn ? "on " : "off ") + e.Note));
 
-                    var chordGame = (PlayCustomChordGameViewModel)OpenPlayGame(app, 1, "play_chord_game");
+                    var chordGame = (PlayCustomChordGameViewModel)OpenPlayGame(app, "chords", "play_chord_game");
                     var chord = chordGame.CurrentPianoChord.Formula;
                     Play(chord);
                     AppHarness.WaitFor(() => chordGame.Score == 1);
@@ -109,8 +109,7 @@ namespace ChordIQ.Tests
                     UsbMidiKeyboard.Detach();
                     UsbMidiKeyboard.Attach();
                     Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAllAsync().Wait();
-                    ((NavigationPage)app.App.MainPage).PopToRootAsync().Wait();
-                    var scaleGame = (PlayCustomScaleGameViewModel)OpenPlayGame(app, 2, "play_scale_game");
+                    var scaleGame = (PlayCustomScaleGameViewModel)OpenPlayGame(app, "scales", "play_scale_game");
                     Play(scaleGame.CurrentPianoScale.FormulaAsInts);
                     AppHarness.WaitFor(() => scaleGame.Score == 1);
                 }
@@ -135,12 +134,10 @@ namespace ChordIQ.Tests
         }
 
         // Opens a play game from its tab through its practice settings page, on the piano (the default instrument).
-        private static GameBaseViewModel OpenPlayGame(AppHarness app, int tab, string button)
+        private static GameBaseViewModel OpenPlayGame(AppHarness app, string tab, string button)
         {
-            var tabs = (TopTabsPage)app.Shown.Parent;
-            tabs.CurrentPage = tabs.Children[tab];
-            Press(Find<MainMenuButton>(tabs.CurrentPage).Single(b => b.AutomationId == button));
-            Press(Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.PracticeLabel));
+            app.PressGame(tab, button);
+            PressPractice(app.Shown);
             var piano = Find<PianoViewWrapper>(app.Shown).Single();
             Assert.IsType<PianoViewRenderer>(Platform.GetRenderer(piano));
             return (GameBaseViewModel)app.Shown.BindingContext;
