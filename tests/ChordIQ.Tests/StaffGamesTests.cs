@@ -143,7 +143,7 @@ namespace ChordIQ.Tests
                 Assert.Equal(ClefType.Bass, svm.CurrentClef);
                 PressPractice(settings);
                 app.BecomePro();
-                var mark = Audio.AudioOutput.Default.Now;
+                var mark = Audio.AudioOutput.Default.Events.Count;
                 PressPractice(settings);
                 var game = app.ShownAs<IntervalsGamePage>();
                 var vm = (IntervalsGameViewModel)game.BindingContext;
@@ -157,7 +157,7 @@ namespace ChordIQ.Tests
                     Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.AFlat, Semitone.GSharp });
                     Assert.Equal(2, vm.StaveMode);
                     IntervalPlayedSince(mark);
-                    mark = Audio.AudioOutput.Default.Now;
+                    mark = Audio.AudioOutput.Default.Events.Count;
                     Press(Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)));
                     AppHarness.WaitFor(() => Ready(vm));
                 }
@@ -166,7 +166,7 @@ namespace ChordIQ.Tests
 
                 Press(Find<MainMenuButton>(game).First(b => b.AutomationId == "back_to_menu"));
                 Audio.AudioOutput.Default.Events.Clear();
-                mark = Audio.AudioOutput.Default.Now;
+                mark = Audio.AudioOutput.Default.Events.Count;
                 PressPractice(Open<IntervalsSettingsPage>(app, "ear_training", "earIntervalsGameButton"));
                 game = app.ShownAs<IntervalsGamePage>();
                 var ear = (IntervalsGameViewModel)game.BindingContext;
@@ -181,7 +181,7 @@ namespace ChordIQ.Tests
                     var notes = IntervalPlayedSince(mark);
                     Assert.Equal(NoteService.ListIntervals().IndexOf(service.Interval) + 1, System.Math.Abs(notes[1] - notes[0]));
                     asked.UnionWith(new[] { service.CurrentNote.Semitone, service.CurrentNote2.Semitone });
-                    mark = Audio.AudioOutput.Default.Now;
+                    mark = Audio.AudioOutput.Default.Events.Count;
                     Press(Find<BaseItemCell<AccidentalPosition>>(game).Single(c => c.Item.Equals(service.Interval)));
                     AppHarness.WaitFor(() => Ready(ear));
                 }
@@ -288,17 +288,16 @@ namespace ChordIQ.Tests
         }
 
         // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.
-        // The last two notes played, once one came PlayInterval's 675 ms pause after mark: the two of the interval asked after mark.
-        private static int[] IntervalPlayedSince(long mark)
+        // The interval asked after mark (the number of events then), once it has sounded whole: the first two notes on after mark.
+        private static int[] IntervalPlayedSince(int mark)
         {
             int[] notes = null;
             AppHarness.WaitFor(() =>
             {
                 lock (Audio.AudioOutput.Default.Events)
                 {
-                    var on = Audio.AudioOutput.Default.Events.Where(e => e.On).ToList();
-                    notes = on.Skip(on.Count - 2).Select(e => e.Note).ToArray();
-                    return on.Any(e => e.TimeMs >= mark + 675);
+                    notes = Audio.AudioOutput.Default.Events.Skip(mark).Where(e => e.On).Take(2).Select(e => e.Note).ToArray();
+                    return notes.Length == 2;
                 }
             }, 20000);
             return notes;
