@@ -287,7 +287,6 @@ namespace ChordIQ.Tests
             return app.ShownAs<T>();
         }
 
-        // On the Pro page the user (who bought on the billing stand-in) restores the purchase, then goes back.
         // The interval asked after mark (the number of events then), once it has sounded whole: the first two notes on after mark.
         private static int[] IntervalPlayedSince(int mark)
         {

@@ -162,20 +162,5 @@ namespace ChordIQ.Tests
                 Assert.Contains(bitmap.Pixels, p => p.Alpha > 0);
             }
         }
-
-        private static IEnumerable<T> Find<T>(Element root) where T : Element
-        {
-            foreach (var child in root.LogicalChildren)
-            {
-                if (child is T found)
-                {
-                    yield return found;
-                }
-                foreach (var inner in Find<T>(child))
-                {
-                    yield return inner;
-                }
-            }
-        }
     }
 }
