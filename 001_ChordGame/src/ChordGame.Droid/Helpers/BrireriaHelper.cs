@@ -72,7 +72,7 @@ namespace ChordGame.Helpers
                 var secondHalf = listOfNotes.GetRange(rem, listOfNotes.Count - rem);
 
                 //add the first half in bars of 4 on the first system
-                for (var i = 0; i < rem / 4; i++)
+                for (var i = 0; i * 4 < firstHalf.Count; i++)
                 {
                     score.FirstStaff.AddRange(firstHalf.Skip(i * 4).Take(4).ToArray());
                     score.FirstStaff.AddBarline(BarlineStyle.Regular);
@@ -82,7 +82,7 @@ namespace ChordGame.Helpers
                 score.FirstStaff.AddTimeSignature(TimeSignatureType.Numbers, 4, 4);
 
                 //Add the second half on the second system
-                for (var i = 0; i < rem / 4; i++)
+                for (var i = 0; i * 4 < secondHalf.Count; i++)
                 {
                     score.FirstStaff.AddRange(secondHalf.Skip(i * 4).Take(4).ToArray());
                     score.FirstStaff.AddBarline(BarlineStyle.Regular);
