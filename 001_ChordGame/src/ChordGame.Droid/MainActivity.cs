@@ -123,7 +123,8 @@ namespace ChordGame.Droid
 
                         byte[] buffer = new byte[bufferSize];
 
-                        using (var outputStream = new FileOutputStream(cachedFile))
+                        var tempFile = new Java.IO.File(path + ".tmp");
+                        using (var outputStream = new FileOutputStream(tempFile))
                         {
                             int bytesRead;
 
@@ -134,6 +135,9 @@ namespace ChordGame.Droid
 
                             outputStream.Flush();
                         }
+
+                        if (!tempFile.RenameTo(cachedFile))
+                            throw new Java.IO.IOException("Unable to move sound bank into cache");
                     }
                     catch (System.Exception ex)
                     {

@@ -266,6 +266,7 @@ namespace Java.IO
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
         public long Length() => System.IO.File.Exists(Path) ? new System.IO.FileInfo(Path).Length : 0;
         public bool Delete() { if (!Exists()) { return false; } System.IO.File.Delete(Path); return true; }
+        public bool RenameTo(File dest) { if (!System.IO.File.Exists(Path)) { return false; } System.IO.File.Move(Path, dest.Path, true); return true; }
         public override string ToString() => Path;
     }
 
