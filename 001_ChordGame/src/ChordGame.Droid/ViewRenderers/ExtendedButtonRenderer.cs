@@ -8,7 +8,7 @@ using Xamarin.Forms.Platform.Android;
 namespace ChordGame.Droid
 {
     // Shows an ExtendedButton as a native button: a touch down calls its OnTouchBegan, the touch up its OnTouchEnded
-    // and OnTap and clicks it (Clicked, Command), a cancelled touch only OnTouchEnded.
+    // and OnTap and, if it is clickable, clicks it (Clicked, Command), a cancelled touch only OnTouchEnded.
     public class ExtendedButtonRenderer : ViewRenderer<ExtendedButton, Android.Widget.Button>, Android.Views.View.IOnTouchListener
     {
         public ExtendedButtonRenderer(Context context) : base(context)
@@ -51,7 +51,8 @@ namespace ChordGame.Droid
                 case MotionEventActions.Up:
                     Element.OnTouchEnded();
                     Element.OnTap(e.GetX(), e.GetY());
-                    Element.SendClicked();
+                    if (Element.Clickable)
+                        Element.SendClicked();
                     break;
                 case MotionEventActions.Cancel:
                     Element.OnTouchEnded();
