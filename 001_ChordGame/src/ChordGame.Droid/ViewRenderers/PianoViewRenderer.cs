@@ -47,7 +47,7 @@ namespace ChordGame.Droid
             }
 
             e.NewElement.ResetInstrumentState = () => Control?.RestoreStates();
-            foreach (var property in new[] { PianoViewWrapper.IsLargeModeProperty, PianoViewWrapper.IsToggleKeyModeProperty, PianoViewWrapper.PlayOnTapProperty,
+            foreach (var property in new[] { PianoViewWrapper.OctaveWidthProperty, PianoViewWrapper.IsLargeModeProperty, PianoViewWrapper.IsToggleKeyModeProperty, PianoViewWrapper.PlayOnTapProperty,
                 PianoViewWrapper.ShowOnlyOneOctaveProperty, PianoViewWrapper.IsAutoScrollProperty, PianoViewWrapper.ScrollEnabledProperty,
                 PianoViewWrapper.ChordNameVisibleProperty, PianoViewWrapper.ChordProperty, PianoViewWrapper.ScaleProperty })
             {
