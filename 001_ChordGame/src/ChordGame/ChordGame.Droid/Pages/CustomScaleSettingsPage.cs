@@ -33,7 +33,7 @@ namespace ChordGame.Pages
             var backgroundLayout = BuildLayoutWithBackgroundImage("background_image.png");
             Content = backgroundLayout;
 
-            var container = new StackLayout() { Orientation = StackOrientation.Horizontal, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center, Spacing = 15, Padding = new Thickness(0, 10, 0, 10), WidthRequest = 220 };
+            var container = new StackLayout() { Orientation = StackOrientation.Vertical, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center, Spacing = 15, Padding = new Thickness(0, 10, 0, 10), WidthRequest = 220 };
             backgroundLayout.Children.Add(container, Constraint.RelativeToParent(p => (p.Width - container.Width) / 2),
                Constraint.RelativeToParent(p => (p.Height - container.Height) / 2));
             container.SizeChanged += (sender, e) => { backgroundLayout.ForceLayout(); };
