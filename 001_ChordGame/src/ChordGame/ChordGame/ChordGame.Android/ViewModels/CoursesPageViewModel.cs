@@ -18,7 +18,6 @@ namespace ChordGame.ViewModels
         private Command<int> _clickedActionCommand;
         private ObservableCollection<OtherProductsItem> _courses;
         private CancellationTokenSource _cancellationTokenSource;
-        private WebClient _webClient;
 
         public ObservableCollection<OtherProductsItem> Courses
         {
@@ -33,11 +32,6 @@ namespace ChordGame.ViewModels
         public Command<int> ClickedActionCommand
             => _clickedActionCommand ?? (_clickedActionCommand = new Command<int>(ExecuteClickedActionCommand));
 
-        public CoursesPageViewModel()
-        {
-            _webClient = new WebClient();
-        }
-
         public void StartLoadingCourses()
         {
             Analytics.TrackEvent(this, "courses_screen_opened");
@@ -50,13 +44,13 @@ namespace ChordGame.ViewModels
                     if (!b)
                         return;
                     var courses = RemoteConfig.Instance.GetCourses();
-                    Courses = new ObservableCollection<OtherProductsItem>(courses.Select((item, index) =>
+                    Courses = new ObservableCollection<OtherProductsItem>(courses?.Select((item, index) =>
                         new OtherProductsItem
                         {
                             Id = index, ZendelixId = item.Id, Name = item.Name, BannerSourceUrl = item.Banner,
                             ButtonText = Localization.GetString("details_label"), ClickedAction = () => Device.OpenUri(new Uri(item.Url))
                         }
-                    ));
+                    ) ?? Enumerable.Empty<OtherProductsItem>());
                     StartLoadingBanners(_cancellationTokenSource.Token);
                     if (courses == null || !courses.Any())
                     {
@@ -84,7 +78,7 @@ namespace ChordGame.ViewModels
                 if (product.BannerSource != null)
                     continue;
                 byte[] data;
-                try { data = await _webClient.DownloadDataTaskAsync(product.BannerSourceUrl); } catch (WebException) { continue; } // offline: no banner
+                try { using (var client = new WebClient()) data = await client.DownloadDataTaskAsync(product.BannerSourceUrl); } catch (WebException) { continue; } // offline: no banner
                 product.BannerSource = ImageSource.FromStream(() => new MemoryStream(data));
                 product.ProgressVisible = false;
             }
