@@ -208,6 +208,10 @@ namespace ChordGame
       StaveMode = (int)(settings.CurrentClef == ClefType.Bass ? 2 : 1);
       _correctIndex = gameService.NewScaleFromLibrary(App.ScaleUserLibraries.SelectedLibrary.Scales);
       var scale = gameService.CurrentScale;
+      if (SettingsViewModel.PracticeTypes)
+      {
+        _correctIndex = Scales.First(s => s.Value.ScaleId == scale.Id).Key;
+      }
       CurrentPianoScale = scale;
     }
 
