@@ -284,7 +284,7 @@ namespace ChordGame.ViewModels
                         return 0;
                     }
 
-                    return App.GetGameReviewItems<CustomScaleCorrectAnswer, int>(gameType).Count;
+                    return App.GetGameReviewItems<CustomScaleCorrectAnswer, ScaleDto>(gameType).Count;
 
                 case GameType.TwoChords:
                     return App.GetGameReviewItems<CustomChordGameCorrectAnswer, ChordDto>(gameType).Count;
@@ -297,7 +297,7 @@ namespace ChordGame.ViewModels
                     return App.GetGameReviewItems<CustomChordGameCorrectAnswer, ChordDto>(gameType).Count;
 
                 case GameType.InversionsPractice:
-                    return App.GetGameReviewItems<InversionsGameCorrectAnswer, ScaleDto>(gameType).Count;
+                    return App.GetGameReviewItems<InversionsGameCorrectAnswer, int>(gameType).Count;
 
                 case GameType.NoteValues:
                 case GameType.Rests:
