@@ -88,7 +88,7 @@ namespace ChordGame.Droid
                 }
                 else
                 {
-                    messageText = string.Format ($"My best score is {{0}} in {{1}} game! #chordiq", instrument, gameType);
+                    messageText = string.Format ($"My best score is {{0}} in {{1}} {{2}} game! #chordiq", bestScore, instrument, gameType);
                 }
 
                 var sharingIntent = new Intent (Intent.ActionSend);
