@@ -27,7 +27,8 @@ namespace ChordGame.Layout
             double left = x, top = y, rowHeight = 0;
             foreach (var child in Children)
             {
-                double childWidth = Math.Max(child.WidthRequest, 0), childHeight = Math.Max(child.HeightRequest, 0);
+                var measured = child.Measure(width, double.PositiveInfinity).Request;
+                double childWidth = child.WidthRequest >= 0 ? child.WidthRequest : measured.Width, childHeight = child.HeightRequest >= 0 ? child.HeightRequest : measured.Height;
                 if (left > x && left + childWidth > x + width)
                 {
                     left = x;

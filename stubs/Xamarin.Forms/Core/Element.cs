@@ -321,6 +321,12 @@ namespace Xamarin.Forms
         {
         }
 
+        // Without a renderer to ask, an element measures as its size requests.
+        public SizeRequest Measure(double widthConstraint, double heightConstraint)
+        {
+            return new SizeRequest(new Size(Math.Max(WidthRequest, 0), Math.Max(HeightRequest, 0)));
+        }
+
         public bool Focus()
         {
             SetFocused(true);

@@ -200,6 +200,16 @@ namespace Xamarin.Forms
         public static Size Zero { get { return new Size(); } }
     }
 
+    public struct SizeRequest
+    {
+        public SizeRequest(Size request)
+        {
+            Request = request;
+        }
+
+        public Size Request { get; }
+    }
+
     public struct Rectangle
     {
         public Rectangle(double x, double y, double width, double height)
