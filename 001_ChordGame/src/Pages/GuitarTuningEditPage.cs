@@ -16,6 +16,8 @@ namespace ChordGame.Pages
 
         private ToolbarItem _doneToolbarItem;
 
+        private bool _isUserInterfaceCreated;
+
         private GuitarTuningEditPageViewModel ViewModel => BindingContext as GuitarTuningEditPageViewModel;
 
         public float MainFontSize => FontService.Instance.GetFontSize(1.1f);
@@ -44,8 +46,16 @@ namespace ChordGame.Pages
             base.OnAppearing();
 
             ViewModel.LoadTuning(_tuningId);
-            SetupUserInterface();
-            SetupBindings();
+            if (!_isUserInterfaceCreated)
+            {
+                SetupUserInterface();
+                SetupBindings();
+                _isUserInterfaceCreated = true;
+            }
+            else
+            {
+                CreateGuitarControl();
+            }
         }
 
         protected override void SetupUserInterface()
