@@ -278,6 +278,7 @@ namespace ChordGame.Controls
 				y = info.Height - textBounds.Height * 0.10f;
 				canvas.DrawText(text, x, y, textPaint);
 
+				_oldBitmap?.Dispose();
 				_oldBitmap = newBitmap;
 			}
 		}
