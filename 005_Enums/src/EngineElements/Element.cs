@@ -346,12 +346,12 @@ namespace Zendelix.EngineElements
         
         public virtual void SetShadow()
         {
-            _view.SetShadow();
+            NativeView.SetShadow();
         }
 
         public virtual void SetEffects()
         {
-            _view.SetEffects();
+            NativeView.SetEffects();
         }
 
 		protected virtual void OnResized()
