@@ -50,7 +50,7 @@ namespace Zendelix.Helpers
 					}
 					else
 					{
-						elem = container;
+						elem = System.Net.WebUtility.HtmlEncode(container);
 						tagsList.Add(new HtmlMapping { Start = prevPos, Length = elem.Length, IsHtml = false });
 					}
 
