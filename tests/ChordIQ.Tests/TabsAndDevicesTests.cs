@@ -102,9 +102,17 @@ namespace ChordIQ.Tests
 
                     var chordGame = (PlayCustomChordGameViewModel)OpenPlayGame(app, "chords", "play_chord_game");
                     var chord = chordGame.CurrentPianoChord.Formula;
+                    var mark = Audio.AudioOutput.Default.Events.Count;
                     Play(chord);
                     AppHarness.WaitFor(() => chordGame.Score == 1);
                     Assert.Equal(new[] { "on " + (48 + chord[0]), "off " + (48 + chord[0]) }, messages.Take(2));
+                    // Each key sounds once; a key above the piano's four octaves (C7, MIDI 96) is passed over.
+                    lock (Audio.AudioOutput.Default.Events)
+                    {
+                        Assert.Equal(chord.Select(n => 48 + n), Audio.AudioOutput.Default.Events.Skip(mark).Where(e => e.On).Take(chord.Length).Select(e => e.Note));
+                    }
+                    UsbMidiKeyboard.PressKey(96);
+                    UsbMidiKeyboard.ReleaseKey(96);
 
                     UsbMidiKeyboard.Detach();
                     UsbMidiKeyboard.Attach();

@@ -64,6 +64,7 @@ namespace Zendelix
         private List<int> blackKeys = new List<int>();
         private List<int> selectedNotes = new List<int>();
         private List<int> formulaWithOctaves = new List<int>();
+        private List<ImageView> pressedKeyViews = new List<ImageView>();
 
         public delegate void OnKeyPressedEventHandler(int octave, int key);
         public event OnKeyPressedEventHandler OnPianoKeyPressed;
@@ -181,7 +182,7 @@ namespace Zendelix
             if (isToggleKeyMode)
             {
                 var unifiedNote = note - 48;
-                if (unifiedNote < 0)
+                if (unifiedNote < 0 || unifiedNote >= octaves.Length * 12)
                 {
                     return;
                 }
@@ -190,6 +191,7 @@ namespace Zendelix
                 var key = unifiedNote % 12;
 
                 OnKeyPressed(octave, key);
+                return;
             }
 
             if (_playNotes)
@@ -495,6 +497,11 @@ namespace Zendelix
             op.InScaled = true;
             var drawable = BitmapFactory.DecodeResource(Resources, id, op);
             iv.SetImageBitmap(drawable);
+            pressedKeyViews.Remove(iv);
+            if (isPressed)
+            {
+                pressedKeyViews.Add(iv);
+            }
 
             if (ShowOnlyOneOctave)
             {
@@ -657,25 +664,7 @@ namespace Zendelix
         private bool IsKeyPressed(ImageView view, int index)
         {
             var iv = view ?? GetKeyForIndex(index / 12, index);
-            if (isLargeMode)
-            {
-                var isTablet = Resources.GetBoolean(Resource.Boolean.is600dp) && ScreenHelper.GetDeviceDefaultOrientation() == Android.Content.Res.Orientation.Landscape;
-
-                if (iv.Drawable == base.Context.Resources.GetDrawable(isTablet ? Resource.Drawable.white_key_x2_large_pressed : Resource.Drawable.white_key_large_pressed) ||
-                   iv.Drawable == base.Context.Resources.GetDrawable(isTablet ? Resource.Drawable.black_key_x2_large_pressed : Resource.Drawable.black_key_large_pressed))
-                {
-                    return true;
-                }
-            }
-            else
-            {
-                if (iv.Drawable == base.Context.Resources.GetDrawable(Resource.Drawable.white_key_pressed) ||
-                    iv.Drawable == base.Context.Resources.GetDrawable(Resource.Drawable.black_key_pressed))
-                {
-                    return true;
-                }
-            }
-            return false;
+            return pressedKeyViews.Contains(iv);
         }
 
         public bool IsAutoScroll()
