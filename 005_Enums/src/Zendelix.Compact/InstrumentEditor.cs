@@ -149,8 +149,11 @@ namespace Zendelix.Views
 			OnlyOneNote = onlyOneNote;
 
 			_instrument = instrument;
-			RecalcButtonsCount();
-			UpdateRootNotes();
+			if (_instrument != null)
+			{
+				RecalcButtonsCount();
+				UpdateRootNotes();
+			}
 		}
 
 		public delegate void NoteChangedEventHandler(int[] notes);
@@ -280,7 +283,7 @@ namespace Zendelix.Views
 					ClearNoteSelection();
 				}
 
-				string title = Semitone.ParseNote(_instrument.Tuning[sf.String] + sf.Fret, AccidentalType.Flat).NameShort + ((_instrument.Tuning[sf.String] + sf.Fret) / 12);
+				string title = Semitone.ParseNote(_instrument.Tuning[sf.String] + sf.Fret + MinNote - 1, AccidentalType.Flat).NameShort + ((_instrument.Tuning[sf.String] + sf.Fret + MinNote - 1) / 12);
 
 				DrawButtonCircle fretNote = new DrawButtonCircle(StringMode.Normal) { InstrumentString = sf.String, InstrumentFret = sf.Fret, Text = title };
 				fretNote.Pressed += FretNotePressed;
@@ -533,12 +536,12 @@ namespace Zendelix.Views
 				{
 					if ((marks.Length - 1) == i)
 					{
-						adapter.AddArc(wDist + wDist * 1, topPadding + hDist * i + hDist / 2, marks_size, 0, (float)(2 * Math.PI), true);
-						adapter.AddArc(wDist + wDist * (_instrument.Strings) - wDist * 1, topPadding + hDist * i + hDist / 2, marks_size, 0, (float)(2 * Math.PI), true);
+						adapter.AddArc(wDist + wDist * 1, topPadding + hDist * (i - MinNote + 1) + hDist / 2, marks_size, 0, (float)(2 * Math.PI), true);
+						adapter.AddArc(wDist + wDist * (_instrument.Strings) - wDist * 1, topPadding + hDist * (i - MinNote + 1) + hDist / 2, marks_size, 0, (float)(2 * Math.PI), true);
 					}
 					else
 					{
-						var dist = topPadding + hDist * i + hDist / 2;
+						var dist = topPadding + hDist * (i - MinNote + 1) + hDist / 2;
 						if(dist < rect.MaxY())
 							adapter.AddArc(wDist + wDist * _instrument.Strings / 2, dist, marks_size, 0, (float)(2 * Math.PI), true);
 					}
