@@ -330,7 +330,7 @@ namespace Zendelix.Renderers
 				var point = new PointF (e.GetX (), e.GetY ());
 				switch (e.Action) {
 					case MotionEventActions.Down:
-						if (_element.TapListener || _element.DoubleTapListener || _element.LongPressListener || _element.PinchListener) {
+						if (_element.TapListener || _element.DoubleTapListener || _element.LongPressListener || _element.PinchListener || _element.PanListener) {
 							_isPanning = false;
 							_touchBeginLocation = point;
 							_element.OnTouchesBegan (point);
