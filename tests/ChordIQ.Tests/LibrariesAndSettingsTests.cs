@@ -181,12 +181,11 @@ namespace ChordIQ.Tests
                 var renderer = (GuitarChordFingeringWrapperRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(fingerings[0]);
                 var diagram = (Zendelix.Renderers.GuitarChordFingeringRenderer)renderer.Control.GetChildAt(0);
                 Assert.EndsWith("_" + string.Join("-", fingerings[0].GuitarChordDescriptor.Fingers), diagram.Element.GetChordKey());
-                var bitmap = Android.Graphics.Bitmap.CreateBitmap(200, 250, Android.Graphics.Bitmap.Config.Argb8888);
-                diagram.Draw(new Android.Graphics.Canvas(bitmap));
-                var png = new MemoryStream();
-                bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, png);
-                png.Position = 0;
-                Assert.Contains(SkiaSharp.SKBitmap.Decode(png).Pixels, p => p.Alpha > 0);
+                Assert.Contains(Drawn(diagram).Pixels, p => p.Alpha > 0);
+                // A fingering up the neck, from fret 12, is drawn as well.
+                var high = Resolve<GuitarChordsService>().GetAllChordFingerings(Chords.Minor.ToFormula(Semitone.D)).First(f => f.Notes.Where(fret => fret > 0).Min() >= 12);
+                diagram.Element.SetChord(high, Chords.Minor.ToEventChord(Semitone.D));
+                Assert.Contains(Drawn(diagram).Pixels, p => p.Alpha > 0);
                 app.App.MainPage.Navigation.PopAsync().Wait();
                 app.App.MainPage.Navigation.PopAsync().Wait();
                 Assert.Single(library.Items);
@@ -346,6 +345,16 @@ namespace ChordIQ.Tests
             _time += 1000;
             renderer.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(_time, _time, Android.Views.MotionEventActions.Down, 100, 120, 0));
             renderer.DispatchTouchEvent(Android.Views.MotionEvent.Obtain(_time, _time + 50, Android.Views.MotionEventActions.Up, 100, 120, 0));
+        }
+
+        private static SkiaSharp.SKBitmap Drawn(Android.Views.View view)
+        {
+            var bitmap = Android.Graphics.Bitmap.CreateBitmap(200, 250, Android.Graphics.Bitmap.Config.Argb8888);
+            view.Draw(new Android.Graphics.Canvas(bitmap));
+            var png = new MemoryStream();
+            bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Png, 100, png);
+            png.Position = 0;
+            return SkiaSharp.SKBitmap.Decode(png);
         }
 
         private static T Resolve<T>()

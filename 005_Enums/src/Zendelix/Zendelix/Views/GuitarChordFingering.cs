@@ -211,15 +211,12 @@ namespace Zendelix.Views
             bool [] isMark = {
                 false, false, true, false, true, false, true, false, true, false, false, true
             };
-            for (int i = minNote; i < minNote + 5;)
+            for (int i = minNote; i < minNote + 5; i++)
             {
-                for (int j = minNote; j < isMark.Length && i < minNote + 5; j++, i++)
+                if (isMark [(i - 1) % isMark.Length])
                 {
-                    if (isMark [j - 1])
-                    {
-                        adapter.AddArc (cellWidth * 1.5f + cellWidth * (_tune.Length) / 2, cellHeigth + cellHeigth * (i + 1 - minNote) - cellHeigth / 2 + HOffset, cellWidth * 0.2f, 0, (float)Math.PI * 2, true);
-                        adapter.DrawPath (DrawPathMode.FillStroke);
-                    }
+                    adapter.AddArc (cellWidth * 1.5f + cellWidth * (_tune.Length) / 2, cellHeigth + cellHeigth * (i + 1 - minNote) - cellHeigth / 2 + HOffset, cellWidth * 0.2f, 0, (float)Math.PI * 2, true);
+                    adapter.DrawPath (DrawPathMode.FillStroke);
                 }
             }
             bool okayToDrawBarre = false;
