@@ -13,7 +13,7 @@ namespace Brireria.Controls.Model.SMuFL
         public string Codepoint { get; set; }
     }
 
-    // Implemented by the generated proxies of part 003, one property per glyph.
+    // Implemented by the generated proxies of Brireria.Controls, one property per glyph.
     public interface IGlyphBBoxes
     {
     }
@@ -23,7 +23,7 @@ namespace Brireria.Controls.Model.SMuFL
     }
 }
 
-// Named in usings of part 003 and 001; nothing of it is used.
+// Named in usings of Brireria.Controls and the app; nothing of it is used.
 namespace Brireria.Controls.Parser
 {
     internal static class NamespacePlaceholder

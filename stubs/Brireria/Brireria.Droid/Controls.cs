@@ -1,4 +1,4 @@
-// Stand-in for Brireria.Controls: note color, the chord helper and the SMuFL font built from part 003's metadata.
+// Stand-in for Brireria.Controls: note color, the chord helper and the SMuFL font built from Brireria.Controls' metadata.
 using System.IO;
 using Brireria.Controls.SMuFL.LazyLoadingWithStaticProxy;
 using Brireria.Music.Model;
@@ -55,7 +55,7 @@ namespace Brireria.Controls.SMuFL
 
         public LazySMuFLGlyphs Glyphs { get; }
 
-        // The metadata is embedded in T's assembly, or else in part 003's, which ships it.
+        // The metadata is embedded in T's assembly, or else in Brireria.Controls', which ships it.
         public static SMuFLMusicFont CreateFromJsonResource<T>(string resourceName)
         {
             var stream = typeof(T).Assembly.GetManifestResourceStream(resourceName)
