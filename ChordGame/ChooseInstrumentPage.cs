@@ -76,24 +76,24 @@ namespace ChordGame
 		{
 			pianoButton.Tap += (sender, e) =>
 			{
-				ViewModel.LoginCommand.Execute(Instrument.Piano);
+				ViewModel.SelectInstrumentCommand.Execute(Instrument.Piano);
 			};
 			guitarButton.Tap += (sender, e) =>
 			{
-				ViewModel.LoginCommand.Execute(Instrument.Guitar);
+				ViewModel.SelectInstrumentCommand.Execute(Instrument.Guitar);
 			};
 		}
 
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
-			MessagingCenter.Send((object)this, "OnDrawerGestureStateChange", (bool)false);
+			MessagingCenter.Send((object)this, "OnDrawerGestureStateChange", false);
 		}
 
 		protected override void OnDisappearing()
 		{
 			base.OnDisappearing();
-			MessagingCenter.Send((object)this, "OnDrawerGestureStateChange", (bool)true);
+			MessagingCenter.Send((object)this, "OnDrawerGestureStateChange", true);
 		}
 	}
 }

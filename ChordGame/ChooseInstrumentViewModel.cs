@@ -7,15 +7,15 @@ namespace ChordGame
     // ChooseInstrumentPage: the tapped instrument becomes the answer instrument, then the page closes.
     public class ChooseInstrumentViewModel : BaseViewModel
     {
-        Command _loginCommand;
+        Command _selectInstrumentCommand;
 
         public ChooseInstrumentViewModel(INavigationService navigationService) : base(navigationService)
         {
         }
 
-        public Command LoginCommand => _loginCommand ?? (_loginCommand = new Command(ExecuteLoginCommand));
+        public Command SelectInstrumentCommand => _selectInstrumentCommand ?? (_selectInstrumentCommand = new Command(ExecuteSelectInstrumentCommand));
 
-        void ExecuteLoginCommand(object instrument)
+        void ExecuteSelectInstrumentCommand(object instrument)
         {
             App.CurrentInstrument = (Instrument)instrument;
             Analytics.TrackEvent(typeof(ChooseInstrumentPage).FullName, App.CurrentInstrument.ToString(), null, null);

@@ -59,7 +59,7 @@ namespace ChordGame
 
         private void NewChord()
         {
-            StaveMode = SettingsViewModel.CurrentClef == ClefType.Bass ? 2 : 1;
+            StaveMode = SettingsViewModel.CurrentClef == ClefType.Bass ? (int)ClefType.Bass : (int)ClefType.Treble;
             CurrentChord = gameService.NewChordForStaffAndEarView(App.ChordsUserLibraries.SelectedLibrary, SettingsViewModel.CurrentClef, SettingsViewModel.PracticeTypes);
             AnswersChords = gameService.ChordSemitones.Select(chord => new ChordGameDto { Chord = chord, ShowOnlyTypeName = SettingsViewModel.PracticeTypes }).ToList();
 

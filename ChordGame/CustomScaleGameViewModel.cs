@@ -205,7 +205,7 @@ namespace ChordGame
     private void NewScale()
     {
       var settings = App.Locator.CustomScaleSettingsViewModel;
-      StaveMode = (int)(settings.CurrentClef == ClefType.Bass ? 2 : 1);
+      StaveMode = settings.CurrentClef == ClefType.Bass ? (int)ClefType.Bass : (int)ClefType.Treble;
       _correctIndex = gameService.NewScaleFromLibrary(App.ScaleUserLibraries.SelectedLibrary.Scales);
       var scale = gameService.CurrentScale;
       if (SettingsViewModel.PracticeTypes)

@@ -14,8 +14,8 @@ namespace ChordGame
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            var d = (GetIconDelegate)value;
-            var icon = d(ScreenHelper.DpToPx(35));
+            var getIcon = (GetIconDelegate)value;
+            var icon = getIcon(ScreenHelper.DpToPx(35));
             return ImageSource.FromStream(() => icon.ToStream());
         }
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -9,7 +9,7 @@ namespace ChordGame
     public class ExtendedButton : Button
     {
         protected double _animationScale = -5;
-        protected uint _animatationSpeed = 100;
+        protected uint _animationSpeed = 100;
 
         public event EventHandler Tap;
 
@@ -34,14 +34,14 @@ namespace ChordGame
         public event EventHandler TouchBegan;
         public virtual async void OnTouchBegan(double positionX, double positionY)
         {
-            await this.ScaleTo(1 + (_animationScale / 100), _animatationSpeed, Easing.CubicOut);
+            await this.ScaleTo(1 + (_animationScale / 100), _animationSpeed, Easing.CubicOut);
             TouchBegan?.Invoke(this, EventArgs.Empty);
         }
 
         public event EventHandler TouchEnded;
         public virtual async void OnTouchEnded()
         {
-            await this.ScaleTo(1.00, _animatationSpeed, Easing.CubicOut);
+            await this.ScaleTo(1.00, _animationSpeed, Easing.CubicOut);
             TouchEnded?.Invoke(this, EventArgs.Empty);
         }
 

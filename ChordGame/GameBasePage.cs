@@ -16,8 +16,7 @@ namespace ChordGame
 		protected InstrumentEditorWrapper instrumentEditorWrapper;
 		protected PianoViewWrapper pianoViewWrapper;
 
-		// mg
-		protected NoteSelector mg;
+		protected NoteSelector gameNoteSelector;
 
 		// result popup
 		private ResultPopup resultPopup;
@@ -332,8 +331,8 @@ namespace ChordGame
 				pianoViewWrapper.ResetState();
 			if (instrumentEditorWrapper != null)
 				instrumentEditorWrapper.ResetState();
-			if (mg != null)
-				mg.ResetState();
+			if (gameNoteSelector != null)
+				gameNoteSelector.ResetState();
 		}
 
 		protected override void CleanUp()
@@ -377,15 +376,15 @@ namespace ChordGame
       ); 
 		}
 
-	  protected void ShowLoading(View contentView, bool toggle)  
+	  protected void ShowLoading(View contentView, bool isLoading)  
 	  {  
 			var content = contentView as Layout<View>;
 			if (content != null) {
-				((content.Children.First (c => !c.Equals (_activityIndicatorContainer)) as Layout<View>)).IsVisible = !toggle;
+				((content.Children.First (c => !c.Equals (_activityIndicatorContainer)) as Layout<View>)).IsVisible = !isLoading;
 
-	    _activityIndicatorContainer.IsVisible = toggle;  
-	    _activityIndicator.IsRunning = toggle;  
-	    _activityIndicator.IsVisible = toggle;  
+	    _activityIndicatorContainer.IsVisible = isLoading;  
+	    _activityIndicator.IsRunning = isLoading;  
+	    _activityIndicator.IsVisible = isLoading;  
 			}
 
 	  } 

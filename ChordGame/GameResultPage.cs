@@ -61,20 +61,20 @@ namespace ChordGame
 
         void PrepareChart()
         {
-            var nr = new List<Microcharts.Entry>();
+            var entries = new List<Microcharts.Entry>();
             var history = ViewModel.GameResultHistory.Take(10).ToList();
             history.Reverse();
             for(int i=0; i<history.Count; i++)
             {
                 var v = history[i];
-                nr.Add(new Microcharts.Entry(v.Score)
+                entries.Add(new Microcharts.Entry(v.Score)
                     { 
                         Label = (ViewModel.GameResultHistory.Count - history.Count + i + 1).ToString(),
                         ValueLabel = ViewModel.CurrentGameType == GameType.MarathonStaff ? TimeSpan.FromSeconds(v.Score).ToString(@"mm\:ss") : v.Score.ToString(),
                         Color = SKColor.Parse("#0FB2E7")
                     });
             }
-            _lastResultsChartView.Chart.Entries = nr;
+            _lastResultsChartView.Chart.Entries = entries;
         }
 
         protected override void SetupUserInterface()
@@ -310,7 +310,7 @@ namespace ChordGame
             };
             grid.Children.Add(counterStack, 0, 1, 1, 2);
 
-            var bestBoreImg = new Image
+            var bestScoreImg = new Image
             {
                 Source = Images.ImageSourceFromFile("best_score_icon.png"),
                 Aspect = Aspect.AspectFit,
@@ -319,7 +319,7 @@ namespace ChordGame
                 WidthRequest = App.ScreenHeight * 0.024f,
                 HeightRequest = App.ScreenHeight * 0.024f
             };
-            counterStack.Children.Add(bestBoreImg);
+            counterStack.Children.Add(bestScoreImg);
 
             _bestScoreLabel = new Label
             {

@@ -167,8 +167,7 @@ namespace ChordGame
 
             if (this.CurrentScore > 0 && await LeaderboardHelper.CanPost())
             {
-                var score = CurrentScore;
-                await ServiceClient.PostUserScore(boardId, score, currentGameType == GameType.MarathonStaff);
+                await ServiceClient.PostUserScore(boardId, CurrentScore, currentGameType == GameType.MarathonStaff);
             }
         }
 
@@ -253,10 +252,10 @@ namespace ChordGame
             var ranks = GetRanks().OrderBy(it => it.Key).ToList();
 
             var currentRank = GetCurrentRank(score);
-            var current = ranks.IndexOf(currentRank);
+            var currentIndex = ranks.IndexOf(currentRank);
 
-            if (current != ranks.Count - 1)
-                return ranks[current + 1];
+            if (currentIndex != ranks.Count - 1)
+                return ranks[currentIndex + 1];
 
             return currentRank;
         }

@@ -53,8 +53,8 @@ namespace ChordGame
 
 		#region Methods
 
-        protected GameItem CreateNewItem ( string game, string automation_id, Action action ) {
-            return new GameItem ( game, automation_id, new RelayCommand ( action ));
+        protected GameItem CreateNewItem ( string name, string automation_id, Action action ) {
+            return new GameItem ( name, automation_id, new RelayCommand ( action ));
         }
 
         protected virtual void CreateCommands() {

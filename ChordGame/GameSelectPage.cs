@@ -52,20 +52,20 @@ namespace ChordGame
                     Aspect = Aspect.Fill,
                     WidthRequest = (App.ScreenWidth * .6f)
                 });
-            var flexLayout = new WrapLayout
+            var wrapLayout = new WrapLayout
             {
                 ColumnSpacing = 10,
                 RowSpacing = 10,
             };
-            var flexLayoutContainer = new StackLayout
+            var wrapLayoutContainer = new StackLayout
             {
                 Orientation = StackOrientation.Vertical,
                 HorizontalOptions = LayoutOptions.Center,
                 Padding = new Thickness(10, 10, 10, 10)
             };
-            flexLayoutContainer.Children.Add(flexLayout);
-            container.Children.Add(flexLayoutContainer);
-            return flexLayout;
+            wrapLayoutContainer.Children.Add(wrapLayout);
+            container.Children.Add(wrapLayoutContainer);
+            return wrapLayout;
         }
 
         protected override void SetupUserInterface()

@@ -350,7 +350,7 @@ namespace ChordGame
                     break;
             }
 
-            StaveMode = (clefType == ClefType.Bass ? 2 : 1);
+            StaveMode = (clefType == ClefType.Bass ? (int)ClefType.Bass : (int)ClefType.Treble);
             CurrentNotes = new SemitoneOctave[] { gameService.CurrentNote };
 
             if (!IsSingGame) {

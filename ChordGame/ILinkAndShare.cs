@@ -6,6 +6,6 @@ namespace ChordGame
         void GoToPianoCompanion();
         void Share();
         void SuggestGame(object context);
-        void ShareTopScreen(object context, int? bestScore, int? bestPosition, string gameType, string instrument);
+        void ShareTopScreen(object context, int? bestScore, int? bestPosition, string gameTitle, string instrument);
     }
 }

@@ -23,10 +23,10 @@ namespace ChordGame
 
         #region Init
 
-        public InstrumentEditorWrapper (  string instrumentName, int fretsCount, int[] tunign, bool hideNotes = false ) {
+        public InstrumentEditorWrapper (  string instrumentName, int fretsCount, int[] tuning, bool hideNotes = false ) {
             InstrumentName = instrumentName;
             FretsCount = fretsCount;
-            Tuning = tunign;
+            Tuning = tuning;
             HideNotes = hideNotes;
         }
 

@@ -160,7 +160,7 @@ namespace ChordGame
                                     Notes, Intervals);
 
 
-            StaveMode = vm.CurrentClef == ClefType.Treble ? 1 : 2;
+            StaveMode = vm.CurrentClef == ClefType.Treble ? (int)ClefType.Treble : (int)ClefType.Bass;
             CurrentNotes = new SemitoneOctave[] {gameService.CurrentNote, gameService.CurrentNote2 };
             await _playerHelper.PlayInterval(gameService.CurrentNote, gameService.CurrentNote2, vm.CurrentClef == ClefType.Bass);
         }

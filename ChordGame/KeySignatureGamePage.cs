@@ -55,7 +55,7 @@ namespace ChordGame
 
             var questionLabel = new ColoredLabel
             {
-              ColoredText = GetQuestionLabel(),
+              ColoredText = GetQuestionText(),
               TextColors = new Color[] { Colors.MajorButtonColor },
               FontSize = FontService.Instance.GetFontSize(2f),
               HorizontalTextAlignment = TextAlignment.Center,
@@ -69,7 +69,7 @@ namespace ChordGame
             SetupFooter();
         }
 
-        private string GetQuestionLabel()
+        private string GetQuestionText()
         {
             var result = $"__ ";
             switch (ViewModel.CurrentGameType)

@@ -173,7 +173,7 @@ namespace ChordGame
 
         private void NewNote()
         {
-            StaveMode = CurrentGameType == GameType.KeySignatureBassMajor || CurrentGameType == GameType.KeySignatureBassMinor ? 2 : 1;
+            StaveMode = CurrentGameType == GameType.KeySignatureBassMajor || CurrentGameType == GameType.KeySignatureBassMinor ? (int)ClefType.Bass : (int)ClefType.Treble;
             CurrentSignature = new KeySignature
             {
                 Scale = gameService.NewSignature(),

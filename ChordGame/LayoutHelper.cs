@@ -54,10 +54,10 @@ namespace ChordGame
                     activityIndicator.IsRunning = true;
                     activityIndicator.IsVisible = true;
 
-                    bool isDict = false;
+                    bool result = false;
                     try
                     {
-                        isDict = await t();
+                        result = await t();
                     }
                     finally
                     {
@@ -66,7 +66,7 @@ namespace ChordGame
                         activityIndicator.IsVisible = false;
                     }
 
-                    return isDict;
+                    return result;
                 }
                 else
                     throw new InvalidOperationException("You should add ActivityIndicator and some parent Layout<View> to this content container first.");

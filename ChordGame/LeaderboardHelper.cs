@@ -15,11 +15,11 @@ namespace ChordGame
 			var networkService = Container.Instance.Resolve<INetworkService>();
 			var profile = Container.Instance.Resolve<Zendelix.Engine.Profile>();
 
-			var isNetworkConnected = networkService.IsNetworkConnected && profile.IsAuthenticated;
+			var isOnlineAndSignedIn = networkService.IsNetworkConnected && profile.IsAuthenticated;
 
 			var serviceClient = Container.Instance.Resolve<ServiceClient>();
 
-			if (isNetworkConnected && await serviceClient.GetStatus() != null)
+			if (isOnlineAndSignedIn && await serviceClient.GetStatus() != null)
 			{
 				return true;
 			}
@@ -73,9 +73,7 @@ namespace ChordGame
 
 				if (score > 0)
 				{
-					int userScore = score;
-
-					await Container.Instance.Resolve<ServiceClient>().PostUserScore(boardId, userScore, gameType == GameType.MarathonStaff);
+					await Container.Instance.Resolve<ServiceClient>().PostUserScore(boardId, score, gameType == GameType.MarathonStaff);
 				}
 			}
 		}

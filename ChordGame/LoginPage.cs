@@ -153,7 +153,7 @@ namespace ChordGame
             { 
                 Text = Localization.GetString("join_with_google"), 
                 CornerRadius = 10, 
-                ImageSource = (ImageSource)ImageSource.FromStream(() => Elements.Google(ScreenHelper.DpToPx(IconSize)).ToStream()),
+                ImageSource = ImageSource.FromStream(() => Elements.Google(ScreenHelper.DpToPx(IconSize)).ToStream()),
                 TextColor = Xamarin.Forms.Color.White,
                 FontAttributes = FontAttributes.Bold,
                 FontSize = FontService.Instance.GetFontSize(1.2f),
@@ -280,7 +280,7 @@ namespace ChordGame
                 TextDecorations = TextDecorations.Underline
             };
 
-            var bossClickedGesture = new TapGestureRecognizer
+            var forgotPasswordTapGesture = new TapGestureRecognizer
             {
                 Command = new Command(() =>
                 {
@@ -288,7 +288,7 @@ namespace ChordGame
                 }),
             };
 
-            _forgotPasswordLabel.GestureRecognizers.Add(bossClickedGesture);
+            _forgotPasswordLabel.GestureRecognizers.Add(forgotPasswordTapGesture);
 
             regularLoginWrapperLayout.Children.Add(
                 _forgotPasswordLabel,

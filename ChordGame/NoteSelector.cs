@@ -81,9 +81,9 @@ namespace ChordGame
                         Constraint.RelativeToParent(p => p.Width));
                     _pianoViewWrapper.SizeChanged += (sender, args) => content.ForceLayout();
                     _pianoViewWrapper.PianoKeyPressed =
-                        (i, i1) =>
+                        (octave, key) =>
                         {
-                            var semitone = Semitone.ParseNote(i1, AccidentalType.Sharp);
+                            var semitone = Semitone.ParseNote(key, AccidentalType.Sharp);
                             NoteSelected?.Invoke(semitone);
                         };
                     break;
@@ -103,14 +103,14 @@ namespace ChordGame
                         Constraint.RelativeToParent(p => p.Width),
                         Constraint.RelativeToParent(p => p.Height));
                     _instrumentEditorWrapper.SizeChanged += (sender, args) => content.ForceLayout();
-                    _instrumentEditorWrapper.NotesChanged = ints =>
+                    _instrumentEditorWrapper.NotesChanged = notes =>
                     {
-                        var value = ints.Where(item => item != -1);
-                        if (!value.Any())
+                        var pressedNotes = notes.Where(item => item != -1);
+                        if (!pressedNotes.Any())
                         {
                             return;
                         }
-                        var semitone = Semitone.ParseNote(value.First(), AccidentalType.Sharp);
+                        var semitone = Semitone.ParseNote(pressedNotes.First(), AccidentalType.Sharp);
                         NoteSelected?.Invoke(semitone);
                     };
                     break;
@@ -157,7 +157,7 @@ namespace ChordGame
 
         private StackLayout GetNoteGrid()
         {
-            var boxView = new StackLayout
+            var noteGrid = new StackLayout
             {
                 Orientation = StackOrientation.Vertical,
                 Spacing = LargeSpacing,
@@ -177,7 +177,7 @@ namespace ChordGame
                 notesCell.Opacity = _allowedSemitones.Contains(semitone) ? 1 : 0;
                 _sharpRow.Children.Add(notesCell);
             }
-            boxView.Children.Add(_sharpRow);
+            noteGrid.Children.Add(_sharpRow);
 
             _normalRow = new StackLayout()
             {
@@ -192,7 +192,7 @@ namespace ChordGame
                 notesCell.Opacity = _allowedSemitones.Contains(semitone) ? 1 : 0;
                 _normalRow.Children.Add(notesCell);
             }
-            boxView.Children.Add(_normalRow);
+            noteGrid.Children.Add(_normalRow);
 
             _flatRow = new StackLayout()
             {
@@ -207,9 +207,9 @@ namespace ChordGame
                 notesCell.Opacity = _allowedSemitones.Contains(semitone) ? 1 : 0;
                 _flatRow.Children.Add(notesCell);
             }
-            boxView.Children.Add(_flatRow);
+            noteGrid.Children.Add(_flatRow);
 
-            return boxView;
+            return noteGrid;
         }
 
         private int[] FindFretAndString(int value, int maxFrets)

@@ -10,7 +10,7 @@ namespace ChordGame
 
 		GameButton currentChordGameButton;
 		GameButton _doneGuitarButton;
-		ColoredLabel incorrectNotes;
+		ColoredLabel _incorrectNotesLabel;
 		ColoredLabel _playedChordLabel;
 
 		public PlayChordGamePage ()
@@ -111,7 +111,7 @@ namespace ChordGame
 
 			if (App.CurrentInstrument == Instrument.Piano)
 			{
-				incorrectNotes = new ColoredLabel
+				_incorrectNotesLabel = new ColoredLabel
 				{
 					FontSize = FontService.Instance.GetFontSize(1.5f),
 					HorizontalTextAlignment = TextAlignment.Center,
@@ -119,7 +119,7 @@ namespace ChordGame
 					TextColor = Colors.MajorButtonColor,
 					HeightRequest = App.ScreenHeight * 0.1f
 				};
-				settingsGrid.Children.Add(incorrectNotes, 0, 2, 1, 2);
+				settingsGrid.Children.Add(_incorrectNotesLabel, 0, 2, 1, 2);
 			}
 
 			currentChordGameButton = new GameButton
@@ -195,7 +195,7 @@ namespace ChordGame
 
 			currentChordGameButton.Button.SetBinding<PlayCustomChordGameViewModel> (Button.TextProperty, vm => vm.CurrentChordName);
 			pianoViewWrapper?.SetBinding<PlayCustomChordGameViewModel>(PianoViewWrapper.AutoScrollToNoteProperty, vm => vm.AutoScrollToNote);
-			incorrectNotes?.SetBinding<PlayCustomChordGameViewModel> (Label.TextProperty, vm => vm.IncorrectNotes);
+			_incorrectNotesLabel?.SetBinding<PlayCustomChordGameViewModel> (Label.TextProperty, vm => vm.IncorrectNotes);
 			_playedChordLabel?.SetBinding<PlayCustomChordGameViewModel> (Label.TextProperty, vm => vm.PlayedChordName);
 		}
 

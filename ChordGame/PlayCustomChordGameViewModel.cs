@@ -108,18 +108,18 @@ namespace ChordGame
 
 		public void OnPianoNotesChanged (int[] selectedNotes)
 		{
-			var notesPressed = gameService.CurrentFormula;
-			if (selectedNotes.Length > notesPressed.Length) {
+			var chordNotes = gameService.CurrentFormula;
+			if (selectedNotes.Length > chordNotes.Length) {
 				OnIncorrectAnswer ();
 				return;
 			}
 
-            var incorrectNotes = NoteService.MatchFormulas(notesPressed, selectedNotes, gameService.CurrentRoot.Accidental, true);
-            if (incorrectNotes != null && !incorrectNotes.Any() && selectedNotes.Length == notesPressed.Length)
+            var incorrectNotes = NoteService.MatchFormulas(chordNotes, selectedNotes, gameService.CurrentRoot.Accidental, true);
+            if (incorrectNotes != null && !incorrectNotes.Any() && selectedNotes.Length == chordNotes.Length)
 			{
 				OnCorrectAnswer();
 			}
-            else if (selectedNotes.Length == notesPressed.Length)
+            else if (selectedNotes.Length == chordNotes.Length)
 			{
                 OnIncorrectAnswer();
                 NewChord();

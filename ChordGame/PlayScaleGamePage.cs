@@ -8,7 +8,7 @@ namespace ChordGame
     {
         GameButton currentScaleGameButton;
         Command startGameCommand;
-        ColoredLabel incorrectNotes;
+        ColoredLabel incorrectNotesLabel;
         PlayCustomScaleGameViewModel ViewModel => BindingContext as PlayCustomScaleGameViewModel;
 
         bool footerInitComplete;
@@ -62,7 +62,7 @@ namespace ChordGame
                 }
             };
 
-            incorrectNotes = new ColoredLabel
+            incorrectNotesLabel = new ColoredLabel
             {
                 FontSize = FontService.Instance.GetFontSize(1.5f),
                 HorizontalTextAlignment = TextAlignment.Center,
@@ -79,7 +79,7 @@ namespace ChordGame
                 BackgroundColor = Colors.MinorButtonColor
             };
 
-            scaleGrid.Children.Add(incorrectNotes);
+            scaleGrid.Children.Add(incorrectNotesLabel);
             scaleGrid.Children.Add(currentScaleGameButton);
 
             footerGrid.Children.Add(scaleGrid, 0, 2, 0, 1);
@@ -135,7 +135,7 @@ namespace ChordGame
             base.SetupBindings();
             currentScaleGameButton.Button.SetBinding(Button.TextProperty, (PlayCustomScaleGameViewModel vm) => vm.CurrentScaleName);
             pianoViewWrapper.SetBinding(PianoViewWrapper.AutoScrollToNoteProperty, (PlayCustomScaleGameViewModel vm) => vm.AutoScrollToNote);
-            incorrectNotes.SetBinding(Label.TextProperty, (PlayCustomScaleGameViewModel vm) => vm.IncorrectNotes);
+            incorrectNotesLabel.SetBinding(Label.TextProperty, (PlayCustomScaleGameViewModel vm) => vm.IncorrectNotes);
         }
 
         protected override void OnAppearing()
@@ -172,10 +172,10 @@ namespace ChordGame
 
             if (IsLandscape)
             {
-                Grid.SetRow(incorrectNotes, 0);
-                Grid.SetRowSpan(incorrectNotes, 2);
-                Grid.SetColumn(incorrectNotes, 0);
-                Grid.SetColumnSpan(incorrectNotes, 1);
+                Grid.SetRow(incorrectNotesLabel, 0);
+                Grid.SetRowSpan(incorrectNotesLabel, 2);
+                Grid.SetColumn(incorrectNotesLabel, 0);
+                Grid.SetColumnSpan(incorrectNotesLabel, 1);
 
                 Grid.SetRow(currentScaleGameButton, 0);
                 Grid.SetRowSpan(currentScaleGameButton, 2);
@@ -185,10 +185,10 @@ namespace ChordGame
             }
             else
             {
-                Grid.SetRow(incorrectNotes, 0);
-                Grid.SetRowSpan(incorrectNotes, 1);
-                Grid.SetColumn(incorrectNotes, 0);
-                Grid.SetColumnSpan(incorrectNotes, 2);
+                Grid.SetRow(incorrectNotesLabel, 0);
+                Grid.SetRowSpan(incorrectNotesLabel, 1);
+                Grid.SetColumn(incorrectNotesLabel, 0);
+                Grid.SetColumnSpan(incorrectNotesLabel, 2);
 
                 Grid.SetRow(currentScaleGameButton, 1);
                 Grid.SetRowSpan(currentScaleGameButton, 1);

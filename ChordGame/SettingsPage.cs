@@ -175,9 +175,9 @@ namespace ChordGame
 
             selectorStack.Children.Add(transpositionPicker);
 
-            var ps = Zendelix.Services.Container.Instance.Resolve<PaymentService>();
+            var paymentService = Zendelix.Services.Container.Instance.Resolve<PaymentService>();
 
-            string app_title = "ChordIQ" + (ps.HasSubscription() ? " PRO" : "");
+            string app_title = "ChordIQ" + (paymentService.HasSubscription() ? " PRO" : "");
 
             versionLabel = new Label
             {
@@ -302,11 +302,7 @@ namespace ChordGame
             if (updateLanguage == true)
             {
                 var languages = viewModel.SupportedLanguages
-                .Select(l =>
-                {
-                    var res = AppResources.ResourceManager.GetString(string.Format(AppResources.ResourceManager.GetString("lang_code_tamplate"), l));
-                    return res;
-                })
+                .Select(l => AppResources.ResourceManager.GetString(string.Format(AppResources.ResourceManager.GetString("lang_code_tamplate"), l)))
                 .ToList();
 
                 var selectedLanguage = Array.IndexOf(viewModel.SupportedLanguages, App.Language);

@@ -52,13 +52,13 @@ namespace ChordGame
             this._facebookCallbackManager = CallbackManagerFactory.Create();
             this._facebookCallback = new FacebookCallback<LoginResult>
             {
-                HandleSuccess = async (state) =>
+                HandleSuccess = async (loginResult) =>
                 {
                     try
                     {
-                        if (state != null && state.AccessToken != null)
+                        if (loginResult != null && loginResult.AccessToken != null)
                         {
-                            await CompleteAuthentication(AuthenticationType.Facebook, state.AccessToken.Token, null, null);
+                            await CompleteAuthentication(AuthenticationType.Facebook, loginResult.AccessToken.Token, null, null);
                         }
                     }
                     catch (System.Exception ex)
@@ -127,24 +127,24 @@ namespace ChordGame
         {
             this.completedAuthentication = new TaskCompletionSource<bool>();
 
-            var gso = new GoogleSignInOptions.Builder(Android.Gms.Auth.Api.SignIn.GoogleSignInOptions.DefaultSignIn)
+            var signInOptions = new GoogleSignInOptions.Builder(Android.Gms.Auth.Api.SignIn.GoogleSignInOptions.DefaultSignIn)
                               .RequestIdToken(GoogleClientId)
                               .RequestProfile()
                               .RequestEmail()
                               .Build();
 
-            var act = MainActivity.Current;
-            this._googleApiClient = new GoogleApiClient.Builder(act)
-                                                       .EnableAutoManage(act, new OnConnectionFailedListener())
-                                                       .AddApi(Auth.GOOGLE_SIGN_IN_API, gso)
+            var activity = MainActivity.Current;
+            this._googleApiClient = new GoogleApiClient.Builder(activity)
+                                                       .EnableAutoManage(activity, new OnConnectionFailedListener())
+                                                       .AddApi(Auth.GOOGLE_SIGN_IN_API, signInOptions)
                                                        .Build();
 
             var signInIntent = Auth.GoogleSignInApi.GetSignInIntent(this._googleApiClient);
-            MainActivity.Current.StartActivityForResult(signInIntent, 9001);
+            MainActivity.Current.StartActivityForResult(signInIntent, MainActivity.GOOGLE_SIGNIN_RC);
             
             var result = await Task.Run(async () => await completedAuthentication.Task);
             
-            this._googleApiClient.StopAutoManage(act);
+            this._googleApiClient.StopAutoManage(activity);
             this._googleApiClient.Disconnect();
             this._googleApiClient = null;
 

@@ -59,10 +59,10 @@ staff = (new StaffEngine('holder', {zoom.ToString(System.Globalization.CultureIn
         public string ShowNotes(SemitoneOctave[] notes)
         {
             var notesList = new System.Collections.Generic.List<string>();
-            foreach(SemitoneOctave o in notes)
+            foreach(SemitoneOctave note in notes)
             {
-                string f = string.Format("{{Note : {0}, Accidental : {1}, Octave : {2} }}", o.Semitone.ToAccidentalPosition().Position, (int?)o.Semitone.Accidental ?? 0, o.Octave);
-                notesList.Add(f);
+                string noteJson = string.Format("{{Note : {0}, Accidental : {1}, Octave : {2} }}", note.Semitone.ToAccidentalPosition().Position, (int?)note.Semitone.Accidental ?? 0, note.Octave);
+                notesList.Add(noteJson);
             }
 
             string list = string.Join(",", notesList.ToArray());

@@ -73,16 +73,16 @@ namespace ChordGame
 				VerticalOptions = LayoutOptions.FillAndExpand,
 			};
 
-			var abs = new AbsoluteLayout
+			var sourceImageLayout = new AbsoluteLayout
 			{
 				VerticalOptions = LayoutOptions.FillAndExpand,
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				Padding = new Thickness(3),
 			};
 
-			abs.Children.Add(sourceImage, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
+			sourceImageLayout.Children.Add(sourceImage, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
 
-			grid.Children.Add(abs, 2, 0);
+			grid.Children.Add(sourceImageLayout, 2, 0);
 
 			avatarImage = new ImageEx()
 			{

@@ -57,8 +57,8 @@ namespace ChordGame
                 }
             };
 
-            var backgroundLayout = this.Content as AbsoluteLayout;
-            this.backgroundLayout = backgroundLayout.Children[0] as RelativeLayout;
+            var rootLayout = this.Content as AbsoluteLayout;
+            this.backgroundLayout = rootLayout.Children[0] as RelativeLayout;
 
             var scoresTitle = SetupHeader();
 
@@ -72,8 +72,7 @@ namespace ChordGame
                 Source = Images.ImageSourceFromFile("separator_line.png"),
                 Aspect = Aspect.Fill
             };
-            var lyt1 = backgroundLayout.Children[0] as RelativeLayout;
-            lyt1.Children.Add(headerSeparatorLine,
+            this.backgroundLayout.Children.Add(headerSeparatorLine,
                               Constraint.Constant(0),
                               Constraint.RelativeToView(scoresTitle, (p, s) => s.Y + s.Height + p.Height * 0.03),
                               Constraint.RelativeToParent(p => p.Width)
@@ -84,7 +83,7 @@ namespace ChordGame
             this.shareButton.Button.BackgroundColor = Colors.MinorButtonColor;
             
             this.shareButton.SizeChanged += (sender, e) => this.backgroundLayout.ForceLayout();
-            lyt1.Children.Add(this.shareButton,
+            this.backgroundLayout.Children.Add(this.shareButton,
                                           Constraint.RelativeToParent(p => p.Width * 0.2),
                                           Constraint.RelativeToParent(p => p.Height - (p.Height * 0.15)),
                                           Constraint.RelativeToParent(p => p.Width * 0.6),
@@ -105,14 +104,14 @@ namespace ChordGame
             };
             this.nearestScoresListView.SizeChanged += (sender, e) => this.backgroundLayout.ForceLayout();
 
-            lyt1.Children.Add(
+            this.backgroundLayout.Children.Add(
                 this.nearestScoresListView,
                 Constraint.RelativeToParent(p => p.Width * 0.05),
                 Constraint.RelativeToView(headerSeparatorLine, (p, s) => s.Y + s.Height + p.Height * 0.03),
                 Constraint.RelativeToParent(p => p.Width * 0.9),
                 Constraint.RelativeToParent(p => p.Height - this.nearestScoresListView.Y - (p.Height * 0.15) - (p.Height * 0.03)));
 
-            LayoutHelper.AddLoadingLayout(backgroundLayout);
+            LayoutHelper.AddLoadingLayout(rootLayout);
         }
 
         private void ScoresListViewItemSelected(object sender, SelectedItemChangedEventArgs e)
@@ -121,8 +120,7 @@ namespace ChordGame
 
             if (item != null && item.User != null)
             {
-                var userName = item.User.Username;
-                Device.OpenUri(new Uri(string.Format("{0}/user/{1}", "https://www.musicsite.example", userName)));
+                Device.OpenUri(new Uri(string.Format("{0}/user/{1}", "https://www.musicsite.example", item.User.Username)));
             }
 
             ((ListView)sender).SelectedItem = null;

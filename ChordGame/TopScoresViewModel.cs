@@ -119,11 +119,7 @@ namespace ChordGame
 			var gameTitle = GameViewModel.ResultScreenTitle.Replace("|", " ");
 			var currInstrument = App.CurrentInstrument == Instrument.Piano ? AppResources.PianoLabel : AppResources.GuitarLabel;
 
-			object context = null;
-
-			context = Forms.Context;
-
-			App.Locator.LinkAndShareProvider.ShareTopScreen(context, bestScore, bestPosition, gameTitle,
+			App.Locator.LinkAndShareProvider.ShareTopScreen(Forms.Context, bestScore, bestPosition, gameTitle,
 				currInstrument.ToLower());
 		}
 	}

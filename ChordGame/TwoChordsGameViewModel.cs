@@ -14,8 +14,8 @@ namespace ChordGame
 		private string _leftButton;
 		private string _rightButton;
 
-		private Command _majorButtonTouchCommand;
-		private Command _minorButtonTouchCommand;
+		private Command _leftButtonTouchCommand;
+		private Command _rightButtonTouchCommand;
 
 		public EventChord CurrentPianoChord
 		{
@@ -58,10 +58,10 @@ namespace ChordGame
 		}
 
 		public Command LeftButtonTouchCommand =>
-			_majorButtonTouchCommand ?? (_majorButtonTouchCommand = new Command(ExecuteLeftButtonTouchCommand));
+			_leftButtonTouchCommand ?? (_leftButtonTouchCommand = new Command(ExecuteLeftButtonTouchCommand));
 
 		public Command RightButtonTouchCommand =>
-			_minorButtonTouchCommand ?? (_minorButtonTouchCommand = new Command(ExecuteRightButtonTouchCommand));
+			_rightButtonTouchCommand ?? (_rightButtonTouchCommand = new Command(ExecuteRightButtonTouchCommand));
 
 		public static Dictionary<LeaderBoardIdInfo, string> AvailableLeaderBoardIdDictionary
 		{

@@ -22,7 +22,7 @@ namespace ChordGame.Controls {
 			}
 		}
 		public Action<int> ButtonSelected { get; set; }
-		WrapLayout _wl;
+		WrapLayout _wrapLayout;
 		ScrollView scroller;
 		GameButtonEx _lastHighlightedButton;
 		public ButtonsSelector() : base() {
@@ -34,11 +34,11 @@ namespace ChordGame.Controls {
 					(scroller = new ScrollView())
 				}
 			};
-			_wl = new WrapLayout {
+			_wrapLayout = new WrapLayout {
 				ColumnSpacing = 10,
 				RowSpacing = 10,
 			};
-			scroller.Content = _wl;
+			scroller.Content = _wrapLayout;
 		}
 
 		public int? HighlightedButton { set {
@@ -48,7 +48,7 @@ namespace ChordGame.Controls {
 				if (value == null) {
 					return;
 				}
-				foreach (GameButtonEx gameButton in _wl.Children) {
+				foreach (GameButtonEx gameButton in _wrapLayout.Children) {
 					if (gameButton.ElementId == value) {
 						_lastHighlightedButton = gameButton;
 						gameButton.IsHighlighted = true;
@@ -60,14 +60,14 @@ namespace ChordGame.Controls {
 
 		public void FillButtons(Dictionary<int, string> buttons) {
 			var displayInfo = DependencyService.Get<IDisplayInfo>();
-			float desiredHeigth;
-            desiredHeigth = displayInfo.PrepareXFUnit(70);
+			float desiredHeight;
+            desiredHeight = displayInfo.PrepareXFUnit(70);
 			foreach (KeyValuePair<int, string> pair in buttons) {
 				GameButtonEx gameButton = new GameButtonEx(pair.Key) {
 					VerticalOptions = LayoutOptions.FillAndExpand,
                     HorizontalOptions = LayoutOptions.Fill,
                     WidthRequest =  App.ScreenWidth / 2 - 30,
-					HeightRequest = desiredHeigth
+					HeightRequest = desiredHeight
 				};
 				gameButton.Button.Text = pair.Value;
 				gameButton.Tap += (object sender, EventArgs e) => {
@@ -76,7 +76,7 @@ namespace ChordGame.Controls {
 						ButtonSelected(tappedGameButton.ElementId);	
 					}
 				};
-				_wl.Children.Add(gameButton);
+				_wrapLayout.Children.Add(gameButton);
 			}
 		}
 	}

@@ -169,7 +169,7 @@ namespace ChordGame.Controls
 					return;
 				}
 
-				var greenPaint = new SKPaint
+				var pitchLinePaint = new SKPaint
 				{
 					Style = SKPaintStyle.Stroke,
 					Color = Color.White.ToSKColor(),
@@ -253,7 +253,7 @@ namespace ChordGame.Controls
 							float x1 = barCenterPoint + _centValues[_centValues.Count - 1] * pixelsInCent;
 							float x2 = barCenterPoint + _centValues[_centValues.Count - 2] * pixelsInCent;
 
-							newBitmapCanvas.DrawLine(x1, newBitmapYTop, x2, newBitmapYBottom, greenPaint);
+							newBitmapCanvas.DrawLine(x1, newBitmapYTop, x2, newBitmapYBottom, pitchLinePaint);
 						}
 					}
 				}

@@ -47,9 +47,9 @@ namespace ChordGame.Droid
                 {
                     string t = texts[i];
                     Xamarin.Forms.Color color = view.TextColors != null ? view.TextColors[i % view.TextColors.Length] : Element.TextColor;
-                    var end = start + i;
+                    var segmentStart = start + i;
 
-                    span.SetSpan(new ForegroundColorSpan(color.ToAndroid()), end, end + t.Length, SpanTypes.InclusiveInclusive);
+                    span.SetSpan(new ForegroundColorSpan(color.ToAndroid()), segmentStart, segmentStart + t.Length, SpanTypes.InclusiveInclusive);
                     start = start + t.Length;
                 }
 

@@ -42,35 +42,35 @@ namespace ChordGame.Droid
 
             GetDrawingRect(rect);
 
-            Rect rect2 = new Rect(rect);
+            Rect fullRect = new Rect(rect);
 
-            using (var bitmap = Bitmap.CreateBitmap(rect.Width(), rect.Height(), Bitmap.Config.Argb8888))
+            using (var progressBitmap = Bitmap.CreateBitmap(rect.Width(), rect.Height(), Bitmap.Config.Argb8888))
             {
-                var canvas2 = new Canvas(bitmap);
-                using (var bitmap2 = Bitmap.CreateBitmap(rect.Width(), rect.Height(), Bitmap.Config.Argb8888))
+                var progressCanvas = new Canvas(progressBitmap);
+                using (var maskBitmap = Bitmap.CreateBitmap(rect.Width(), rect.Height(), Bitmap.Config.Argb8888))
                 {
-                    var canvas3 = new Canvas(bitmap2);
+                    var maskCanvas = new Canvas(maskBitmap);
 
-                    float cornerRadiusAndroid = (float)(((float)rect2.Width() / control.Width) * control.CornerRadius);
+                    float cornerRadiusAndroid = (float)(((float)fullRect.Width() / control.Width) * control.CornerRadius);
 
                     // Draw background shape
-                    canvas2.DrawRoundRect(new RectF(rect2), cornerRadiusAndroid, cornerRadiusAndroid, paintBackground);
+                    progressCanvas.DrawRoundRect(new RectF(fullRect), cornerRadiusAndroid, cornerRadiusAndroid, paintBackground);
 
                     rect.Right = (int)(rect.Right * (control.CurrentValue));
 
                     // Draw progress rectangle
-                    canvas2.DrawRect(new RectF(rect), paintProgress);
+                    progressCanvas.DrawRect(new RectF(rect), paintProgress);
 
                     // Draw round shape mask
                     paintXFer.SetXfermode(new PorterDuffXfermode(PorterDuff.Mode.DstIn));
-                    canvas3.DrawRoundRect(new RectF(rect2), cornerRadiusAndroid, cornerRadiusAndroid, paintBackground);
+                    maskCanvas.DrawRoundRect(new RectF(fullRect), cornerRadiusAndroid, cornerRadiusAndroid, paintBackground);
 
                     // Mask progress rectangle with round shape
-                    canvas2.DrawBitmap(bitmap2, 0, 0, paintXFer);
+                    progressCanvas.DrawBitmap(maskBitmap, 0, 0, paintXFer);
 
                     paintBackground.SetXfermode(null);
 
-                    canvas.DrawBitmap(bitmap, 0f, 0f, new Paint());
+                    canvas.DrawBitmap(progressBitmap, 0f, 0f, new Paint());
                 }
             }
         }

@@ -51,20 +51,20 @@ namespace ChordGame.Droid
             workspace.Feedback(context);
         }
 
-        public void ShareTopScreen(object context, int? bestScore, int? bestPosition, string gameType, string instrument)
+        public void ShareTopScreen(object context, int? bestScore, int? bestPosition, string gameTitle, string instrument)
         {
             var activity = (AppCompatActivity)context;
             
-            View v1 = ((ViewGroup)activity.Window.DecorView).FindViewById (Android.Resource.Id.Content);
+            View contentView = ((ViewGroup)activity.Window.DecorView).FindViewById (Android.Resource.Id.Content);
 
             var localCacheFilePath = IO.Path.Combine (activity.CacheDir.AbsolutePath, "chordiq_screenshot.png");
 
             var filename = IO.Path.GetFileName (localCacheFilePath);
 
-            using (var bitmap = Bitmap.CreateBitmap(v1.Width, v1.Height, Bitmap.Config.Argb8888))
+            using (var bitmap = Bitmap.CreateBitmap(contentView.Width, contentView.Height, Bitmap.Config.Argb8888))
             {
                 var canvas = new Canvas(bitmap);
-                v1.Draw(canvas);
+                contentView.Draw(canvas);
 
                 // draw watermark
                 using (var d = Android.Support.V4.Content.ContextCompat.GetDrawable(activity, Resource.Drawable.zendelix_link))
@@ -84,11 +84,11 @@ namespace ChordGame.Droid
                 string messageText;
                 if (bestPosition != null && bestScore != null)
                 {
-                    messageText = string.Format ($"I'm #{{0}} (my score is {{1}}) in {{2}} {{3}} game! #chordiq", bestPosition, bestScore, instrument, gameType);
+                    messageText = string.Format ($"I'm #{{0}} (my score is {{1}}) in {{2}} {{3}} game! #chordiq", bestPosition, bestScore, instrument, gameTitle);
                 }
                 else
                 {
-                    messageText = string.Format ($"My best score is {{0}} in {{1}} {{2}} game! #chordiq", bestScore, instrument, gameType);
+                    messageText = string.Format ($"My best score is {{0}} in {{1}} {{2}} game! #chordiq", bestScore, instrument, gameTitle);
                 }
 
                 var sharingIntent = new Intent (Intent.ActionSend);

@@ -65,7 +65,7 @@ namespace ChordGame.Droid
 
             App.ScreenWidth = ConvertPixelsToDp(dm.WidthPixels);
             App.ScreenHeight = ConvertPixelsToDp(dm.HeightPixels);
-            App.AndroidSmallestScreenWidthDp = (int)Resources.Configuration.SmallestScreenWidthDp;
+            App.AndroidSmallestScreenWidthDp = Resources.Configuration.SmallestScreenWidthDp;
 
             Zendelix.SocialServicesHelper.Init(this);
 
@@ -259,17 +259,16 @@ namespace ChordGame.Droid
 
         private int ConvertPixelsToDp(float pixelValue)
         {
-            var dp = (int)((pixelValue) / Resources.DisplayMetrics.Density);
-            return dp;
+            return (int)(pixelValue / Resources.DisplayMetrics.Density);
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
             if (item.ItemId == Android.Resource.Id.Home)
             {
-                var mpp = Xamarin.Forms.Application.Current.MainPage;
+                var mainPage = Xamarin.Forms.Application.Current.MainPage;
 
-                var page = mpp.Navigation.NavigationStack.LastOrDefault() as BasePage;
+                var page = mainPage.Navigation.NavigationStack.LastOrDefault() as BasePage;
                 if (page != null && page.CustomBackButtonAction != null)
                 {
                     page.CustomBackButtonAction();
@@ -284,9 +283,9 @@ namespace ChordGame.Droid
 
         public override void OnBackPressed()
         {
-            var mpp = Xamarin.Forms.Application.Current.MainPage;
+            var mainPage = Xamarin.Forms.Application.Current.MainPage;
 
-            var page = mpp.Navigation.NavigationStack.LastOrDefault() as BasePage;
+            var page = mainPage.Navigation.NavigationStack.LastOrDefault() as BasePage;
             if (page != null && page.CustomBackButtonAction != null)
             {
                 page.CustomBackButtonAction();

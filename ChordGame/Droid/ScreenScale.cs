@@ -7,8 +7,7 @@ namespace ChordGame.Droid
     {
         public float GetScreenScale()
         {
-            var context = Application.Context;
-            return context.Resources.DisplayMetrics.ScaledDensity;
+            return Application.Context.Resources.DisplayMetrics.ScaledDensity;
         }
     }
 }

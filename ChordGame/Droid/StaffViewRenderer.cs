@@ -20,7 +20,7 @@ namespace ChordGame.Droid
     {
         private FrameLayout frameLayout;
         private Brireria.Droid.StaffView staffView;
-        private bool IsBass => Element.StaveMode == 2;
+        private bool IsBass => Element.StaveMode == (int)ClefType.Bass;
 
         public StaffViewRenderer()
         {
@@ -44,7 +44,7 @@ namespace ChordGame.Droid
                 return;
             }
 
-            var staffView = e.NewElement;
+            var wrapper = e.NewElement;
 
             frameLayout = CreateNativeControl();
 
@@ -57,29 +57,29 @@ namespace ChordGame.Droid
             var bravura = SMuFLMusicFont.CreateFromJsonResource<Brireria.Droid.StaffView>("bravura_metadata.json");
             this.staffView.SetFontFromName("Fonts/Bravura.otf", bravura);
 
-            if (staffView.SemitoneOctaves != null)
+            if (wrapper.SemitoneOctaves != null)
             {
-                ShowNotes(staffView.SemitoneOctaves);
+                ShowNotes(wrapper.SemitoneOctaves);
             }
-            else if (staffView.Chord != null)
+            else if (wrapper.Chord != null)
             {
-                ShowChord(staffView.Chord);
+                ShowChord(wrapper.Chord);
             }
-            else if (staffView.KeySignature != null)
+            else if (wrapper.KeySignature != null)
             {
-                ShowKeySignature(staffView.KeySignature);
+                ShowKeySignature(wrapper.KeySignature);
             }
-            else if (staffView.Scale != null)
+            else if (wrapper.Scale != null)
             {
-                ShowScale(staffView.Scale);
+                ShowScale(wrapper.Scale);
             }
-            else if (staffView.Symbol != null)
+            else if (wrapper.Symbol != null)
             {
-                ShowSymbol(staffView.Symbol);
+                ShowSymbol(wrapper.Symbol);
             }
-            else if (staffView.MarathonNotes != null)
+            else if (wrapper.MarathonNotes != null)
             {
-                ShowMarathonNotes(staffView.MarathonNotes);
+                ShowMarathonNotes(wrapper.MarathonNotes);
             }
 
             frameLayout.AddView(this.staffView);

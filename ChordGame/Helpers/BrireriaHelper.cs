@@ -67,9 +67,9 @@ namespace ChordGame.Helpers
             }
             else
             {
-                var rem = listOfNotes.Count / 2 + listOfNotes.Count % 2;
-                var firstHalf = listOfNotes.GetRange(0, rem);
-                var secondHalf = listOfNotes.GetRange(rem, listOfNotes.Count - rem);
+                var firstHalfCount = listOfNotes.Count / 2 + listOfNotes.Count % 2;
+                var firstHalf = listOfNotes.GetRange(0, firstHalfCount);
+                var secondHalf = listOfNotes.GetRange(firstHalfCount, listOfNotes.Count - firstHalfCount);
 
                 //add the first half in bars of 4 on the first system
                 for (var i = 0; i * 4 < firstHalf.Count; i++)
@@ -175,8 +175,8 @@ namespace ChordGame.Helpers
 
         static VerticalDirection StemDirection(int midi, bool isBass)
         {
-            var refrenceMidi = isBass ? 50 : 71; //B4 treble, D3 bass
-            if (midi <= refrenceMidi)
+            var referenceMidi = isBass ? 50 : 71; //B4 treble, D3 bass
+            if (midi <= referenceMidi)
                 return VerticalDirection.Up;
             return VerticalDirection.Down;
         }

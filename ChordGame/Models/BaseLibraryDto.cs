@@ -23,8 +23,8 @@ namespace ChordGame.Models
 
         public void AddLibrary(T library)
         {
-            var maxId = Libraries.IsNullOrEmpty() ? 0 : Libraries.Select(item => item.Id).Max() + 1;
-            library.Id = maxId;
+            var nextId = Libraries.IsNullOrEmpty() ? 0 : Libraries.Select(item => item.Id).Max() + 1;
+            library.Id = nextId;
             Libraries.Add(library);
         }
     }

@@ -106,7 +106,7 @@ namespace ChordGame.Pages
             _carouselView.PositionSelected += (sender, args) =>
             {
                 ViewModel.SetPageViewed(args.NewValue);
-                LoadLastScreen(args.NewValue == ViewModel.IntroductionItems.Count - 1);
+                UpdateButtonsForLastScreen(args.NewValue == ViewModel.IntroductionItems.Count - 1);
             };
 
             _getStartedButton.Tap += (sender, args) => { ViewModel.GetStartedCommand.Execute(null); };
@@ -134,7 +134,7 @@ namespace ChordGame.Pages
                 vm => vm.CarouselViewEnabled);
         }
 
-        void LoadLastScreen(bool isLastScreen)
+        void UpdateButtonsForLastScreen(bool isLastScreen)
         {
             _nextButton.IsVisible = !isLastScreen;
             _getStartedButton.IsVisible = isLastScreen;

@@ -65,11 +65,11 @@ namespace ChordGame.Pages
         {
             public ProductCell()
             {
-                var label = new Label { TextColor = Color.White };
-                label.SetBinding(Label.TextProperty, nameof(Zendelix.Engine.Services.Product.Name));
-                var price = new Label { TextColor = Color.White };
-                price.SetBinding(Label.TextProperty, nameof(Zendelix.Engine.Services.Product.FormattedPrice));
-                View = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { label, price } };
+                var nameLabel = new Label { TextColor = Color.White };
+                nameLabel.SetBinding(Label.TextProperty, nameof(Zendelix.Engine.Services.Product.Name));
+                var priceLabel = new Label { TextColor = Color.White };
+                priceLabel.SetBinding(Label.TextProperty, nameof(Zendelix.Engine.Services.Product.FormattedPrice));
+                View = new StackLayout { Orientation = StackOrientation.Horizontal, Children = { nameLabel, priceLabel } };
             }
         }
     }

@@ -155,14 +155,14 @@ namespace ChordGame.Pages {
     }
 
     protected override void OnDisappearing() {
-      var defaultLayoutIndex = 0;
+      var intervalIndex = 0;
       while ( this._model.Intervals.Count < this._args.MinNumberOfItems ) {
-        var interval = this._allIntervals[defaultLayoutIndex];
+        var interval = this._allIntervals[intervalIndex];
         if ( !this._model.Intervals.Contains( interval ) ) {
           this._model.Intervals.Add( interval );
         }
 
-        defaultLayoutIndex++;
+        intervalIndex++;
       }
 
       this._model.SaveCustomIntervals();

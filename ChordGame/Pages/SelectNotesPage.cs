@@ -101,9 +101,9 @@ namespace ChordGame.Pages
             Grid.SetRowSpan(FirstContentLayout, 2);
         }
 
-	    void SemitoneSelectionChanged(IEnumerable<Semitone> obj)
+	    void SemitoneSelectionChanged(IEnumerable<Semitone> selectedSemitones)
 	    {
-		    _model.Notes = obj.ToList();
+		    _model.Notes = selectedSemitones.ToList();
 		    _model.SaveCustomNotes();
 	    }
 

@@ -68,7 +68,7 @@ namespace ChordGame.Pages
     }
     private void ConfigTimer()
     {
-      var chord = true;
+      var useA4 = true;
       _timer = new Timer(100);
       _timer.Elapsed += (sender, args) =>
       {
@@ -76,8 +76,8 @@ namespace ChordGame.Pages
         _testView.PitchDetected(440, 69, _testValues[_offset]);
         if (_offset % 20 == 0)
         {
-          var currentChord = chord ? new SemitoneOctave(Semitone.A, 4) : new SemitoneOctave(Semitone.C, 3);
-          chord = !chord;
+          var currentChord = useA4 ? new SemitoneOctave(Semitone.A, 4) : new SemitoneOctave(Semitone.C, 3);
+          useA4 = !useA4;
         }
       };
       _timer.Start();

@@ -57,7 +57,7 @@ namespace ChordGame.Pages
             DescriptorId = descriptor.Id,
             RootSemitone = descriptor.Root,
             Name = ChordService.GetLongName(descriptor, descriptor.Root),
-            Description = service.ToNotesString(descriptor, descriptor.Root).ToString()
+            Description = service.ToNotesString(descriptor, descriptor.Root)
           },
           ActionOnSelected = _parameters.ChordSelectedAction
         };

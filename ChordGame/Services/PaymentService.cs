@@ -37,11 +37,11 @@ namespace ChordGame.Services
         private const string OneYearPRO_Subscription = "com.zendelix.chordiq.1yr";
         private const string OneYearPRO_Subscription2 = "com.zendelix.chordiq.1yr2";
 
-        private Product _productAwating;
+        private Product _productAwaiting;
 
         private TaskCompletionSource<IList<Product>> _listCompletion = new TaskCompletionSource<IList<Product>>();
 
-        private ManualResetEvent _mre = new ManualResetEvent(true);
+        private ManualResetEvent _connectionGate = new ManualResetEvent(true);
 
         public PaymentService(ServiceClient serviceClient, Workspace workspace, ILocalization localization, ISettingsManager settings) :
             base(serviceClient, workspace, localization)
@@ -53,8 +53,8 @@ namespace ChordGame.Services
         {
             await Task.Factory.StartNew(() =>
             {
-                _mre.WaitOne();
-                _mre.Reset();
+                _connectionGate.WaitOne();
+                _connectionGate.Reset();
             });
 
             return await CrossInAppBilling.Current.ConnectAsync(ItemType.InAppPurchase);
@@ -68,7 +68,7 @@ namespace ChordGame.Services
             }
             finally
             {
-                _mre.Set();
+                _connectionGate.Set();
             }
         }
 
@@ -100,7 +100,7 @@ namespace ChordGame.Services
 
         public async Task RestorePurchase()
         {
-            var restore = await GetAvailableProductsInternal(true);
+            var restorableProducts = await GetAvailableProductsInternal(true);
 
             try
             {
@@ -110,13 +110,13 @@ namespace ChordGame.Services
                 }
 
                 IEnumerable<InAppBillingPurchase> purchases = await CrossInAppBilling.Current.GetPurchasesAsync(ItemType.InAppPurchase);
-                IEnumerable<InAppBillingPurchase> purchases2 = await CrossInAppBilling.Current.GetPurchasesAsync(ItemType.Subscription);
+                IEnumerable<InAppBillingPurchase> subscriptionPurchases = await CrossInAppBilling.Current.GetPurchasesAsync(ItemType.Subscription);
 
-                var resultPurchases = purchases.Concat(purchases2);
+                var resultPurchases = purchases.Concat(subscriptionPurchases);
 
-                if (restore != null && resultPurchases != null)
+                if (restorableProducts != null && resultPurchases != null)
                 {
-                    var result = restore.Where(p => resultPurchases.Any(rp => rp.ProductId == p.Id));
+                    var result = restorableProducts.Where(p => resultPurchases.Any(rp => rp.ProductId == p.Id));
 
                     _settingsManager.SetObject(SubscriptionsKey, result.ToArray());
                     App.OnGlobalChangesApplied(EventArgs.Empty);
@@ -176,7 +176,7 @@ namespace ChordGame.Services
                     throw new CantConnectException();
                 }
 
-                List<Product> res2 = new List<Product>();
+                List<Product> products = new List<Product>();
 
                 //subscriptions
                 var sub = await CrossInAppBilling.Current.GetProductInfoAsync(ItemType.Subscription, isQuery ? RestoreSubscriptions : Subscriptions);
@@ -185,7 +185,7 @@ namespace ChordGame.Services
                         foreach (var p in sub)
                         {
                             var product = ToProduct(p, null);
-                            res2.Add(product);
+                            products.Add(product);
                         }
                     }
 
@@ -195,11 +195,11 @@ namespace ChordGame.Services
                     foreach (var p in iap)
                     {
                         var product = ToProduct(p, null);
-                        res2.Add(product);
+                        products.Add(product);
                     }
                 }
 
-                return res2.OrderBy(t => t.FormattedPrice.Length).ThenBy(t => t.FormattedPrice).ToList();
+                return products.OrderBy(t => t.FormattedPrice.Length).ThenBy(t => t.FormattedPrice).ToList();
             }
             finally
             {
@@ -275,7 +275,7 @@ namespace ChordGame.Services
 
             Analytics.StartCheckout(this, product);
 
-            _productAwating = null;
+            _productAwaiting = null;
 
             try
             {
@@ -314,16 +314,13 @@ namespace ChordGame.Services
             }
             catch (InAppBillingPurchaseException e)
             {
-                string cm = "purchase.error";
-                Exception g = e;
-                var obj = false;
                 Dictionary<string, object> dictionary = new Dictionary<string, object>();
                 dictionary.Add("type", string.Format("{0}", e.PurchaseError));
-                Analytics.TrackException(cm, g, obj, dictionary);
+                Analytics.TrackException("purchase.error", e, false, dictionary);
 
                 if (e.PurchaseError == PurchaseError.GeneralError)
                 {
-                    _productAwating = product;
+                    _productAwaiting = product;
                 }
                 throw;
             }

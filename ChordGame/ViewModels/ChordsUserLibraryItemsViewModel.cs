@@ -48,8 +48,8 @@ namespace ChordGame.ViewModels
                 _chordGroups = new Dictionary<ChordGroupDto, List<ChordDto>>();
                 foreach (var group in _currentSpecificLibrary.Chords.GroupBy(chord => chord.DescriptorId))
                 {
-                    var chordScale = _chordService.FindById(group.Key);
-                    string chordName = chordScale.AllNames.Replace("|", String.Empty);
+                    var chordDescriptor = _chordService.FindById(group.Key);
+                    string chordName = chordDescriptor.AllNames.Replace("|", String.Empty);
                     _chordGroups.Add(new ChordGroupDto{ GroupName = chordName, IsExpanded = false, GroupId = group.Key}, group.ToList());
                 }
             }
@@ -117,7 +117,7 @@ namespace ChordGame.ViewModels
                 @group = new ChordGroupDto { GroupName = chordName, IsExpanded = false, GroupId = chord.DescriptorId };
                 _chordGroups.Add(@group, new List<ChordDto>());
             }
-            bool addedSmth = false;
+            bool addedAny = false;
             var chords = _chordGroups[group];
             foreach (var note in Semitone.Values)
             {
@@ -126,10 +126,10 @@ namespace ChordGame.ViewModels
                     var itemToAdd = new ChordDto {DescriptorId = chord.DescriptorId, RootSemitone = note };
                     chords.Add(itemToAdd);
                     _currentSpecificLibrary.Chords.Add(itemToAdd);
-                    addedSmth = true;
+                    addedAny = true;
                 }
             }
-            if (addedSmth)
+            if (addedAny)
             {
                 Analytics.TrackEvent(this, "added_chord_group", new Dictionary<string, object> { { "name", chordName }, { "id", chord.DescriptorId } });
                 Workspace.ShowToast(string.Format(Localization.GetString("item_was_added_to_collection"), chordName));

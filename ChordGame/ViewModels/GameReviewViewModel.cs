@@ -11,7 +11,7 @@ using Zendelix.Services;
 using Zendelix.Services.Scales;
 using Xamarin.Forms;
 using GalaSoft.MvvmLight.Views;
-using Interval = Microcharts.Entry;
+using ChartEntry = Microcharts.Entry;
 using GuitarChordDescriptor = Zendelix.Services.GuitarChordsService.GuitarChordDescriptor;
 using ChordGame.Models;
 
@@ -91,9 +91,9 @@ namespace ChordGame.ViewModels
 
         private readonly SKColor[] _chartColors = new[] { SKColor.Parse("#266489"), SKColor.Parse("#68B9C0"), SKColor.Parse("#90D585") };
 
-        private IEnumerable<Interval> _chartEntries;
+        private IEnumerable<ChartEntry> _chartEntries;
 
-        public IEnumerable<Interval> ChartEntries
+        public IEnumerable<ChartEntry> ChartEntries
         {
             get => _chartEntries;
             set
@@ -225,10 +225,10 @@ namespace ChordGame.ViewModels
 			    case GameType.EarGuessNoteTreble:
 				case GameType.EarGuessNoteBass:
 				case GameType.EarGuessNotePractice:
-					_playerHelper.PlaySemitoneOctave(CurrentNotes.First(), StaveMode == 2);
+					_playerHelper.PlaySemitoneOctave(CurrentNotes.First(), StaveMode == (int)ClefType.Bass);
 		            break;
 		        case GameType.IntervalsEar:
-		            await _playerHelper.PlayInterval(CurrentNotes.FirstOrDefault(), CurrentNotes.Length >= 2 ? CurrentNotes[1] : null, StaveMode == 2);
+		            await _playerHelper.PlayInterval(CurrentNotes.FirstOrDefault(), CurrentNotes.Length >= 2 ? CurrentNotes[1] : null, StaveMode == (int)ClefType.Bass);
 		            break;
 		        case GameType.ChordsEarPractice:
 					if (App.CurrentInstrument == Instrument.Piano)
@@ -348,20 +348,20 @@ namespace ChordGame.ViewModels
             return ReviewInstrumentType.None;
         }
 
-	    List<Interval> GetEntriesFromWrongAnswers<T>(List<GameErrorItem<T>> wrongAnswers,
+	    List<ChartEntry> GetEntriesFromWrongAnswers<T>(List<GameErrorItem<T>> wrongAnswers,
 	        Func<GameErrorItem<T>, string> labelFunction)
 		{
 		    var groupedAnswers = wrongAnswers.OrderByDescending(item => item.Count).Take(3).ToList();
-		    var entries = new List<Interval>();
+		    var entries = new List<ChartEntry>();
 
             for (var i = 0; i < groupedAnswers.Count; i++)
             {
                 var answer = groupedAnswers[i];
-                var entry = new Interval((float)answer.Count)
+                var entry = new ChartEntry((float)answer.Count)
                 {
                     Label = labelFunction(answer),
                     ValueLabel = answer.Count.ToString(),
-                    Color = _chartColors[i % 3],
+                    Color = _chartColors[i % _chartColors.Length],
                     TextColor = SKColors.White
                 };
 
@@ -400,7 +400,7 @@ namespace ChordGame.ViewModels
                 case GameType.KeySignatureBassMinor:               
 					var gameTypeKeySignatures = App.GetGameReviewItems<KeySignatureCorrectAnswer, Semitone>(CurrentGameType);
 					var keySignature = gameTypeKeySignatures[CurrentPosition];
-					StaveMode = CurrentGameType == GameType.KeySignatureBassMajor || CurrentGameType == GameType.KeySignatureBassMinor ? 2 : 1;                    
+					StaveMode = CurrentGameType == GameType.KeySignatureBassMajor || CurrentGameType == GameType.KeySignatureBassMinor ? (int)ClefType.Bass : (int)ClefType.Treble;                    
 					if (keySignature.CorrectAnswer.CurrentSignature != null)
 					{
 					    CurrentSignature = _scaleService.FormatScaleById(keySignature.CorrectAnswer.CurrentSignature.ScaleId, keySignature.CorrectAnswer.CurrentSignature.Note);
@@ -426,7 +426,7 @@ namespace ChordGame.ViewModels
                     var chordItem = gameTypeChords[CurrentPosition];
 
                     var chordsSettings = App.Locator.CustomChordsStaffAndEarSettingsViewModel;
-                    StaveMode = chordsSettings.CurrentClef == ClefType.Treble ? 1 : 2;
+                    StaveMode = chordsSettings.CurrentClef == ClefType.Treble ? (int)ClefType.Treble : (int)ClefType.Bass;
 
                     var chordDescriptor = _chordService.FindById(chordItem.CorrectAnswer.DescriptorId);
 	                var tempChord = new Chord(chordDescriptor, chordItem.CorrectAnswer.RootSemitone);
@@ -446,11 +446,11 @@ namespace ChordGame.ViewModels
                 case GameType.CustomScale:
                     var gameTypeCustomScales = App.GetGameReviewItems<CustomScaleCorrectAnswer, ScaleDto>(CurrentGameType);
                     var scaleItem = gameTypeCustomScales[CurrentPosition];
-			        var scaleDto = _scaleService.FormatScaleById(scaleItem.CorrectAnswer.ScaleId, scaleItem.CorrectAnswer.Root);
+			        var scale = _scaleService.FormatScaleById(scaleItem.CorrectAnswer.ScaleId, scaleItem.CorrectAnswer.Root);
 
                     StaveMode = scaleItem.CorrectAnswer.StaveMode;
-			        CurrentPianoScale = scaleDto;
-                    CorrectAnswerString = AppResources.CorrectLabel + ": " + scaleDto.FormattedWithNote.Name + " " + scaleDto.Name;
+			        CurrentPianoScale = scale;
+                    CorrectAnswerString = AppResources.CorrectLabel + ": " + scale.FormattedWithNote.Name + " " + scale.Name;
                     ChartEntries = GetEntriesFromWrongAnswers(scaleItem.WrongAnswers, item =>
                     {
                         var currentScale = _scaleService.FormatScaleById(item.UserAnswer.ScaleId, item.UserAnswer.Note);
@@ -465,8 +465,7 @@ namespace ChordGame.ViewModels
                     CurrentPianoChord = twoChordsItem.CorrectAnswer.CurrentPianoChord;
                     CurrentGuitarChord = twoChordsItem.CorrectAnswer.CurrentGuitarChord;
 			        var chord = new Chord(_chordService.FindById(twoChordsItem.CorrectAnswer.CurrentChordDescriptorId), twoChordsItem.CorrectAnswer.Root);
-			        var msg = $"{chord.Root} {chord.Descriptor.LongNames[0]}";
-			        CorrectAnswerString = AppResources.CorrectLabel + ": " + msg;
+			        CorrectAnswerString = $"{AppResources.CorrectLabel}: {chord.Root} {chord.Descriptor.LongNames[0]}";
                     ChartEntries = GetEntriesFromWrongAnswers(twoChordsItem.WrongAnswers, item =>
                     {
                         var currentChord = new Chord(_chordService.FindById(item.UserAnswer.DescriptorId), item.UserAnswer.RootSemitone);
@@ -484,19 +483,19 @@ namespace ChordGame.ViewModels
 
                 case GameType.InversionsPractice:
                     var gameTypeInversion= App.GetGameReviewItems<InversionsGameCorrectAnswer, int>(CurrentGameType);
-                    var item1 = gameTypeInversion[CurrentPosition];
-                    var scaleDescriptor = _chordService.FindById(item1.CorrectAnswer.DescriptorId);
-                    CurrentPianoChord = scaleDescriptor.ToEventChord(item1.CorrectAnswer.Root, null, item1.CorrectAnswer.Inversion);
-                    CorrectAnswerString = $"{AppResources.CorrectLabel}: {item1.CorrectAnswer.Root} {scaleDescriptor.LongName} ({CurrentPianoChord.Inversion})";
-                    ChartEntries = GetEntriesFromWrongAnswers(item1.WrongAnswers,
+                    var inversionItem = gameTypeInversion[CurrentPosition];
+                    var inversionDescriptor = _chordService.FindById(inversionItem.CorrectAnswer.DescriptorId);
+                    CurrentPianoChord = inversionDescriptor.ToEventChord(inversionItem.CorrectAnswer.Root, null, inversionItem.CorrectAnswer.Inversion);
+                    CorrectAnswerString = $"{AppResources.CorrectLabel}: {inversionItem.CorrectAnswer.Root} {inversionDescriptor.LongName} ({CurrentPianoChord.Inversion})";
+                    ChartEntries = GetEntriesFromWrongAnswers(inversionItem.WrongAnswers,
                         item => LocalizationHelper.GetInversionText(item.UserAnswer));
                     break;
                 case GameType.NoteValues:
 			    case GameType.Rests:
-                    var item2 = App.GetGameReviewItems<SymbolInfo, SymbolInfo>(CurrentGameType)[CurrentPosition];
-                    CurrentSymbol = item2.CorrectAnswer;
-                    CorrectAnswerString = item2.CorrectAnswer.DurationStringValue;
-			        ChartEntries = GetEntriesFromWrongAnswers(item2.WrongAnswers,
+                    var symbolItem = App.GetGameReviewItems<SymbolInfo, SymbolInfo>(CurrentGameType)[CurrentPosition];
+                    CurrentSymbol = symbolItem.CorrectAnswer;
+                    CorrectAnswerString = symbolItem.CorrectAnswer.DurationStringValue;
+			        ChartEntries = GetEntriesFromWrongAnswers(symbolItem.WrongAnswers,
 			            item => item.UserAnswer.DurationStringValue);
 			        break;
                 case GameType.MajorOrMinorStaff:

@@ -45,8 +45,8 @@ namespace ChordGame.ViewRenderers
                     {
                         if (Control.Drawable == null || Control.Drawable.IntrinsicWidth < 1)
                         {
-                            var b = Zendelix.Graphics.Elements.User(ScreenHelper.DpToPx((float)App.ScreenHeight * 0.06f), Colors.MinorButtonColor.ToAndroid());
-                            Control.SetImageDrawable(b);
+                            var defaultUserIcon = Zendelix.Graphics.Elements.User(ScreenHelper.DpToPx((float)App.ScreenHeight * 0.06f), Colors.MinorButtonColor.ToAndroid());
+                            Control.SetImageDrawable(defaultUserIcon);
                         }
                     }
                 });

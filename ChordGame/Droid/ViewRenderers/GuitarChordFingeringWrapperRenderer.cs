@@ -33,11 +33,11 @@ namespace ChordGame.Droid.ViewRenderers
             if (e.OldElement != null || Element == null)
                 return;
 
-            var control = e.NewElement;
+            var wrapper = e.NewElement;
 
             _frameLayout = CreateNativeControl();
-            _guitarChordFingering = new Zendelix.Views.GuitarChordFingering(control.GuitarChordDescriptor, control.EventChord, false, false,
-                                                       control.Tuning, Context, -1);
+            _guitarChordFingering = new Zendelix.Views.GuitarChordFingering(wrapper.GuitarChordDescriptor, wrapper.EventChord, false, false,
+                                                       wrapper.Tuning, Context, -1);
 
             _guitarChordFingering.FingeringTapped = Element.Tapped;
             _frameLayout.AddView(_guitarChordFingering.NativeView);

@@ -255,8 +255,8 @@ namespace Zendelix.Games
 
         public void NewChordFromList(IEnumerable<ChordDescriptor> chords, Semitone forceSemitone = null)
         {
-            var semitones = Semitone.Values.Length;
-            var randomIndex = _random.Next(0, semitones);
+            var semitonesCount = Semitone.Values.Length;
+            var randomIndex = _random.Next(0, semitonesCount);
             _currentChord = chords.ElementAt(_random.Next(0, chords.Count()));
             _currentRoot = forceSemitone ?? Semitone.Values[randomIndex];
             _currentFormula = _currentChord.ToFormula(_currentRoot);
@@ -347,8 +347,8 @@ namespace Zendelix.Games
             var arrSemitones = semitones as Semitone[] ?? semitones.ToArray();
 
             var semitonesCount = arrSemitones.Length;
-            var semitone = _random.Next(0, semitonesCount);
-            var semitoneNote = arrSemitones[semitone];
+            var semitoneIndex = _random.Next(0, semitonesCount);
+            var semitoneNote = arrSemitones[semitoneIndex];
 
             var randomOctave = _random.Next(0, 2);
             int octave;
@@ -370,8 +370,8 @@ namespace Zendelix.Games
             var arrSemitones = semitones as Semitone[] ?? semitones.ToArray();
 
             var semitonesCount = arrSemitones.Length;
-            var semitone = _random.Next(0, semitonesCount);
-            var semitoneNote = arrSemitones[semitone];
+            var semitoneIndex = _random.Next(0, semitonesCount);
+            var semitoneNote = arrSemitones[semitoneIndex];
 
             var octave = _random.Next(startOctave, endOctave + 1);
 
@@ -384,8 +384,8 @@ namespace Zendelix.Games
             var arrIntervals = intervals as AccidentalPosition[] ?? intervals.ToArray();
 
             var semitonesCount = arrSemitones.Length;
-            var semitone = _random.Next(0, semitonesCount);
-            var semitoneNote = arrSemitones[semitone];
+            var semitoneIndex = _random.Next(0, semitonesCount);
+            var semitoneNote = arrSemitones[semitoneIndex];
             var randomOctave = 0;
 
             _interval = arrIntervals[_random.Next(0, arrIntervals.Length)];

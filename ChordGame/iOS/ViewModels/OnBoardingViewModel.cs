@@ -60,7 +60,7 @@ namespace ChordGame.iOS.ViewModels
 			get { return _getStartedCommand ?? (_getStartedCommand = new Command(ExecuteGetStartedCommand)); }
 		}
 
-		bool[] _flagArray;
+		bool[] _pagesViewed;
 
 		int _stepSkipped;
 
@@ -108,7 +108,7 @@ namespace ChordGame.iOS.ViewModels
 
 		public void SetPageViewed(int index)
 		{
-			_flagArray[index] = true;
+			_pagesViewed[index] = true;
 		}
 
 		public void SetStepSkipped(int index)
@@ -125,7 +125,7 @@ namespace ChordGame.iOS.ViewModels
 
 		void AddIntroductionItems()
 		{
-			var iconCrownByteArray = 
+			var iconDicesByteArray = 
 				Elements.Dices(ScreenHelper.DpToPx(100), Colors.MinorButtonColor.ToPlatform())
 				.ToStream()
 				.ReadFully();
@@ -146,7 +146,7 @@ namespace ChordGame.iOS.ViewModels
 					Localization.GetString("IntervalsLabel"),
 					Localization.GetString("EarTrainingLabel"),
 					Localization.GetString("perfect_pitch")),
-					ImageSource.FromStream(() => new System.IO.MemoryStream(iconCrownByteArray))));
+					ImageSource.FromStream(() => new System.IO.MemoryStream(iconDicesByteArray))));
 
 			IntroductionItems.Add(new OnBoardingItemViewModel(customView: new ChooseInstrumentView(async () =>
 			{
@@ -169,8 +169,8 @@ namespace ChordGame.iOS.ViewModels
 					},
 					ImageSource.FromStream(() => new System.IO.MemoryStream(iconSettingsByteArray)))));
 
-			_flagArray = new bool[IntroductionItems.Count];
-			_flagArray[0] = true;
+			_pagesViewed = new bool[IntroductionItems.Count];
+			_pagesViewed[0] = true;
 		}
 
 		void OpenMainPage()
@@ -193,7 +193,7 @@ namespace ChordGame.iOS.ViewModels
 		{
 			ApplyNotation();
 
-			if (_flagArray.All(item => item))
+			if (_pagesViewed.All(item => item))
 			{
 				this.TrackEvent("intro_completed");
 
