@@ -1,4 +1,4 @@
-// 001 imports these two namespaces; nothing else declares them, so each holds a placeholder type.
+// The app imports these two namespaces; nothing else declares them, so each holds a placeholder type.
 namespace ChordIQLocalization
 {
     internal static class NamespacePlaceholder

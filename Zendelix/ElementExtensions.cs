@@ -21,7 +21,7 @@ namespace Zendelix
             }
         }
 
-        internal static void RunOnMainTread(this Element element, Action delegateToInvoke)
+        internal static void RunOnMainThread(this Element element, Action delegateToInvoke)
         {
             ((View)element.NativeView).Post(delegateToInvoke);
         }

@@ -347,12 +347,12 @@ namespace Zendelix
             }
 
 
-            var key1 = GetKeyForIndex(0, 1);
-            SetKeyDrawable(key1, false);
+            var cSharpKey = GetKeyForIndex(0, 1);
+            SetKeyDrawable(cSharpKey, false);
 
-            var minus = ShowOnlyOneOctave
+            var blackKeyHalfWidth = ShowOnlyOneOctave
                 ? ScreenHelper.DpToPx(_blackKeyWidth / 2)
-                : key1.Drawable.IntrinsicWidth / 2;
+                : cSharpKey.Drawable.IntrinsicWidth / 2;
 
             for (int octaveIdx = 0; octaveIdx < octaves.Length; octaveIdx++)
             {
@@ -369,7 +369,7 @@ namespace Zendelix
                         || id == Resource.Id.keyASharp)
                     {
                         var lp = (RelativeLayout.LayoutParams)iv.LayoutParameters;
-                        lp.SetMargins(-(int)minus, 0, 0, 0);
+                        lp.SetMargins(-(int)blackKeyHalfWidth, 0, 0, 0);
                         iv.LayoutParameters = lp;
                     }
 
@@ -412,9 +412,7 @@ namespace Zendelix
 
             var rvOctave = octaveContainer.FindViewById(octaves[octave]);
 
-            var iv = rvOctave.FindViewById(keys[index % 12]);
-
-            return (ImageView)iv;
+            return (ImageView)rvOctave.FindViewById(keys[index % 12]);
         }
 
         public void RestoreStates()
@@ -495,8 +493,8 @@ namespace Zendelix
             var op = new BitmapFactory.Options();
             op.InTargetDensity = (int)Resources.DisplayMetrics.Xdpi;
             op.InScaled = true;
-            var drawable = BitmapFactory.DecodeResource(Resources, id, op);
-            iv.SetImageBitmap(drawable);
+            var bitmap = BitmapFactory.DecodeResource(Resources, id, op);
+            iv.SetImageBitmap(bitmap);
             pressedKeyViews.Remove(iv);
             if (isPressed)
             {
@@ -643,9 +641,9 @@ namespace Zendelix
         {
             if (chord != null)
             {
-                var foo = StringHelper.GetChordFullText(chord)
+                var nameParts = StringHelper.GetChordFullText(chord)
                     .Split('|');
-                var spannedText = TextHelper.GetAttributedChordString(foo[0], foo.Length > 1 ? foo[1] : "", AndroidDrawAdapter.SharpFlatKerning);
+                var spannedText = TextHelper.GetAttributedChordString(nameParts[0], nameParts.Length > 1 ? nameParts[1] : "", AndroidDrawAdapter.SharpFlatKerning);
                 _chordText.SetText(spannedText, TextView.BufferType.Spannable);
                 spannedText.Dispose();
             }

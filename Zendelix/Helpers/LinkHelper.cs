@@ -33,9 +33,9 @@ namespace Zendelix.Helpers
 					else if (container.StartsWith("@") && ValidationHelper.ValidateUsername(container.Substring(1, container.Length - 1), true))
 					{
 						string username = container.Substring(1, container.Length - 1).TrimEnd(ValidationHelper.NameEndingChars);
-						string container1 = container.TrimEnd(ValidationHelper.NameEndingChars);
-						string ending = container.Substring(container1.Length);
-						elem = string.Format("<a href=\"user://{0}\">{1}</a>{2}", username, container1, ending);
+						string mention = container.TrimEnd(ValidationHelper.NameEndingChars);
+						string ending = container.Substring(mention.Length);
+						elem = string.Format("<a href=\"user://{0}\">{1}</a>{2}", username, mention, ending);
 						tagsList.Add(new HtmlMapping { Start = prevPos, Length = elem.Length - ending.Length, IsHtml = true });
 						tagsList.Add(new HtmlMapping { Start = prevPos + (elem.Length - ending.Length), Length = ending.Length, IsHtml = false });
 					}

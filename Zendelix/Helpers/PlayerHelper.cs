@@ -49,7 +49,7 @@ namespace Zendelix.Helpers
 		{
 			
             _player.StartPlayer(false);
-            _player.NoteOnOff(Channel, note.Value, 100, 0, 300);
+            _player.NoteOnOff(Channel, note.Value, Player.DefaultVelocity, 0, 300);
 		}
 
 		private void StopPlayTimer (int note)

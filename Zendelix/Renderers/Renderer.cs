@@ -91,8 +91,8 @@ namespace Zendelix.Renderers
 
 		protected Bitmap _cachedBitmap;
 
-		private GestureDetectorCompat mDetector;
-		private ScaleGestureDetector sDetector;
+		private GestureDetectorCompat _gestureDetector;
+		private ScaleGestureDetector _scaleDetector;
 		private RendererGestureListener gestureListener;
 		private RendererScaleGestureListener scaleGestureListener;
 		private PointF _touchBeginLocation;
@@ -213,12 +213,12 @@ namespace Zendelix.Renderers
 
 		public GestureDetectorCompat GestureDetector
 		{
-			get { return mDetector; }
+			get { return _gestureDetector; }
 		}
 
 		public ScaleGestureDetector ScaleDetector
 		{
-			get { return sDetector; }
+			get { return _scaleDetector; }
 		}
 
 		public RendererScaleGestureListener ScaleListener
@@ -254,7 +254,7 @@ namespace Zendelix.Renderers
 
 			if (_element.TapListener || _element.DoubleTapListener || _element.LongPressListener)
 			{
-				mDetector = new GestureDetectorCompat(Context, gestureListener = new Renderer.RendererGestureListener (_element.TapListener && _element.DoubleTapListener));	
+				_gestureDetector = new GestureDetectorCompat(Context, gestureListener = new Renderer.RendererGestureListener (_element.TapListener && _element.DoubleTapListener));	
 			}
 
 			if (_element.TapListener)
@@ -281,7 +281,7 @@ namespace Zendelix.Renderers
 			
 			if (_element.PinchListener)
 			{
-				sDetector = new ScaleGestureDetector(Context, scaleGestureListener = new RendererScaleGestureListener ());
+				_scaleDetector = new ScaleGestureDetector(Context, scaleGestureListener = new RendererScaleGestureListener ());
 				
 				scaleGestureListener.PinchActionBegan += (scaleFactor, spanX, spanY) => {
 					_element.OnPinched(GestureRecognizerState.Began, scaleFactor, spanX, spanY);
@@ -315,16 +315,16 @@ namespace Zendelix.Renderers
 			}
 
 			try {
-				if (sDetector != null && !_longPressActive) {
+				if (_scaleDetector != null && !_longPressActive) {
 					scaleGestureListener.CurrentEvent = e;
-					sDetector.OnTouchEvent (e);
+					_scaleDetector.OnTouchEvent (e);
 				}
 
-				if (mDetector != null) {
-					mDetector.OnTouchEvent (e);
+				if (_gestureDetector != null) {
+					_gestureDetector.OnTouchEvent (e);
 				}
 
-				if (sDetector != null && sDetector.IsInProgress)
+				if (_scaleDetector != null && _scaleDetector.IsInProgress)
 					return true;
 
 				var point = new PointF (e.GetX (), e.GetY ());
@@ -601,8 +601,7 @@ namespace Zendelix.Renderers
 
 		public void RemoveFromScreen()
 		{
-			var parent = (Parent as ViewGroup);
-			parent?.RemoveView(this);
+			(Parent as ViewGroup)?.RemoveView(this);
 		}
 
 		public void DestroyCustomDrawingCache ()
@@ -633,10 +632,10 @@ namespace Zendelix.Renderers
 
 				_element = null;
 
-				if (mDetector != null)
+				if (_gestureDetector != null)
 				{
-					mDetector.Dispose();
-					mDetector = null;
+					_gestureDetector.Dispose();
+					_gestureDetector = null;
 				}
 
 				if (_adapter != null)
@@ -657,10 +656,10 @@ namespace Zendelix.Renderers
 					scaleGestureListener = null;
 				}
 				
-				if (sDetector != null)
+				if (_scaleDetector != null)
 				{
-					sDetector.Dispose();
-					sDetector = null;
+					_scaleDetector.Dispose();
+					_scaleDetector = null;
 				}
 			}
 

@@ -36,7 +36,7 @@ namespace Zendelix
         // No colour set (an element's BackgroundColor left null) draws transparent.
         public static global::Android.Graphics.Color ToAndroidColor(this UI.EngineColor color)
         {
-            return color == null ? new global::Android.Graphics.Color(0, 0, 0, 0) : new global::Android.Graphics.Color(color.R, color.G, color.B, color.A);
+            return color == null ? global::Android.Graphics.Color.Transparent : new global::Android.Graphics.Color(color.R, color.G, color.B, color.A);
         }
     }
 }

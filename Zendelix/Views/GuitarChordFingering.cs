@@ -53,15 +53,15 @@ namespace Zendelix.Views
 
         internal string Title {
             get {
-                var str = StringHelper.GetChordFullText (_chord).Split ('|');
-                return str.Length > 0 ? str [0] : "";
+                var parts = StringHelper.GetChordFullText (_chord).Split ('|');
+                return parts.Length > 0 ? parts [0] : "";
             }
         }
 
         internal string SuperScript {
             get {
-                var str = StringHelper.GetChordFullText(_chord).Split('|');
-                return str.Length > 1 ? str [1] : "";
+                var parts = StringHelper.GetChordFullText(_chord).Split('|');
+                return parts.Length > 1 ? parts [1] : "";
             }
         }
 
@@ -135,8 +135,7 @@ namespace Zendelix.Views
 
         public void UpdateChord()
         {
-            var descriptor = _guitarChordService.GetChordFingering (_chord.Formula);
-            _gChordDescr = descriptor;
+            _gChordDescr = _guitarChordService.GetChordFingering (_chord.Formula);
             _notes = _gChordDescr.Notes;
             _fingers = _gChordDescr.Fingers;
             Redraw ();
@@ -166,8 +165,7 @@ namespace Zendelix.Views
 
         public override void Draw (RectangleF rect = default (RectangleF))
         {
-            float strokeOffset = 1f;
-            strokeOffset = 2;
+            float strokeWidth = 2;
             if (_gChordDescr == null) { return; }
             var relNotes = NoteHelper.GetMinMaxNotes (_notes);
             int minNote = relNotes [0];
@@ -198,10 +196,10 @@ namespace Zendelix.Views
             //draw frets
             for (int i = 0; i < 6; i++)
             {
-                adapter.SetStrokeColor (strokeOffset, StrokeColor);
+                adapter.SetStrokeColor (strokeWidth, StrokeColor);
                 if (i == 0 && minNote <= 1)
                 {
-                    adapter.SetStrokeColor (strokeOffset + 2, StrokeColor);
+                    adapter.SetStrokeColor (strokeWidth + 2, StrokeColor);
                 }
                 adapter.DrawLine (new PointF (cellWidth * 2, cellHeigth * (i + 1) + HOffset), new PointF (cellWidth * (_tune.Length + 1), cellHeigth * (i + 1) + HOffset));
             }
@@ -225,7 +223,7 @@ namespace Zendelix.Views
             //draw chord
             for (int i = 0; i < _tune.Length; i++)
             {
-                adapter.SetStrokeColor (strokeOffset, StrokeColor);
+                adapter.SetStrokeColor (strokeWidth, StrokeColor);
                 adapter.SetFillColor (StrokeColor, false);
                 adapter.DrawLine (new PointF (cellWidth * (i + 2), cellHeigth + HOffset), new PointF (cellWidth * (i + 2), cellHeigth * 6 + HOffset));
                 int shift = _notes [counter] - minNote + 1;
@@ -299,7 +297,7 @@ namespace Zendelix.Views
             if (_gChordDescr.HasBarre)
 			{
                 adapter.SetFillColor (BarreColor, false);
-                adapter.AddRect (new RectangleF (cellWidth * (Math.Min (barreStart, barreEnd) + 2), barreYCord + HOffset - (cellWidth / 3), cellWidth * Math.Abs (barreEnd - barreStart), (float)cellWidth / 3 * 2));
+                adapter.AddRect (new RectangleF (cellWidth * (Math.Min (barreStart, barreEnd) + 2), barreYCord + HOffset - (cellWidth / 3), cellWidth * Math.Abs (barreEnd - barreStart), cellWidth / 3 * 2));
                 adapter.DrawPath (DrawPathMode.FillStroke);
                 adapter.SetFillColor (StrokeColor, false);
                 adapter.AddArc (cellWidth * (barreStart + 2), barreYCord + HOffset, cellWidth / 3, 0, (float)Math.PI * 2, true);

@@ -231,9 +231,7 @@ namespace Zendelix.Views
 							if (note >= 0)
 							{
 								int fret = _selectionMode == NoteSelectionMode.Fret ? note - MinNote + 1 : 0;
-								NeckPosition sf = new NeckPosition(i, fret);
-
-								TryAddFretNote(sf, false);
+								TryAddFretNote(new NeckPosition(i, fret), false);
 							}
 						}
 					}
@@ -339,19 +337,19 @@ namespace Zendelix.Views
 
 		private void AdjustFretNotes()
 		{
-			foreach (var sf in _fretNotes.Values)
+			foreach (var fretNote in _fretNotes.Values)
 			{
-				if (sf.InstrumentFret == 0)
+				if (fretNote.InstrumentFret == 0)
 				{
-					sf.Frame = _rootNotes[sf.InstrumentString].Frame;
+					fretNote.Frame = _rootNotes[fretNote.InstrumentString].Frame;
 				}
 				else
 				{
 					float size = wDist * 0.7F;
-					float left = wDist * (sf.InstrumentString + 1.5F) - size / 2;
-					float top = topPadding + hDist * (sf.InstrumentFret - 0.5F) - size / 2;
+					float left = wDist * (fretNote.InstrumentString + 1.5F) - size / 2;
+					float top = topPadding + hDist * (fretNote.InstrumentFret - 0.5F) - size / 2;
 
-					sf.Frame = new RectangleF(left, top, size, size);
+					fretNote.Frame = new RectangleF(left, top, size, size);
 				}
 			}
 		}
@@ -493,7 +491,7 @@ namespace Zendelix.Views
 			adapter.DrawPath(DrawPathMode.FillStroke);
 
 			if(MinNote > 1) {
-				adapter.SetFillColor(new EngineColor(255, 255, 255), false);
+				adapter.SetFillColor(EngineColor.White, false);
 				adapter.DrawText(
 					new RectangleF(wDist * 0.1F, hDist * 1.2F, wDist * 3 / 2, wDist * 3 / 2),
 					MinNote.ToString(),

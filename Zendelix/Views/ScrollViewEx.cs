@@ -27,8 +27,8 @@ namespace Zendelix.Views
         private int _prevScrollTop;
         private PointF _scrollStart;
 
-        GestureDetectorCompat mDetector;
-        ScaleGestureDetector sDetector;
+        GestureDetectorCompat _gestureDetector;
+        ScaleGestureDetector _scaleDetector;
         RendererScaleGestureListener scaleGestureListener;
 
         public event OnLayoutEventHandler OnLayoutTriggered;
@@ -45,7 +45,7 @@ namespace Zendelix.Views
 
         public ScaleGestureDetector ScaleDetector
         {
-            get => sDetector;
+            get => _scaleDetector;
         }
 
         public RendererScaleGestureListener ScaleListener
@@ -89,11 +89,11 @@ namespace Zendelix.Views
             if (child != null && child.Handle != IntPtr.Zero)
             {
                 if (child.GestureDetector != null)
-                    mDetector = child.GestureDetector;
+                    _gestureDetector = child.GestureDetector;
 
                 if (child.ScaleDetector != null && child.ScaleListener != null)
                 {
-                    sDetector = child.ScaleDetector;
+                    _scaleDetector = child.ScaleDetector;
                     scaleGestureListener = child.ScaleListener;
                 }
             }
@@ -160,7 +160,6 @@ namespace Zendelix.Views
 
         public override bool OnInterceptTouchEvent(MotionEvent ev)
         {
-            var innerView = GetChildAt(0);
             return false;
         }
 
@@ -178,16 +177,16 @@ namespace Zendelix.Views
 
         public bool OnTouch(View v, MotionEvent e)
         {
-            if (mDetector != null)
-                mDetector.OnTouchEvent(e);
+            if (_gestureDetector != null)
+                _gestureDetector.OnTouchEvent(e);
 
 
-            if (sDetector != null)
+            if (_scaleDetector != null)
             {
                 scaleGestureListener.CurrentEvent = e;
-                sDetector.OnTouchEvent(e);
+                _scaleDetector.OnTouchEvent(e);
 
-                if (sDetector.IsInProgress)
+                if (_scaleDetector.IsInProgress)
                     return true;
             }
             return false;
@@ -212,8 +211,8 @@ namespace Zendelix.Views
                 }
 
                 scaleGestureListener = null;
-                mDetector = null;
-                sDetector = null;
+                _gestureDetector = null;
+                _scaleDetector = null;
 
                 _isDisposed = true;
             }

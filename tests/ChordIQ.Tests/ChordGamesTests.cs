@@ -160,8 +160,7 @@ namespace ChordIQ.Tests
             using (var app = AppHarness.Start())
             {
                 app.PressGame("chords", "InversionsPracticeGame");
-                var settings = app.ShownAs<ChordGame.Pages.InversionsSettingsPage>();
-                PressPractice(settings);
+                PressPractice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
                 app.BecomePro();
                 PressPractice(app.ShownAs<ChordGame.Pages.InversionsSettingsPage>());
 
@@ -202,9 +201,9 @@ namespace ChordIQ.Tests
                 // The other answers are those that share most notes with the chord.
                 var notes = chord.Formula.Select(n => n % 12).ToList();
                 System.Func<Chord, int> shared = c => c.Formula.Count(n => notes.Contains(n % 12));
-                var left = library.Chords.Select(c => new Chord(Chords.FindById(c.DescriptorId), c.RootSemitone))
+                var leftOut = library.Chords.Select(c => new Chord(Chords.FindById(c.DescriptorId), c.RootSemitone))
                     .Where(c => !game.ChordSemitones.Any(a => a.Descriptor.Id == c.Descriptor.Id && a.Root.Equals(c.Root)));
-                Assert.True(game.ChordSemitones.Min(shared) >= left.Max(shared));
+                Assert.True(game.ChordSemitones.Min(shared) >= leftOut.Max(shared));
 
                 game.NewChordFromLibrary(library, true);
                 Assert.Equal(Enumerable.Range(1, 12), game.ChordSemitones.Select(c => c.Descriptor.Id).OrderBy(id => id));

@@ -15,7 +15,7 @@ namespace ChordIQ.Tests
 {
     public class GuitarAnswerTests
     {
-        // J10/J13/J19: with the guitar chosen in the Menu, the named chord's frets tapped on the neck, then Done, score.
+        // With the guitar chosen in the Menu, the named chord's frets tapped on the neck, then Done, score.
         [Fact]
         public void ChordPlayedOnTheGuitarNeckIsScored()
         {
@@ -28,14 +28,14 @@ namespace ChordIQ.Tests
                 TapView(Find<InstrumentButton>(app.ShownAs<ChooseInstrumentPage>()).First(b => b.AutomationId == "guitar_button"));
                 Assert.Equal(Instrument.Guitar, App.CurrentInstrument);
                 // A guitar chords library with C major, as kept by an earlier run (the play game draws from it).
-                var c = Container.Instance.Resolve<GuitarChordsService>().GetAllChordFingerings(Container.Instance.Resolve<ChordService>().Major.ToFormula(Semitone.C))[0];
+                var cMajorFingering = Container.Instance.Resolve<GuitarChordsService>().GetAllChordFingerings(Container.Instance.Resolve<ChordService>().Major.ToFormula(Semitone.C))[0];
                 var libraries = App.ChordsUserLibraries;
                 libraries.Libraries.Add(new ChordGame.Models.ChordsUserLibraryDto
                 {
                     Id = 1,
                     Name = "Guitar",
                     LibraryInstrument = Instrument.Guitar,
-                    GuitarChords = { new ChordGame.Models.GuitarChordDto { ChordDto = new ChordGame.Models.ChordDto { DescriptorId = 1, RootSemitone = Semitone.C }, GuitarChordDescriptor = c } }
+                    GuitarChords = { new ChordGame.Models.GuitarChordDto { ChordDto = new ChordGame.Models.ChordDto { DescriptorId = 1, RootSemitone = Semitone.C }, GuitarChordDescriptor = cMajorFingering } }
                 });
                 libraries.SelectedId = 1;
                 App.ChordsUserLibraries = libraries;

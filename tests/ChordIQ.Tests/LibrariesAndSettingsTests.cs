@@ -17,7 +17,7 @@ namespace ChordIQ.Tests
 {
     public class LibrariesAndSettingsTests
     {
-        // J17: a chord library is added, filled through the select page, selected, and is there after a restart.
+        // A chord library is added, filled through the select page, selected, and is there after a restart.
         [Fact]
         public void ChordLibraryIsAddedFilledSelectedAndKept()
         {
@@ -45,7 +45,7 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J18: each setting is stored, applied, and there after a restart; changing instrument clears the review statistics.
+        // Each setting is stored, applied, and there after a restart; changing instrument clears the review statistics.
         [Fact]
         public void SettingsAreStoredAppliedAndKept()
         {
@@ -76,7 +76,7 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J19: the instrument chosen in the onboarding and then in the Menu is the one the chord games answer on.
+        // The instrument chosen in the onboarding and then in the Menu is the one the chord games answer on.
         [Fact]
         public void ChosenInstrumentIsTheOneTheGamesAnswerOn()
         {
@@ -98,7 +98,7 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J26: each supported language switches the menu's and the settings' text, and stays after a restart.
+        // Each supported language switches the menu's and the settings' text, and stays after a restart.
         [Fact]
         public void LanguageSwitchesTheAppText()
         {
@@ -156,7 +156,7 @@ namespace ChordIQ.Tests
                 Assert.Equal(dropD, Resolve<GuitarChordsService>().Tuning);
 
                 // A guitar chord library on this tuning: its fingerings of D major are played on the dropped string.
-                var libraries = OpenChordLibraries(app);
+                OpenChordLibraries(app);
                 AddLibrary(app, "Drop D chords");
                 PressToolbar(app);
                 TapRow(app, "Drop D chords");

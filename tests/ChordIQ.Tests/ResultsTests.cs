@@ -18,7 +18,7 @@ namespace ChordIQ.Tests
 {
     public class ResultsTests
     {
-        // J15: the result page after a survival game, Retry, World top from the stand-in server, Back to the tabs.
+        // The result page after a survival game, Retry, World top from the stand-in server, Back to the tabs.
         [Fact]
         public void ResultPageKeepsTheBestScoreAndShowsTheWorldTop()
         {
@@ -56,7 +56,7 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J15: AppRater asks on the result page once the app has been started five times.
+        // AppRater asks on the result page once the app has been started five times.
         [Fact]
         public void ResultPageAsksForARatingWhenAppRaterSays()
         {
@@ -74,7 +74,7 @@ namespace ChordIQ.Tests
             }
         }
 
-        // J16: a marathon with two mistakes; Review steps through them: the right note on the staff, the chart of mistakes.
+        // A marathon with two mistakes; Review steps through them: the right note on the staff, the chart of mistakes.
         [Fact]
         public void ReviewShowsTheWrongAnswersOfTheGame()
         {
@@ -100,7 +100,7 @@ namespace ChordIQ.Tests
                         return note.Correct;
                     });
                 }
-                var result = Finish(app);
+                Finish(app);
                 Assert.True(game.HasReview);
 
                 PressText(app, AppResources.ReviewLabel);

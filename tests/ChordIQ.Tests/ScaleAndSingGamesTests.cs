@@ -54,7 +54,7 @@ namespace ChordIQ.Tests
                 var page = app.ShownAs<PlayScaleGamePage>();
                 var play = (PlayCustomScaleGameViewModel)page.BindingContext;
                 var named = play.CurrentScaleName;
-                var piano = (Zendelix.PianoView)((PianoViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(page.Descendants().OfType<PianoViewWrapper>().Single())).Control;
+                var piano = ((PianoViewRenderer)Xamarin.Forms.Platform.Android.Platform.GetRenderer(page.Descendants().OfType<PianoViewWrapper>().Single())).Control;
                 foreach (var note in play.CurrentPianoScale.FormulaAsInts)
                 {
                     TapKey(piano, note + 12);

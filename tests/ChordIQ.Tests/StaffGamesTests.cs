@@ -13,7 +13,7 @@ using static ChordIQ.Tests.AppHarness;
 
 namespace ChordIQ.Tests
 {
-    // J2-J6: the staff games, reached through the game tabs; then the rules they rest on.
+    // The staff games, reached through the game tabs; then the rules they rest on.
     public class StaffGamesTests
     {
         [Fact]
@@ -147,13 +147,12 @@ namespace ChordIQ.Tests
                 PressPractice(settings);
                 var game = app.ShownAs<IntervalsGamePage>();
                 var vm = (IntervalsGameViewModel)game.BindingContext;
-                var chosen = thirds;
-                Assert.Equal(chosen, vm.Intervals);
+                Assert.Equal(thirds, vm.Intervals);
                 Assert.NotNull(Drawn(game));
                 for (var i = 0; i < 3; i++)
                 {
                     var service = Service(vm);
-                    Assert.Contains(service.Interval, chosen);
+                    Assert.Contains(service.Interval, thirds);
                     Assert.Contains(service.CurrentNote.Semitone, new[] { Semitone.AFlat, Semitone.GSharp });
                     Assert.Equal(2, vm.StaveMode);
                     IntervalPlayedSince(mark);

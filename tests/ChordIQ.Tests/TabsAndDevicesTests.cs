@@ -24,8 +24,7 @@ namespace ChordIQ.Tests
         {
             using (var app = AppHarness.Start(onboarded: false))
             {
-                var getStarted = Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.GetStartedLabel);
-                Press(getStarted);
+                Press(Find<GameButton>(app.Shown).Single(b => b.Text == AppResources.GetStartedLabel));
 
                 Assert.IsType<GameSelectPage>(app.Shown);
                 Assert.IsType<BottomTabsPage>(((NavigationPage)app.App.MainPage).CurrentPage);

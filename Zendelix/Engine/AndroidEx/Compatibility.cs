@@ -8,7 +8,7 @@ namespace Zendelix.Engine.AndroidEx
     {
         public static bool IsHoneycombAndGreater => (int)Build.VERSION.SdkInt >= 11;
 
-        public static bool IsJellyBeanMr1AndGreater => (int)Build.VERSION.SdkInt >= 17;
+        public static bool IsJellyBeanMr1AndGreater => Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1;
 
         // Amazon's devices (Kindle, Fire) get their apps from Amazon's store, not Google Play.
         public static bool IsForAmazon()

@@ -165,8 +165,7 @@ namespace Android.Content.Res
         // Drawables are blank placeholders of the drawable's name.
         public Android.Graphics.Drawables.Drawable GetDrawable(int id)
         {
-            var name = NameOf(id);
-            return new Android.Graphics.Drawables.BitmapDrawable(this, Android.Graphics.BitmapFactory.DecodeResource(this, id, null)) { ResourceName = name?.Item2 };
+            return new Android.Graphics.Drawables.BitmapDrawable(this, Android.Graphics.BitmapFactory.DecodeResource(this, id, null)) { ResourceName = NameOf(id)?.Item2 };
         }
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);

@@ -541,7 +541,7 @@ namespace Android.Views
     public class GestureDetector : Java.Lang.Object
     {
         readonly IOnGestureListener _listener;
-        IOnDoubleTapListener _doubleTap;
+        IOnDoubleTapListener _doubleTapListener;
         MotionEvent _down;
         MotionEvent _last;
         long _lastUpTime = -1000;
@@ -549,7 +549,7 @@ namespace Android.Views
         public GestureDetector(Context context, IOnGestureListener listener)
         {
             _listener = listener;
-            _doubleTap = listener as IOnDoubleTapListener;
+            _doubleTapListener = listener as IOnDoubleTapListener;
         }
 
         public GestureDetector(IOnGestureListener listener) : this(null, listener)
@@ -605,14 +605,14 @@ namespace Android.Views
                         return false;
                     }
                     bool result;
-                    if (e.EventTime - _lastUpTime < ViewConfiguration.DoubleTapTimeout && _doubleTap != null)
+                    if (e.EventTime - _lastUpTime < ViewConfiguration.DoubleTapTimeout && _doubleTapListener != null)
                     {
-                        result = _doubleTap.OnDoubleTap(e);
+                        result = _doubleTapListener.OnDoubleTap(e);
                     }
                     else
                     {
                         result = _listener.OnSingleTapUp(e);
-                        result |= _doubleTap != null && _doubleTap.OnSingleTapConfirmed(e);
+                        result |= _doubleTapListener != null && _doubleTapListener.OnSingleTapConfirmed(e);
                     }
                     _lastUpTime = e.EventTime;
                     _down = null;

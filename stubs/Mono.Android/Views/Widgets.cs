@@ -331,7 +331,7 @@ namespace Android.Widget
     // made with their (Context, IAttributeSet) constructor.
     internal static class LayoutReader
     {
-        static readonly XNamespace Android = "http://schemas.android.com/apk/res/android";
+        static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 
         public static View Inflate(Context context, string layoutName, Assembly owner, ViewGroup root, bool attachToRoot)
         {
@@ -365,7 +365,7 @@ namespace Android.Widget
                     var included = Inflate(context, layout, owner, parent, false);
                     if (included != parent)
                     {
-                        var id = Id((string)child.Attribute(Android + "id"), owner);
+                        var id = Id((string)child.Attribute(AndroidNs + "id"), owner);
                         if (id != View.NoId)
                         {
                             included.Id = id;
@@ -422,19 +422,19 @@ namespace Android.Widget
                     ? (View)withAttributes.Invoke(new object[] { context, attributes })
                     : (View)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { context }, null);
             }
-            view.Id = Id((string)element.Attribute(Android + "id"), owner);
-            var tag = (string)element.Attribute(Android + "tag");
+            view.Id = Id((string)element.Attribute(AndroidNs + "id"), owner);
+            var tag = (string)element.Attribute(AndroidNs + "tag");
             if (tag != null)
             {
                 view.Tag = new Java.Lang.String(tag);
             }
-            int width = Size((string)element.Attribute(Android + "layout_width"), context), height = Size((string)element.Attribute(Android + "layout_height"), context);
+            int width = Size((string)element.Attribute(AndroidNs + "layout_width"), context), height = Size((string)element.Attribute(AndroidNs + "layout_height"), context);
             // The parent's own kind of layout params, as its generateLayoutParams gives.
             view.LayoutParameters = parent is RelativeLayout ? new RelativeLayout.LayoutParams(width, height)
                 : parent is LinearLayout ? new LinearLayout.LayoutParams(width, height)
                 : parent is FrameLayout ? new FrameLayout.LayoutParams(width, height)
                 : new ViewGroup.MarginLayoutParams(width, height);
-            var visibility = (string)element.Attribute(Android + "visibility");
+            var visibility = (string)element.Attribute(AndroidNs + "visibility");
             view.Visibility = visibility == "gone" ? ViewStates.Gone : visibility == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
             if (view is ViewGroup group)
             {

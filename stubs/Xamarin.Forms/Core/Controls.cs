@@ -389,8 +389,7 @@ namespace Xamarin.Forms
             }
             _syncing = true;
             int index = SelectedIndex;
-            object item = index < 0 ? null : ItemsSource != null ? ItemsSource[index] : _items[index];
-            SelectedItem = item;
+            SelectedItem = index < 0 ? null : ItemsSource != null ? ItemsSource[index] : _items[index];
             _syncing = false;
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -401,8 +400,7 @@ namespace Xamarin.Forms
             {
                 return;
             }
-            int index = ItemsSource != null ? ItemsSource.IndexOf(item) : _items.IndexOf(item as string);
-            SelectedIndex = index;
+            SelectedIndex = ItemsSource != null ? ItemsSource.IndexOf(item) : _items.IndexOf(item as string);
         }
     }
 }

@@ -76,8 +76,8 @@ namespace Xamarin.Forms
                         return nav;
                     }
                 }
-                var multi = _owner as IPageContainer;
-                return multi?.CurrentPage is NavigationPage inner ? inner : null;
+                var container = _owner as IPageContainer;
+                return container?.CurrentPage is NavigationPage inner ? inner : null;
             }
         }
 

@@ -86,12 +86,12 @@ namespace Xamarin.Forms
             string h = hex.Trim().TrimStart('#');
             if (h.Length == 3 || h.Length == 4)
             {
-                string e = "";
+                string expanded = "";
                 foreach (char c in h)
                 {
-                    e += new string(c, 2);
+                    expanded += new string(c, 2);
                 }
-                h = e;
+                h = expanded;
             }
             uint v = uint.Parse(h, NumberStyles.HexNumber);
             if (h.Length == 6)
@@ -294,12 +294,12 @@ namespace Xamarin.Forms
 
         internal static object ParseDefinitions(string s, Type collectionType)
         {
-            bool columns = collectionType == typeof(ColumnDefinitionCollection);
+            bool isColumns = collectionType == typeof(ColumnDefinitionCollection);
             var cols = new ColumnDefinitionCollection();
             var rows = new RowDefinitionCollection();
             foreach (string part in s.Split(','))
             {
-                if (columns)
+                if (isColumns)
                 {
                     cols.Add(new ColumnDefinition { Width = Parse(part) });
                 }
@@ -308,7 +308,7 @@ namespace Xamarin.Forms
                     rows.Add(new RowDefinition { Height = Parse(part) });
                 }
             }
-            return columns ? (object)cols : rows;
+            return isColumns ? (object)cols : rows;
         }
     }
 

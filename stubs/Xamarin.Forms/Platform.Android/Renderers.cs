@@ -263,15 +263,15 @@ namespace Xamarin.Forms.Platform.Android
                 return;
             }
             ((IImageController)image).SetIsLoading(true);
-            var stream = image.Source as StreamImageSource;
-            if (stream?.Stream == null)
+            var streamSource = image.Source as StreamImageSource;
+            if (streamSource?.Stream == null)
             {
                 Control.SetImageDrawable(null);
                 return;
             }
-            using (Stream s = await stream.Stream(System.Threading.CancellationToken.None).ConfigureAwait(false))
+            using (Stream stream = await streamSource.Stream(System.Threading.CancellationToken.None).ConfigureAwait(false))
             {
-                Control.SetImageBitmap(s == null ? null : global::Android.Graphics.BitmapFactory.DecodeStream(s));
+                Control.SetImageBitmap(stream == null ? null : global::Android.Graphics.BitmapFactory.DecodeStream(stream));
             }
         }
     }
