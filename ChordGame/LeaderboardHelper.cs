@@ -34,14 +34,14 @@ namespace ChordGame
 				return;
 			}
 
-			var gameViewModels = typeof(GameBaseViewModel)
+			var gameViewModelTypes = typeof(GameBaseViewModel)
 				.Assembly.GetTypes()
 				.Where(assemblyType => assemblyType.IsSubclassOf(typeof(GameBaseViewModel)))
 				.ToArray();
 
-			foreach (var gameViewModel in gameViewModels)
+			foreach (var gameViewModelType in gameViewModelTypes)
 			{
-				var propertyInfo = gameViewModel.GetProperty("AvailableLeaderBoardIdDictionary");
+				var propertyInfo = gameViewModelType.GetProperty("AvailableLeaderBoardIdDictionary");
 				var dictionaryObj = propertyInfo?.GetValue(null);
 				if (dictionaryObj != null)
 				{

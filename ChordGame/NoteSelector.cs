@@ -264,12 +264,12 @@ namespace ChordGame
                 return;
             }
 
-            var emptyChord = new EventChord
+            var highlightedNoteChord = new EventChord
             {
                 Root = value,
                 Formula = new[] { value.Value }
             };
-            _pianoViewWrapper.Chord = emptyChord;
+            _pianoViewWrapper.Chord = highlightedNoteChord;
         }
 
         private void HighlightGridSemitone(Semitone value)

@@ -13,17 +13,17 @@ namespace Zendelix
 
             if (idx >= 0)
             {
-                ((ViewGroup)view.NativeView).AddView((View)child.NativeView, idx);
+                view.NativeView.AddView(child.NativeView, idx);
             }
             else
             {
-                ((ViewGroup)view.NativeView).AddView((View)child.NativeView);
+                view.NativeView.AddView(child.NativeView);
             }
         }
 
         internal static void RunOnMainThread(this Element element, Action delegateToInvoke)
         {
-            ((View)element.NativeView).Post(delegateToInvoke);
+            element.NativeView.Post(delegateToInvoke);
         }
 
         internal static void AdjustFrame(this Element element, float? x = null, float? y = null, float? width = null, float? height = null)

@@ -55,7 +55,7 @@ namespace ChordGame.Droid
         {
             var activity = (AppCompatActivity)context;
             
-            View contentView = ((ViewGroup)activity.Window.DecorView).FindViewById (Android.Resource.Id.Content);
+            View contentView = activity.Window.DecorView.FindViewById (Android.Resource.Id.Content);
 
             var localCacheFilePath = IO.Path.Combine (activity.CacheDir.AbsolutePath, "chordiq_screenshot.png");
 

@@ -80,8 +80,8 @@ namespace ChordGame.Droid
 
             Plugin.CurrentActivity.CrossCurrentActivity.Current.Init(this, bundle);
 
-            var appId = "YOUR_TENJIN_API_KEY";
-            Com.Tenjin.Android.TenjinSDK.GetInstance(this, appId).Connect();
+            var tenjinApiKey = "YOUR_TENJIN_API_KEY";
+            Com.Tenjin.Android.TenjinSDK.GetInstance(this, tenjinApiKey).Connect();
 
             LoadApplication(new App());
 

@@ -498,10 +498,10 @@ namespace Zendelix.Renderers
 		
 		public SizeF GetParentScrollSize(ScrollView scroll)
 		{
-			var scrollExs = scroll as ScrollViewEx;
-			if (scrollExs != null && (scrollExs.Frame != RectangleF.Empty))
+			var scrollViewEx = scroll as ScrollViewEx;
+			if (scrollViewEx != null && (scrollViewEx.Frame != RectangleF.Empty))
 			{
-				return scrollExs.Frame.Size;
+				return scrollViewEx.Frame.Size;
 			}
 			return new SizeF(scroll.Width, scroll.Height);
 		}

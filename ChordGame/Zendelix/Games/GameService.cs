@@ -184,9 +184,9 @@ namespace Zendelix.Games
 
         public void NewTwoChordTurn()
         {
-            var _chordSemitone = _chordSemitones[_random.Next(0, 2)];
-            _currentChord = _chordSemitone.Descriptor;
-            _currentRoot = _chordSemitone.Root;
+            var chord = _chordSemitones[_random.Next(0, 2)];
+            _currentChord = chord.Descriptor;
+            _currentRoot = chord.Root;
             _currentFormula = _currentChord.ToFormula(_currentRoot);
             _guitarChords = _guitarChordsService.GetAllChordFingerings(_currentFormula);
         }

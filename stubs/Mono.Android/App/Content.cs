@@ -177,7 +177,7 @@ namespace Android.Content
         }
 
         public string GetStringExtra(string name) => Extras.GetString(name);
-        public Java.Lang.Object GetParcelableExtra(string name) => Extras.Get(name) as Java.Lang.Object;
+        public Java.Lang.Object GetParcelableExtra(string name) => Extras.Get(name);
     }
 
     public class ActivityNotFoundException : Java.Lang.RuntimeException
