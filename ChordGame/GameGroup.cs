@@ -5,7 +5,7 @@ namespace ChordGame
 {
     public class GameGroup : ObservableCollection<GameItem>
     {
-        public GameGroup(string name, params IEnumerable<GameItem> items)
+        public GameGroup(string name, params GameItem[] items)
         {
             this.Name = name;
 

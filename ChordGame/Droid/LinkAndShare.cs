@@ -137,7 +137,7 @@ namespace ChordGame.Droid
                 }
                 else
                 {
-                    intent = new Intent(Intent.ActionView, Uri.Parse("market://details?id=" + packageNameWithReferrer));
+                    intent = new Intent(Intent.ActionView, Uri.Parse("https://play.google.com/store/apps/details?id=" + packageNameWithReferrer));
                 }
 
                 intent.AddFlags(ActivityFlags.NewTask);

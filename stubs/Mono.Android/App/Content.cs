@@ -38,6 +38,9 @@ namespace Android.Content
         // Every intent the app asked the host to start or send, in order.
         public static IReadOnlyList<Intent> SentIntents => _sentIntents;
 
+        // URI schemes that no app on the device opens (a device without the store app); a test's own call fills it.
+        public static ISet<string> SchemesWithNoApp { get; } = new HashSet<string>();
+
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual Res.Resources Resources => _resources ?? (_resources = new Res.Resources(this));
         public virtual Res.AssetManager Assets => Resources.Assets;
@@ -85,6 +88,10 @@ namespace Android.Content
 
         public virtual void StartActivity(Intent intent)
         {
+            if (intent.Data != null && SchemesWithNoApp.Contains(intent.Data.Scheme))
+            {
+                throw new ActivityNotFoundException("No Activity found to handle " + intent.Data);
+            }
             lock (_sentIntents) { _sentIntents.Add(intent); }
         }
 
