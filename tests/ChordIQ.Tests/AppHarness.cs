@@ -206,6 +206,7 @@ namespace ChordIQ.Tests
             Stop();
             Server.Stop();
             Plugin.InAppBilling.InAppBillingImplementation.ClearForTest();
+            Android.Content.Context.SchemesWithNoApp.Clear();
         }
 
         // What a new process would start without: the app's static state, the IoC container, subscriptions, popups.

@@ -123,15 +123,8 @@ namespace ChordIQ.Tests
 
                 // A device without the store app opens the store's web page instead.
                 Android.Content.Context.SchemesWithNoApp.Add("market");
-                try
-                {
-                    One<Button>(items[1], b => true).SendClicked();
-                    Assert.StartsWith("https://play.google.com/store/apps/details?id=com.zendelix.android", Android.Content.Context.SentIntents.Last().Data.ToString());
-                }
-                finally
-                {
-                    Android.Content.Context.SchemesWithNoApp.Clear();
-                }
+                One<Button>(items[1], b => true).SendClicked();
+                Assert.StartsWith("https://play.google.com/store/apps/details?id=com.zendelix.android", Android.Content.Context.SentIntents.Last().Data.ToString());
             }
         }
 
